@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class Core : MonoBehaviour {
+    SphereCollider ms;
+
+    void Awake() {
+        ms = GetComponent<SphereCollider>();
+    }
+
+    public void Normal_Core() {
+        transform.localPosition = new Vector3(0, 0, 0);
+        ms.radius = 11f;
+        ms.enabled = true;
+        ms.isTrigger = true;
+        ms.center = new Vector3(0f, 0f, 0f);
+    }
+
+    public void Striker_Core() {
+        transform.localPosition = new Vector3(0, 0, 0);
+        ms.radius = 5f;
+        ms.enabled = true;
+        ms.isTrigger = true;
+        ms.center = new Vector3(0f, 0f, 0f);
+    }
+
+    public void SNK_Core_ON() {
+        transform.localPosition = new Vector3(0, 0, 20f);
+        ms.radius = 16f;
+        ms.enabled = true;
+        ms.isTrigger = true;
+        ms.center = new Vector3(0f, 0f, -9f);
+    }
+
+    public void SNK_Core_OFF() {
+        transform.localPosition = new Vector3(0, 0, 0);
+        ms.radius = 5f;
+        ms.enabled = true;
+        ms.isTrigger = true;
+        ms.center = new Vector3(0f, 0f, 0f);
+    }
+
+    public void Rocket_Core() {
+        transform.localPosition = new Vector3(0, 0, 0);
+        ms.radius = 3f;
+        ms.enabled = true;
+        ms.isTrigger = true;
+        ms.center = new Vector3(0f, 0f, 0f);
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class PythoTail : MonoBehaviour
+{
+    public GameObject censsonet;
+    public Transform censsonett;
+    public float latranan;
+
+    private void OnDisable()
+    {
+        CancelInvoke();
+    }
+
+
+    private void OnEnable()
+    {
+        if (Voltron.cyber.Log())
+        {
+            return;
+        }
+        this.gameObject.SetActive(false);
+    }
+
+
+
+    void Update()
+    {
+        this.gameObject.transform.LookAt(censsonett);
+        if (censsonet == null)
+        {
+            return;
+        }
+
+
+        Vector3 delta_surplus = this.gameObject.transform.position - censsonet.transform.position;
+        delta_surplus = delta_surplus.normalized * latranan;
+
+        this.gameObject.transform.position = (delta_surplus + censsonet.transform.position);
+
+    }
+
+
+
+    public GameObject Get_Sling_Tail()
+    {
+        return censsonet;
+    }
+
+
+    public void Sizing_Up_Tail(float sizo)
+    {
+        latranan = sizo;
+        this.transform.localScale = new Vector3(sizo, sizo, sizo);
+
+    }
+}

@@ -1,0 +1,67 @@
+using UnityEngine;
+
+public class YSpin : MonoBehaviour
+{
+    Transform spiny;
+    float ysp;
+
+    GameObject controler;
+
+    void Awake()
+    {
+        controler = GameObject.FindGameObjectWithTag("Voltron");
+        spiny = GetComponent<Transform>();
+    }
+
+    void OnEnable()
+    {
+        CancelInvoke();
+        Starter();
+    }
+
+    void Starter()
+    {
+        int lvl = controler.GetComponent<Voltron>().threatlevel;
+        ysp = 150f;
+
+        float pug = 1;
+
+        if (lvl < 1)
+        {
+            pug = ysp * Random.Range(0.5f, 0.7f);
+        }
+
+        if (lvl == 1)
+        {
+            pug = ysp * Random.Range(1f, 1.2f);
+        }
+
+        if (lvl == 2)
+        {
+            pug = ysp * Random.Range(1.5f, 1.7f);
+        }
+
+        if (lvl == 3)
+        {
+            pug = ysp * Random.Range(2f, 2.2f);
+        }
+
+        if (lvl > 3)
+        {
+            pug = ysp * Random.Range(2.5f, 2.7f);
+        }
+
+
+        ysp += pug;
+    }
+
+    void FixedUpdate()
+    {
+        spiny.Rotate(new Vector3(ysp, 0, 0) * Time.deltaTime);
+    }
+
+    public void Y_Revert()
+    {
+        ysp *= -1f;
+    }
+}

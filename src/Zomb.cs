@@ -1,0 +1,113 @@
+using UnityEngine;
+
+public class Zomb : MonoBehaviour
+{
+    Transform spiny;
+    float ez;
+
+    float mx;
+    float my;
+    float mz;
+
+    float spx, spy, spz;
+    float szsp;
+    float smsp;
+
+    GameObject controler;
+
+    void Awake()
+    {
+        controler = GameObject.FindGameObjectWithTag("Voltron");
+        spiny = GetComponent<Transform>();
+    }
+
+    void OnEnable()
+    {
+    }
+
+    void Starter()
+    {
+        ez = 1f;
+        spx = 0f;
+        spy = 0f;
+        spz = 0f;
+        szsp = 1f;
+        mx = 0f;
+        mz = 0f;
+        smsp = 1f;
+        my = 0f;
+    }
+
+    void FixedUpdate()
+    {
+        spiny.Rotate(new Vector3(spx, spy, spz) * Time.deltaTime);
+        spiny.localScale = Vector3.Lerp(spiny.localScale, new Vector3(ez, ez, ez), szsp * Time.deltaTime);
+        spiny.localPosition = Vector3.Lerp(spiny.localPosition, new Vector3(mx, my, mz), smsp * Time.deltaTime);
+    }
+
+    public void Zombo(float size, float size_speed, float spin_X, float spin_Y, float spin_Z, float move_X, float move_Z, float move_speed)
+    {
+        ez = size;
+        spx = spin_X;
+        spy = spin_Y;
+        spz = spin_Z;
+        szsp = size_speed;
+        mx = move_X;
+        mz = move_Z;
+        smsp = move_speed;
+        my = 0f;
+    }
+
+    public void Refresh()
+    {
+        spiny.localScale = new Vector3(0, 0, 0);
+        spiny.localPosition = new Vector3(0, 0, 0);
+        spiny.localRotation = Quaternion.Euler(0, 0, 0);
+        ez = 0.001f;
+        spx = 0f;
+        spy = 0f;
+        spz = 0f;
+        szsp = 1f;
+        mx = 0f;
+        mz = 0f;
+        smsp = 1f;
+        my = 0f;
+    }
+
+    public void Ready_Zomb()
+    {
+        transform.localScale = new Vector3(1, 1, 1);
+        transform.localPosition = new Vector3(0, 0, 0);
+        transform.localRotation = Quaternion.Euler(0, 0, 0);
+        ez = 1f;
+        spx = 0f;
+        spy = 0f;
+        spz = 0f;
+        szsp = 1f;
+        mx = 0f;
+        mz = 0f;
+        smsp = 1f;
+        my = 0f;
+    }
+
+    public void Zombo_Roc(float size, float size_speed, float spin_X, float spin_Y, float spin_Z, float move_X, float move_Z, float move_speed)
+    {
+        ez = size;
+        spx = spin_X;
+        spy = spin_Y;
+        spz = spin_Z;
+        szsp = size_speed;
+        mx = move_X;
+        mz = move_Z;
+        smsp = move_speed;
+        my = -22.5f;
+
+        spiny.localRotation = Quaternion.Euler(-15f, 0f, 0f);
+        spiny.localPosition = new Vector3(0f, -22.5f, 0f);
+    }
+
+    public void Roc_Up()
+    {
+        my = 0f;
+    }
+}
