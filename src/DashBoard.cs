@@ -9,8 +9,8 @@ public class DashBoard : MonoBehaviour {
 //-------------------   Main Pieces of UI
 
 	Text life,kills,coins,pause;
-	Image lp,rp;
-	GameObject paus,conti,reallife,realG, the_real, coincounter, came,  holer;
+	Image lp,rp,reallife;
+	GameObject paus,conti,realG, the_real, coincounter, came,  holer;
 	int coin,bcoin,kill;
 
 	AudioSource coinsound;
