@@ -8,22 +8,13 @@ using Xunit;
 // Job 1: progress is saved and loaded through Voltron's own save files.
 public class SaveTests
 {
-    static Voltron FreshVoltron()
-    {
-        Engine.Reset();
-        Voltron.cyber = null;
-        Voltron v = new GameObject("Voltron") { tag = "Voltron" }.AddComponent<Voltron>();
-        Engine.Load();
-        return v;
-    }
-
     [Fact]
     public void ProgressIsSavedAndLoadedBack()
     {
         string data = Directory.CreateTempSubdirectory().FullName;
         Environment.SetEnvironmentVariable("GAME_DATA", data);
 
-        Voltron first = FreshVoltron();
+        Voltron first = Play.LoneVoltron();
         Assert.Equal(0, first.FeatherDuster());
         Assert.Equal(0, first.Get_Gunner());
         Assert.False(first.G1_UI_Opened());
@@ -37,7 +28,7 @@ public class SaveTests
         Assert.True(File.Exists(Path.Combine(data, "avian.dat")));
         Assert.True(File.Exists(Path.Combine(data, "g1.dat")));
 
-        Voltron again = FreshVoltron();
+        Voltron again = Play.LoneVoltron();
         Assert.Equal(200, again.FeatherDuster());
         Assert.Equal(1, again.Get_Gunner());
         Assert.True(again.G1_UI_Opened());

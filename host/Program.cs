@@ -1,0 +1,18 @@
+// The host: builds the game scene, then runs one command a line from standard input until it ends.
+using System;
+
+public static class Program
+{
+    public static int Main()
+    {
+        Scene.Build();
+        Commands commands = new Commands();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string output = commands.Run(line);
+            if (output.Length > 0) Console.WriteLine(output);
+        }
+        return 0;
+    }
+}
