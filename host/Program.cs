@@ -1,11 +1,13 @@
 // The host: builds the game scene, then runs one command a line from standard input until it ends.
+// Option --testchip adds the language screenshot tool to the scene.
 using System;
 
 public static class Program
 {
-    public static int Main()
+    public static int Main(string[] args)
     {
         Scene.Build();
+        if (Array.IndexOf(args, "--testchip") >= 0) Scene.AddTestChip();
         Commands commands = new Commands();
         string line;
         while ((line = Console.ReadLine()) != null)

@@ -316,6 +316,16 @@ public static class Scene
         N(prev, "NeckBleed");
     }
 
+    // The language screenshot tool (host option --testchip): TestChip with the plug-in's SetLanguage beside it.
+    public static GameObject AddTestChip()
+    {
+        GameObject chip = N(null, "TestChip", typeof(SetLanguage), typeof(TestChip));
+        TestChip tool = chip.GetComponent<TestChip>();
+        tool.sasa = "Screen_";
+        tool.say = "_S";
+        return chip;
+    }
+
     // An object by its path of names from the root, e.g. "MotherBoard/Dash/Coins" (inactive ones too).
     public static GameObject Find(string path)
     {

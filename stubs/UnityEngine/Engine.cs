@@ -290,9 +290,11 @@ namespace UnityEngine
     {
         // The kept value: the files written, in order. Each is a blank placeholder image (no renderer).
         public static readonly List<string> written = new List<string>();
+        // A black 1x1 PNG.
+        static readonly byte[] blank = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGNgAAAAAgABSK+kcQAAAABJRU5ErkJggg==");
         public static void CaptureScreenshot(string filename)
         {
-            File.WriteAllBytes(Path.IsPathRooted(filename) ? filename : Path.Combine(Application.persistentDataPath, filename), Array.Empty<byte>());
+            File.WriteAllBytes(Path.IsPathRooted(filename) ? filename : Path.Combine(Application.persistentDataPath, filename), blank);
             written.Add(filename);
         }
     }
