@@ -317,7 +317,7 @@ public void Back_Menu()
 
 public void SoundToggle()
 {
-  soud = !soud;
+  soud = !Voltron.cyber.Soun();
   if(soud)
     {
       dash.GetComponent<DashBoard>().Mute();
