@@ -435,7 +435,7 @@ public class Circo : MonoBehaviour {
 
 	void SX (){
 		float krak = 1f;
-		krak = 3f*(get_level/10);
+		krak = 3f*(get_level/10f);
 		float bidi = Random.Range (2f, 5f);
 		krak = krak + bidi;
 		int bido = Mathf.RoundToInt (krak);
@@ -444,7 +444,7 @@ public class Circo : MonoBehaviour {
 	}
 	void SXX (){
 		float krak = 1f;
-		krak = 2f*(get_level/10);
+		krak = 2f*(get_level/10f);
 		float bidi = Random.Range (2f, 5f);
 		krak = krak + bidi;
 		int bido = Mathf.RoundToInt (krak);
@@ -453,7 +453,7 @@ public class Circo : MonoBehaviour {
 	}
 	void SXXX (){
 		float krak = 1f;
-		krak = 1f*(get_level/10);
+		krak = 1f*(get_level/10f);
 		float bidi = Random.Range (1f, 4f);
 		krak = krak + bidi;
 		int bido = Mathf.RoundToInt (krak);
@@ -743,7 +743,7 @@ public class Circo : MonoBehaviour {
 		pog = pog + (5f*((float)get_level/10));
 		pog = pog + (1f * ((float)crackk / 17f));
 		int propra = Mathf.RoundToInt (pog);
-		dashy.GetComponent<DashBoard> ().Gloc_Pair ((crackk - whip) / crackk);
+		dashy.GetComponent<DashBoard> ().Gloc_Pair (1f*(crackk - whip) / crackk);
 		dashy.GetComponent<DashBoard> ().BitUp (propra);
 		sight.GetComponent<OnSight> ().GloCancelled ();
 		fucktriggerCirco = false;
@@ -1174,8 +1174,8 @@ public class Circo : MonoBehaviour {
 		system_Spacin.simulationSpace = ParticleSystemSimulationSpace.World;
 		var rot_life =  lablee.rotationOverLifetime;
 		rot_life.enabled = true;
-		bool isRotaty = lablee.main.startRotation3D;
-		isRotaty = true;
+		var isRotaty = lablee.main;
+		isRotaty.startRotation3D = true;
 
 		var system_shspace = lablee.main;
 		system_shspace.startSize = new ParticleSystem.MinMaxCurve(33f,66f);
@@ -1218,8 +1218,8 @@ public class Circo : MonoBehaviour {
 	var system_emitti = fumu.main;
 	var rot_life =  fumu.rotationOverLifetime;
 		rot_life.enabled = true;
-		bool isRotaty = fumu.main.startRotation3D;
-		isRotaty = true;
+		var isRotaty = fumu.main;
+		isRotaty.startRotation3D = true;
 	system_wid.loop = true;
 
 	var super_space = fumu.emission;

@@ -51,8 +51,7 @@ public class Locked : MonoBehaviour
             //Счетчик выстрелов
             www = 0;
 
-            //Включение Капсулы
-            my_cap.enabled = true;
+            //Капсулу включает форма врага (Circo_Form, Striker_*_Form, Viro_Shield...)
             my_cap.isTrigger = true;
 
             //Фактор урона

@@ -849,8 +849,8 @@ public class Octo : MonoBehaviour
         var octainnnnnn = lablee.rotationOverLifetime;
         octainnnnnn.enabled = true;
 
-        bool octainnnnnnn = lablee.main.startRotation3D;
-        octainnnnnnn = true;
+        var octainnnnnnn = lablee.main;
+        octainnnnnnn.startRotation3D = true;
 
         var octainnnnnnnn = lablee.main;
         octainnnnnnnn.startSize = new ParticleSystem.MinMaxCurve(0.53f, 1.2f);
@@ -902,8 +902,8 @@ public class Octo : MonoBehaviour
         var pupppppp = itstimedaddy.rotationOverLifetime;
         pupppppp.enabled = true;
 
-        bool puppppppp = itstimedaddy.main.startRotation3D;
-        puppppppp = true;
+        var puppppppp = itstimedaddy.main;
+        puppppppp.startRotation3D = true;
 
         var pupppppppp = itstimedaddy.main;
         pupppppppp.startSize = new ParticleSystem.MinMaxCurve(133f, 222f);

@@ -1083,7 +1083,7 @@ public class PythoHead : MonoBehaviour
 		float_jaw = 45;
 		float_skull = -45;
 		my_sphere.enabled = true;
-		xx = Random.Range (-15f, -15f);
+		xx = Random.Range (-15f, 15f);
 		zz = Random.Range (-15f, 15f);
 		Invoke ("Ravage", Random.Range (0.231f, 0.695f));
 	}
@@ -1109,7 +1109,7 @@ public class PythoHead : MonoBehaviour
 		ParticleSystem.RotationOverLifetimeModule trusterlicker = partics.rotationOverLifetime;
 		trusterlicker.enabled = true;
 		bool spintwice = partics.main.startRotation3D;
-		spintwice = true;
+		settings.startRotation3D = true;
 		// - - - 
 		ParticleSystem.MainModule savetheChildren = partics.main;
 		savetheChildren.startSize = new ParticleSystem.MinMaxCurve (290 + randex, 312 + randex);
@@ -1159,7 +1159,7 @@ public class PythoHead : MonoBehaviour
 		ParticleSystem.RotationOverLifetimeModule trusterlicker = partics.rotationOverLifetime;
 		trusterlicker.enabled = true;
 		bool spintwice = partics.main.startRotation3D;
-		spintwice = true;
+		settings.startRotation3D = true;
 		// - - - 
 		ParticleSystem.MainModule savetheChildren = partics.main;
 		savetheChildren.startSize = new ParticleSystem.MinMaxCurve (255 + randex, 377 + randex);

@@ -125,8 +125,8 @@ public class Rocket : MonoBehaviour
         tb = tron.GetComponent<Voltron>().roc_tb; tr = tron.GetComponent<Voltron>().roc_tr;
         td = tron.GetComponent<Voltron>().roc_td;
 
-        rock_db = tron.GetComponent<Voltron>().striker_db;
-        rock_dc = tron.GetComponent<Voltron>().striker_dc;
+        rock_db = tron.GetComponent<Voltron>().rock_db;
+        rock_dc = tron.GetComponent<Voltron>().rock_dc;
 
         piercer = rockets.GetComponent<Transform>();
 

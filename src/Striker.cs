@@ -700,7 +700,7 @@ public class Striker : MonoBehaviour
         psmain1.loop = false;
         var newAux2 = vfx.rotationOverLifetime;
         newAux2.enabled = true;
-        var newAux3 = lablee.sizeOverLifetime;
+        var newAux3 = vfx.sizeOverLifetime;
 
         psmain.startSize = new ParticleSystem.MinMaxCurve(58, 92);
         psmain.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360f);
@@ -736,7 +736,7 @@ public class Striker : MonoBehaviour
         psmain1.loop = false;
         var newAux2 = vfx.rotationOverLifetime;
         newAux2.enabled = true;
-        var newAux3 = lablee.sizeOverLifetime;
+        var newAux3 = vfx.sizeOverLifetime;
 
         psmain.startSize = new ParticleSystem.MinMaxCurve(58, 92);
         psmain.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360f);

@@ -564,7 +564,7 @@ public class Viro : MonoBehaviour {
 
 		int bigloop = Mathf.RoundToInt (bloop);
 
-		dashy.GetComponent<DashBoard> ().Gloc_Pair ((crackk - whip) / crackk);
+		dashy.GetComponent<DashBoard> ().Gloc_Pair (1f*(crackk - whip) / crackk);
 		dashy.GetComponent<DashBoard> ().BitUp (bigloop);
 			
 		sight.GetComponent<OnSight> ().GloCancelled ();
@@ -697,8 +697,8 @@ public class Viro : MonoBehaviour {
 		ParticleSystem.RotationOverLifetimeModule rot = fumaster.rotationOverLifetime;
 		rot.enabled = true;
 
-		var s0 = fumaster.main.startRotation3D;
-		s0 = true;
+		var s0 = fumaster.main;
+		s0.startRotation3D = true;
 		ParticleSystem.MainModule pm2 = fumaster.main;
 		pm2.startSize = new ParticleSystem.MinMaxCurve (133, 222);
 		pm2.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
@@ -738,10 +738,10 @@ public class Viro : MonoBehaviour {
 		ParticleSystem.RotationOverLifetimeModule rot = lablee.rotationOverLifetime;
 		rot.enabled = false;
 
-		var s0 = lablee.main.startRotation3D;
+		var s0 = lablee.main;
 		ParticleSystem.MainModule shamainy = lablee.main;
 		shamainy.simulationSpace = ParticleSystemSimulationSpace.Local;
-		s0 = true;
+		s0.startRotation3D = true;
 		fum.mesh = Voltron.cyber.striker_bullets;
 		fum.material = blue;
 		ParticleSystem.MainModule pm2 = lablee.main;
