@@ -308,34 +308,47 @@ namespace UnityEngine
 
     // Trigger overlaps: each fixed step, enabled colliders on active objects, as capsules (a sphere is a capsule
     // of no length), in world space. A new overlap sends OnTriggerEnter, an ended one OnTriggerExit, to every
-    // script on each of the two objects, disabled ones too.
+    // script on each of the two objects, disabled ones too. The overlaps a step begins are sent in the order the
+    // collider that moved more reached them, and none to a collider that an earlier message switched off.
     public static class Physics
     {
         internal static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+        static readonly Dictionary<Collider, Vector3> lastCentre = new Dictionary<Collider, Vector3>();
 
         internal static void Step()
         {
-            List<(Collider c, Vector3 a, Vector3 b, float r)> live = new List<(Collider, Vector3, Vector3, float)>();
+            List<(Collider c, Vector3 a, Vector3 b, float r, Vector3 from, float moved)> live = new List<(Collider, Vector3, Vector3, float, Vector3, float)>();
             foreach (GameObject go in Engine.objects)
                 if (go.activeInHierarchy)
                     foreach (Component comp in go.components)
-                        if (comp is Collider col && col.enabled) { col.World(out Vector3 a, out Vector3 b, out float r); live.Add((col, a, b, r)); }
-            HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
+                        if (comp is Collider col && col.enabled)
+                        {
+                            col.World(out Vector3 a, out Vector3 b, out float r);
+                            Vector3 from = lastCentre.TryGetValue(col, out Vector3 centre) ? centre : a;
+                            live.Add((col, a, b, r, from, (from - (a + b) / 2f).sqrMagnitude));
+                        }
+            Dictionary<(Collider, Collider), float> now = new Dictionary<(Collider, Collider), float>();
             for (int i = 0; i < live.Count; i++)
                 for (int j = i + 1; j < live.Count; j++)
                 {
                     var p = live[i]; var q = live[j];
                     if (p.c.gameObject == q.c.gameObject) continue;
                     float reach = p.r + q.r;
-                    if (SegmentDistanceSqr(p.a, p.b, q.a, q.b) <= reach * reach) now.Add((p.c, q.c));
+                    if (SegmentDistanceSqr(p.a, p.b, q.a, q.b, out float s, out float t) > reach * reach) continue;
+                    now[(p.c, q.c)] = p.moved >= q.moved ? (p.a + (p.b - p.a) * s - p.from).sqrMagnitude : (q.a + (q.b - q.a) * t - q.from).sqrMagnitude;
                 }
+            lastCentre.Clear();
+            foreach (var l in live) lastCentre[l.c] = (l.a + l.b) / 2f;
             List<(Collider, Collider)> ended = new List<(Collider, Collider)>();
-            foreach (var pair in touching) if (!now.Contains(pair)) ended.Add(pair);
+            foreach (var pair in touching) if (!now.ContainsKey(pair)) ended.Add(pair);
             List<(Collider, Collider)> began = new List<(Collider, Collider)>();
-            foreach (var pair in now) if (!touching.Contains(pair)) began.Add(pair);
+            foreach (var pair in now.Keys) if (!touching.Contains(pair)) began.Add(pair);
+            began.Sort((x, y) => now[x].CompareTo(now[y]));
             touching.Clear();
-            touching.UnionWith(now);
-            foreach (var (a, b) in began) Tell(a, b, "OnTriggerEnter");
+            touching.UnionWith(now.Keys);
+            foreach (var (a, b) in began)
+                if (Alive(a) && Alive(b)) Tell(a, b, "OnTriggerEnter");
+                else touching.Remove((a, b));
             foreach (var (a, b) in ended)
                 if (Alive(a) && Alive(b)) Tell(a, b, "OnTriggerExit");
         }
@@ -348,13 +361,14 @@ namespace UnityEngine
             foreach (Component c in b.gameObject.components.ToArray()) if (c is MonoBehaviour mb) Engine.Send(mb, message, a);
         }
 
-        static float SegmentDistanceSqr(Vector3 p1, Vector3 q1, Vector3 p2, Vector3 q2)
+        // The squared distance between two segments, and where along each (0..1) they come nearest.
+        static float SegmentDistanceSqr(Vector3 p1, Vector3 q1, Vector3 p2, Vector3 q2, out float s, out float t)
         {
             Vector3 d1 = q1 - p1, d2 = q2 - p2, r = p1 - p2;
             float a = Vector3.Dot(d1, d1), e = Vector3.Dot(d2, d2), f = Vector3.Dot(d2, r);
-            float s, t;
+            s = t = 0f;
             if (a <= 1e-9f && e <= 1e-9f) return r.sqrMagnitude;
-            if (a <= 1e-9f) { s = 0f; t = Mathf.Clamp01(f / e); }
+            if (a <= 1e-9f) t = Mathf.Clamp01(f / e);
             else
             {
                 float c = Vector3.Dot(d1, r);
