@@ -6,16 +6,16 @@ namespace UnityEngine
 {
     // Blank placeholders for the missing art and sound.
     public class Mesh : Object { }
-    public class Material : Object { public Color color = Color.white; }
+    public class Material : Object { }
     public class Sprite : Object { }
     public class AudioClip : Object { }
 
-    public class MeshFilter : Component { public Mesh mesh, sharedMesh; }
+    public class MeshFilter : Component { public Mesh mesh; }
 
     public class Renderer : Component
     {
         public bool enabled = true;
-        public Material material, sharedMaterial;
+        public Material material;
     }
     public class MeshRenderer : Renderer { }
     public class ParticleSystemRenderer : Renderer { public Mesh mesh; }
@@ -67,11 +67,10 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f, pitch = 1f;
-        public bool loop, mute, playOnAwake;
+        public bool loop;
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void PlayOneShot(AudioClip oneShot) { clip = oneShot; isPlaying = true; }
     }
 
     public class Animation : Behaviour
@@ -92,12 +91,11 @@ namespace UnityEngine
             public float constantMin, constantMax;
             public MinMaxCurve(float constant) { constantMin = constantMax = constant; }
             public MinMaxCurve(float min, float max) { constantMin = min; constantMax = max; }
-            public float constant { get => constantMax; set => constantMin = constantMax = value; }
             public static implicit operator MinMaxCurve(float constant) => new MinMaxCurve(constant);
         }
         public class MainModule
         {
-            public MinMaxCurve startSpeed, startSize, startRotationX, startRotationY, startRotationZ, startLifetime;
+            public MinMaxCurve startSpeed, startSize, startRotationX, startRotationY, startRotationZ;
             public bool startRotation3D, loop = true;
             public int maxParticles = 1000;
             public ParticleSystemSimulationSpace simulationSpace;
@@ -123,7 +121,7 @@ namespace UnityEngine.UI
 {
     public class Graphic : Behaviour { public Color color = Color.white; }
     public class Text : Graphic { public string text = ""; }
-    public class Image : Graphic { public Sprite sprite; public float fillAmount = 1f; }
+    public class Image : Graphic { public Sprite sprite; }
 }
 
 namespace UnityEngine.Audio
@@ -138,10 +136,6 @@ namespace UnityEngine.Audio
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name; }
-    public static class SceneManager
-    {
-        public static Scene GetActiveScene() => new Scene { name = "Main" };
-        public static void LoadScene(string sceneName) { }
-    }
+    // The scripts only name this namespace in using lines.
+    internal class Placeholder { }
 }

@@ -65,7 +65,6 @@ namespace UnityEngine
             }
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time = frameStart + Time.deltaTime;
-            Time.unscaledTime += FrameTime;
             Time.frameCount = frameCount;
             Call("Update");
             RunInvokes();
@@ -225,13 +224,13 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time, deltaTime, fixedTime, unscaledTime;
+        public static float time, deltaTime, fixedTime;
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
         public static int frameCount;
         internal static void Reset()
         {
-            time = deltaTime = fixedTime = unscaledTime = 0f;
+            time = deltaTime = fixedTime = 0f;
             timeScale = 1f; fixedDeltaTime = 0.02f; frameCount = 0;
         }
     }
@@ -240,9 +239,8 @@ namespace UnityEngine
     public struct Touch
     {
         public TouchPhase phase;
-        public Vector2 position;
     }
-    public enum KeyCode { None = 0, Space = 32, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, Escape = 27 }
+    public enum KeyCode { None = 0, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
 
     // Input set by the host: a touch or a key press that takes effect on the next frame.
     public static class Input
@@ -283,7 +281,6 @@ namespace UnityEngine
             }
         }
         public static void OpenURL(string url) => openedURL = url;
-        public static void Quit() { }
     }
 
     public static class ScreenCapture
@@ -303,7 +300,6 @@ namespace UnityEngine
     {
         public static void Log(object message) => Console.Error.WriteLine(message);
         public static void LogError(object message) => Console.Error.WriteLine("error: " + message);
-        public static void LogWarning(object message) => Console.Error.WriteLine("warning: " + message);
     }
 
     // Trigger overlaps: each fixed step, enabled colliders on active objects, as capsules (a sphere is a capsule
