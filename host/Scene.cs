@@ -58,7 +58,6 @@ public static class Scene
         // and the plug-in stand-ins keep what they were told across scenes.
         Voltron.cyber = null;
         CameraShaker.Instance = null;
-        AudioMixerSnapshot.active = null;
         UnityEngine.Advertisements.Advertisement.shown.Clear();
         LocalizationManager.CurrentLanguage = "English";
         Billing.Store.Current = new Billing.UnpaidStore();

@@ -28,7 +28,7 @@ namespace UnityEngine
             objects.Clear(); behaviours.Clear(); destroyed.Clear(); invokes.Clear();
             Physics.touching.Clear();
             Time.Reset(); Input.Clear();
-            Application.openedURL = null; ScreenCapture.written.Clear();
+            Application.openedURL = null; ScreenCapture.written.Clear(); Audio.AudioMixerSnapshot.active = null;
             frameCount = 0; fixedAccumulator = 0f;
             loading = true;
         }
