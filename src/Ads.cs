@@ -27,10 +27,6 @@ public class Ads : MonoBehaviour
 
     public void DoAdsTypeOne()
     {
-        if (Advertisement.IsReady("rewardedVideo"))
-        {
-            Advertisement.Show("rewardedVideo");
-        }
         ShowOptions options = new ShowOptions();
         options.resultCallback = AdCallbackhandler;
         if (Advertisement.IsReady("rewardedVideo"))
@@ -41,10 +37,6 @@ public class Ads : MonoBehaviour
 
     public void DoAdsTypeTwo()
     {
-        if (Advertisement.IsReady("video"))
-        {
-            Advertisement.Show("video");
-        }
         ShowOptions options = new ShowOptions();
         options.resultCallback = AdCallbackhandler;
         if (Advertisement.IsReady("video"))

@@ -84,7 +84,7 @@ public class Cheater : MonoBehaviour {
         milt = tt.transform.GetChild(canto).gameObject;
         if (canto > 1)
         {
-            canto = 0;
+            canto = -1;
         }
         milb.GetComponent<Image>().color = paine;
         milt.GetComponent<Image>().color = paine;

@@ -278,6 +278,11 @@ public class Circo : MonoBehaviour {
 
 		headspin = 0f;
 
+		get_level = Voltron.cyber.threatlevel;
+		if (get_level > 9) {
+			get_level = 10;
+		}
+
 		RingSelect ();
 
 		lazer.SetActive (true);
@@ -300,8 +305,6 @@ public class Circo : MonoBehaviour {
 
 		fencing = false;
 
-		get_level = Voltron.cyber.threatlevel;
-
 		hurt = 20f;
 		float wl = (float)Voltron.cyber.threatlevel - 10f;
 		if (wl < 0) {
@@ -309,10 +312,6 @@ public class Circo : MonoBehaviour {
 		}
 		float spl = hurt * (1f+wl/20f);
 		hurt = hurt + spl;
-
-		if (get_level > 9) {
-			get_level = 10;
-		}
 
 		sides = 0f;
 		staling = 1f;
@@ -848,6 +847,12 @@ public class Circo : MonoBehaviour {
 		stick = UnityEngine.Random.Range(160f,180);
 		came.GetComponent<RoboCam>().Shook(4,9, 0.35f);
 
+		staling = 1;
+		baling = 1;
+		l.material = grey;
+		ll.material = grey;
+		lll.material = grey;
+
 		if (protec < 1) {
 			dashy.GetComponent<DashBoard> ().Imp_Reset ();
 			Tip_Off (leblo);
@@ -870,11 +875,6 @@ public class Circo : MonoBehaviour {
 
 		Invoke("SideReturn", UnityEngine.Random.Range(1f,2f));
 
-		staling = 1;
-		baling = 1;
-		l.material = grey;
-		ll.material = grey;
-		lll.material = grey;
 		cer = 0;
 		Invoke ("Sorb", 0.1f);
 		headspin = cer * -1;

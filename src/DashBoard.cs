@@ -817,7 +817,7 @@ public class DashBoard : MonoBehaviour {
 		bcoin = Voltron.cyber.FeatherDuster();
 		coin = bcoin;
 		coins.text = ""+coin;
-		coin+=coiy;
+		bcoin+=coiy;
 		kills.text = ""+ Voltron.cyber.Killer();
 		coins.color = Color.black;
 		Voltron.cyber.MoneyTiem(coiy);
@@ -825,7 +825,7 @@ public class DashBoard : MonoBehaviour {
 	}
 	void Cointin_Main(){
 		if(coin<bcoin){
-		coin +=20;
+		coin = Mathf.Min(coin+20, bcoin);
 		coins.text = ""+coin;
 		coinsound.Play();
 		}else{

@@ -2355,7 +2355,7 @@ public class Droid : MonoBehaviour{
         var shaker     =  Blb.shape;
         var shaker0    =  Bla.shape;
         var emman      =  Bla.emission;
-        var emmaner    =  Bla.emission;
+        var emmaner    =  Blb.emission;
 
         emman.rateOverTime   =  66;
         emmaner.rateOverTime =  66;

@@ -924,6 +924,7 @@ void Stat_Check()
   {
     Voltron.cyber.Gun_Setter(guntype);
     Back_Weapon();
+    Guny();
   }
 }
 

@@ -497,13 +497,13 @@ public class Octo : MonoBehaviour
         this.SwordShuffle();
         this.Octo_Flames();
 
+        octpusha = cerstack;
+
         this.droid.GetComponent<Droid>().Octo_Ling(octpusha);
 
         stick = 0;
         this.cerstop = false;
         octstrasides = 0;
-
-        octpusha = cerstack;
 
         retano = 2 - 1 * (get_level / 10f);
 
@@ -532,7 +532,7 @@ public class Octo : MonoBehaviour
     void RevCirc()
     {
         this.revo = this.revo * -1;
-        cer = cer * revo;
+        cer = -cerstack;
         cerstack = cer;
         this.cerstop = false;
     }
@@ -803,8 +803,8 @@ public class Octo : MonoBehaviour
         var octainnnnnn = lablee.rotationOverLifetime;
         octainnnnnn.enabled = true;
 
-        bool octainnnnnnn = lablee.main.startRotation3D;
-        octainnnnnnn = true;
+        var octainnnnnnn = lablee.main;
+        octainnnnnnn.startRotation3D = true;
 
         var octainnnnnnnn = lablee.main;
         octainnnnnnnn.startSize = new ParticleSystem.MinMaxCurve(33f, 66f);

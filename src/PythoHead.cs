@@ -232,7 +232,7 @@ public class PythoHead : MonoBehaviour
 			// - - -
 			Heater_For_Who ();
 		}
-		if (starthits > endhits) {
+		else if (starthits > endhits) {
 			starthits += dammm;
 			// - - - 
 			Drops_For_Who ();

@@ -86,6 +86,7 @@ public class RoboCam : MonoBehaviour
     {
         shake.ScaleMagnitude  = maga;
         shake.ScaleRoughness = harda;
+        CancelInvoke("Back_Stance");
         Invoke("Back_Stance", outa);
         dash.GetComponent<DashBoard>().Panel_Blinking(outa+1);
     }

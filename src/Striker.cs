@@ -428,9 +428,9 @@ public class Striker : MonoBehaviour
         else
         {
             Laser_On();
+            spedo = 3;
         }
         came.GetComponent<RoboCam>().Stroked();
-        spedo = 3;
     }
     void OnTriggerExit(Collider other)
     {

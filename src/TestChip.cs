@@ -47,12 +47,12 @@ public class TestChip : MonoBehaviour
     void Snap()
     {
         end = ".png";
+        Lambchobs();
         saiyan = sasa + languagetype + say + end;
         if (lanugatype < 18)
         {
             ScreenCapture.CaptureScreenshot(saiyan);
             lanugatype++;
-            Lambchobs();
             Invoke("Snap",2f);
         }
     }

@@ -206,7 +206,7 @@ public class Trainer : MonoBehaviour
     {
 	    dango = -1;
 	    predango = 0;
-	    
+	    CancelInvoke("Backkkk");
 	    mother.GetComponent<MotherBoard>().System_Off();
 	    Invoke("All_Begone",1f);
     }

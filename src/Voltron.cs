@@ -699,7 +699,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -725,7 +725,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -751,7 +751,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -777,7 +777,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -803,7 +803,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -829,7 +829,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -855,7 +855,7 @@ public class Voltron : MonoBehaviour
       {
         die = 1;
       }
-      float per = kille / die;
+      float per = 1f*kille / die;
       if (per > 1)
       {
         per = 1;
@@ -880,7 +880,7 @@ public class Voltron : MonoBehaviour
             {
                 die = 1;
             }
-            float per = kille / die;
+            float per = 1f*kille / die;
             if (per > 1)
             {
                 per = 1;
@@ -1146,7 +1146,7 @@ public class Voltron : MonoBehaviour
 
   public string Short_Strings(string getta)
   {
-    Invoke(getta, 0.0f);
+    SendMessage(getta);
     string lol = short_string;
     return lol;
   }
@@ -1233,7 +1233,7 @@ public class Voltron : MonoBehaviour
 
   public float Short_float(string getta)
   {
-    Invoke(getta, 0.0f);
+    SendMessage(getta);
     float lol = short_float;
     return lol;
   }
@@ -1360,7 +1360,7 @@ public class Voltron : MonoBehaviour
 
   public Sprite Short_Sprite(string getta)
   {
-    Invoke(getta, 0.0f);
+    SendMessage(getta);
     Sprite lol = short_sprite;
     return lol;
   }
@@ -1543,8 +1543,8 @@ public class Voltron : MonoBehaviour
       g_6_damage = 34;
       g_damage = g_6_damage;
       g_coil = g_6_coil;
-      d_arm_B = g2_arm_B;
-      d_arm_C = g2_arm_C;
+      d_arm_B = g6_arm_B;
+      d_arm_C = g6_arm_C;
       g_6_price = 1350;
     }
     if (gunner == 7)
@@ -2776,7 +2776,7 @@ public class Voltron : MonoBehaviour
 
   public Mesh Cash_Mesh(string casmes)
   {
-    Invoke(casmes, 0f);
+    SendMessage(casmes);
         return cash_blender;
   }
 

@@ -57,7 +57,7 @@ public class YSpin : MonoBehaviour
 
     void FixedUpdate()
     {
-        spiny.Rotate(new Vector3(ysp, 0, 0) * Time.deltaTime);
+        spiny.Rotate(new Vector3(0, ysp, 0) * Time.deltaTime);
     }
 
     public void Y_Revert()

@@ -57,7 +57,7 @@ public class ZSpin : MonoBehaviour
 
     void FixedUpdate()
     {
-        spiny.Rotate(new Vector3(zsp, 0, 0) * Time.deltaTime);
+        spiny.Rotate(new Vector3(0, 0, zsp) * Time.deltaTime);
     }
 
     public void Z_Revert()

@@ -13,7 +13,7 @@ public class TestChipTests
         Scene.AddTestChip();
         game.Do("wait 4");
         Assert.Equal(2, ScreenCapture.written.Count);
-        Assert.Equal("Chinese (Traditional)", LocalizationManager.CurrentLanguage);
+        Assert.Equal("Chinese (Simplified)", LocalizationManager.CurrentLanguage); // what the CHS shot shows at the frame's end
         game.Do("wait 30");
         Assert.Equal(17, ScreenCapture.written.Count);
         game.Do("wait 2");

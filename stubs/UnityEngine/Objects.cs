@@ -85,6 +85,11 @@ namespace UnityEngine
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public bool CompareTag(string t) => gameObject.tag == t;
+        // Calls the method by name at once on every script of the object.
+        public void SendMessage(string methodName)
+        {
+            foreach (Component c in gameObject.components.ToArray()) if (c is MonoBehaviour mb) Engine.Send(mb, methodName);
+        }
     }
 
     public class Behaviour : Component
