@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -73,12 +74,46 @@ public class CircoFightTests
         Assert.Equal(1, Voltron.cyber.RE_Circo_Kills());
     }
 
+    [Fact] // 1000 coins: threat 5 when it comes; the same draws as at threat 0 give each shield more hits to take
+    public void CircoShieldsAreStrongerAtAHigherThreat()
+    {
+        int[] Strengths(int coins)
+        {
+            Match("Circo", 1, coins);
+            FieldInfo strength = typeof(Locked).GetField("killshio", BindingFlags.NonPublic | BindingFlags.Instance);
+            return Scene.Circo.transform.GetChild(0).Cast<Transform>().Select(s => (int)(float)strength.GetValue(s.GetComponent<Locked>())).ToArray();
+        }
+        int[] low = Strengths(0), high = Strengths(1000);
+        Assert.Equal(5, Voltron.cyber.threatlevel);
+        Assert.True(high[0] > low[0] && high[1] > low[1]); // the first two shields, 3 and 2 hits a threat of 10 more
+    }
+
+    [Fact] // the ring is the mesh Voltron hands out for the ring drawn, at once
+    public void ViroStandsOnTheRingItDrew()
+    {
+        Play game = Match("Viro", 1);
+        game.Do("wait 1");
+        Voltron v = Voltron.cyber;
+        Assert.Contains(Scene.Circo.transform.GetChild(2).GetComponent<MeshFilter>().mesh, new[] { v.viro_R2, v.viro_R4 });
+    }
+
+    [Fact] // a hit may reverse the spin of its swords; the first such hit turns it the other way
+    public void OctoSpinReversesWhenHit()
+    {
+        Play game = Match("Octo", 1);
+        Octo octo = Scene.Circo.GetComponent<Octo>();
+        Assert.True(octo.cer > 0);
+        bool reversed = false;
+        for (int i = 0; i < 300 && Voltron.cyber.Killer() == 0; i++) { game.Do("tap", "wait 0.08"); reversed |= octo.cer < 0; }
+        Assert.True(reversed);
+    }
+
     // A returning player's match from the menu. System_On clears Voltron's dead flags; marking every other kind
     // dead makes Level_Color pass them by, so `kind` comes first whatever Trainer draws. Once it is there the
     // flags are cleared again, so that the next draw finds live kinds.
-    static Play Match(string kind, int seed)
+    static Play Match(string kind, int seed, int coins = 0)
     {
-        Play game = new Play(v => v.TutorialDone());
+        Play game = new Play(v => { v.TutorialDone(); v.MoneyTiem(coins); });
         UnityEngine.Random.InitState(seed);
         game.Do("wait 3", "click MotherBoard.System_On");
         Voltron t = Voltron.cyber;

@@ -28,6 +28,29 @@ public class MatchTests
         Assert.DoesNotContain("DangerNum", screen);
     }
 
+    // The rocket has beaten the droid 2 times in 3 fights: its threat takes 2/3 of 0.5 of the match's coins / 10,
+    // and one more for passing 60 coins.
+    [Fact]
+    public void ThreatRisesWithTheEnemysWinsAndTheMatchsCoins()
+    {
+        new Play(v => { v.TutorialDone(); v.Rocket_Killed_Droid(); v.Rocket_Killed_Droid(); for (int i = 0; i < 3; i++) v.Rocket_IsDead(); });
+        Voltron v = Voltron.cyber;
+        v.Current_Bits_Reset();
+        v.Current_Bits(100);
+        v.rocket_dead = false;
+        v.Enemy_Shuffle(3);
+        Assert.Equal(4, v.threatlevel);
+    }
+
+    [Fact] // the droid lost while the first enemy is on its way: none comes after the match is over
+    public void NoEnemyComesOnceTheDroidIsLost()
+    {
+        Play game = ChipsMatch.Start(null, 3);
+        game.Do("wait 0.5", "click Droid.Rocket_Rekt 1000", "wait 8");
+        Assert.Contains("(droid hidden)", game.Do("show"));
+        Assert.Contains("enemy: -", game.Do("show"));
+    }
+
     [Fact]
     public void TapFiresTheNextBulletAtTheEnemyOnceTheGunHasCooledDown()
     {
