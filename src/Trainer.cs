@@ -207,6 +207,7 @@ public class Trainer : MonoBehaviour
 	    dango = -1;
 	    predango = 0;
 	    CancelInvoke("Backkkk");
+	    the_type = Voltron.cyber.Chip_Return();
 	    mother.GetComponent<MotherBoard>().System_Off();
 	    Invoke("All_Begone",1f);
     }

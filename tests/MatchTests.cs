@@ -42,13 +42,16 @@ public class MatchTests
         Assert.Equal(4, v.threatlevel);
     }
 
-    [Fact] // the droid lost while the first enemy is on its way: none comes after the match is over
+    // The droid lost while the first enemy is on its way (seed 4 draws a snake's index for it): the arena is
+    // cleared for the enemy last sent, and none comes after the match is over.
+    [Fact]
     public void NoEnemyComesOnceTheDroidIsLost()
     {
+        Random.InitState(4);
         Play game = ChipsMatch.Start(null, 3);
-        game.Do("wait 0.5", "click Droid.Rocket_Rekt 1000", "wait 8");
-        Assert.Contains("(droid hidden)", game.Do("show"));
-        Assert.Contains("enemy: -", game.Do("show"));
+        string screen = game.Do("wait 0.5", "click Droid.Rocket_Rekt 1000", "wait 8", "show");
+        Assert.Contains("(droid hidden)", screen);
+        Assert.Contains("enemy: -", screen);
     }
 
     [Fact]
