@@ -69,9 +69,9 @@ public class OnSight : MonoBehaviour
     }
     void OnEnable()
     {   sight_key =65f;
-        myt.localScale = new Vector3(1,1,1);
-        myt.localPosition = new Vector3(0,0,0);
-        myt.localRotation = Quaternion.Euler(0,0,0);
+        myt.localScale = Vector3.one;
+        myt.localPosition = Vector3.zero;
+        myt.localRotation = Quaternion.identity;
         graasssp= 11f;
         Ginitialize();
         Normal_Cap_Sight(); 
@@ -90,12 +90,12 @@ public class OnSight : MonoBehaviour
     {
       tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
       ti.transform.localPosition = new Vector3(0,0,23); //tip size       
-      ti.transform.localRotation = Quaternion.Euler(0,0,0);
+      ti.transform.localRotation = Quaternion.identity;
       ti.GetComponent<MeshRenderer>().material= Voltron.cyber.red; //tip face
       ti.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_Bullet_Tip(); //tip face
       xtip.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_XtraTip();  
-      xtip.transform.localPosition = new Vector3(0,0,0) ;     
-      xtip.transform.localRotation = Quaternion.Euler(0,0,0); 
+      xtip.transform.localPosition = Vector3.zero ;     
+      xtip.transform.localRotation = Quaternion.identity; 
       xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                       
      mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
@@ -113,12 +113,12 @@ public class OnSight : MonoBehaviour
         {
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,23); //tip size       
-        ti.transform.localRotation = Quaternion.Euler(0,0,0);
+        ti.transform.localRotation = Quaternion.identity;
         ti.GetComponent<MeshRenderer>().material= Voltron.cyber.red; //tip fact
         ti.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_Bullet_Tip(); //tip face
         xtip.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_XtraTip();  
-        xtip.transform.localPosition = new Vector3(0,0,0) ;     
-        xtip.transform.localRotation = Quaternion.Euler(0,0,0); 
+        xtip.transform.localPosition = Vector3.zero ;     
+        xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
         mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
@@ -134,12 +134,12 @@ public class OnSight : MonoBehaviour
         {
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,23); //tip size       
-        ti.transform.localRotation = Quaternion.Euler(0,0,0);
+        ti.transform.localRotation = Quaternion.identity;
         ti.GetComponent<MeshRenderer>().material= Voltron.cyber.red; //tip fact
         ti.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_Bullet_Tip(); //tip face
         xtip.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_XtraTip();  
-        xtip.transform.localPosition = new Vector3(0,0,0) ;     
-        xtip.transform.localRotation = Quaternion.Euler(0,0,0); 
+        xtip.transform.localPosition = Vector3.zero ;     
+        xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
         mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
@@ -156,12 +156,12 @@ public class OnSight : MonoBehaviour
         {
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,25); //tip size       
-        ti.transform.localRotation = Quaternion.Euler(0,0,0);
+        ti.transform.localRotation = Quaternion.identity;
         ti.GetComponent<MeshRenderer>().material= Voltron.cyber.red; //tip fact
         ti.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_Bullet_Tip(); //tip face
         xtip.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_XtraTip();  
-        xtip.transform.localPosition = new Vector3(0,0,0) ;     
-        xtip.transform.localRotation = Quaternion.Euler(0,0,0); 
+        xtip.transform.localPosition = Vector3.zero ;     
+        xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
         mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
@@ -180,12 +180,12 @@ public class OnSight : MonoBehaviour
         trz=0f;
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,30); //tip size       
-        ti.transform.localRotation = Quaternion.Euler(0,0,0);
+        ti.transform.localRotation = Quaternion.identity;
         ti.GetComponent<MeshRenderer>().material= Voltron.cyber.red; //tip fact
         ti.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_Bullet_Tip(); //tip face
         xtip.GetComponent<MeshFilter>().mesh = Voltron.cyber.Get_XtraTip();  
         xtip.transform.localPosition = new Vector3(0,0,21) ;     
-        xtip.transform.localRotation = Quaternion.Euler(0,0,0); 
+        xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
         mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
@@ -205,7 +205,7 @@ public class OnSight : MonoBehaviour
     {
         my_cap.height = 260;
         my_cap.radius= 5;
-        my_cap.center = new Vector3(0,0,0);  
+        my_cap.center = Vector3.zero;  
     }
     public void Elongate_SNK()
     {
@@ -217,7 +217,7 @@ public class OnSight : MonoBehaviour
     {        
         my_cap.radius= 5;
         my_cap.height = 160;
-        my_cap.center = new Vector3(0,0,0);  
+        my_cap.center = Vector3.zero;  
     }
     public void Sight_Shrink()
     {
@@ -261,7 +261,7 @@ public class OnSight : MonoBehaviour
     xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;
     mf.mesh = fake_mesh;        
     tip.localRotation= Quaternion.Euler(0,0,Random.Range(0f,360f)); 
-    tip.localScale = new Vector3(1, 1, 1); 
+    tip.localScale = Vector3.one; 
     tz=21;
     ts=1;
     trry=0;
@@ -285,7 +285,7 @@ public class OnSight : MonoBehaviour
     xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;
     mf.mesh = fake_mesh;     
     tip.localRotation= Quaternion.Euler(0,0,Random.Range(0f,360f)); 
-    tip.localScale = new Vector3(1, 1, 1);
+    tip.localScale = Vector3.one;
     ts=1;
     tz=0;
     tspe=15;
@@ -306,8 +306,8 @@ public class OnSight : MonoBehaviour
     void G2 ()
     {
     mf.mesh = fake_mesh;
-    tip.localRotation= Quaternion.Euler(0,0,0); 
-    tip.localScale = new Vector3(1, 1, 1);        
+    tip.localRotation= Quaternion.identity; 
+    tip.localScale = Vector3.one;        
     tz=21;
     tspe=25;
     Invoke("G2_DX", donecoi);
@@ -327,8 +327,8 @@ public class OnSight : MonoBehaviour
     void G3 ()
     {
     mf.mesh = fake_mesh;
-    tip.localRotation= Quaternion.Euler(0,0,0); 
-    tip.localScale = new Vector3(1, 1, 1);        
+    tip.localRotation= Quaternion.identity; 
+    tip.localScale = Vector3.one;        
     tz=21;
     tspe=25;
     Invoke("G3_DX", donecoi);

@@ -168,37 +168,37 @@ public class Circo : MonoBehaviour {
 
 	headtrauma.SetActive (false);
 
-	myt.localScale = new Vector3 (1f, 1f, 1f);
-	myt.localRotation = Quaternion.Euler (0f, 0f, 0f);
+	myt.localScale = Vector3.one;
+	myt.localRotation = Quaternion.identity;
 
 	ball.localPosition = new Vector3 (0f, 0f, 12f);
 
 	ringstand.localScale = new Vector3 (1.2f, 1.2f, 1.2f);
 	ringstand.localPosition = new Vector3 (0f, -20f, 0f);
-	ringstand.localRotation = Quaternion.Euler (0f, 0f, 0f);
+	ringstand.localRotation = Quaternion.identity;
 
-	mas.localPosition = new Vector3 (0f, 0f, 0f);
-	mas.localScale = new Vector3 (1f, 1f, 1f);
-	mas.localRotation = Quaternion.Euler (0f, 0f, 0f);
+	mas.localPosition = Vector3.zero;
+	mas.localScale = Vector3.one;
+	mas.localRotation = Quaternion.identity;
 
 
-	o.transform.localPosition = new Vector3 (0f, 0f, 0f);
-	o.transform.localScale = new Vector3 (1f, 1f, 1f);
-	o.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
+	o.transform.localPosition = Vector3.zero;
+	o.transform.localScale = Vector3.one;
+	o.transform.localRotation = Quaternion.identity;
 	o.GetComponent<MeshRenderer> ().material = red;
 	o.GetComponent<Locked>().enabled = true;
 
 
-	oo.transform.localPosition = new Vector3 (0f, 0f, 0f);
-	oo.transform.localScale = new Vector3 (1f, 1f, 1f);
-	oo.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
+	oo.transform.localPosition = Vector3.zero;
+	oo.transform.localScale = Vector3.one;
+	oo.transform.localRotation = Quaternion.identity;
 	oo.GetComponent<MeshRenderer> ().material = red;
 	oo.GetComponent<Locked>().enabled = true;
 
 
-	ooo.transform.localPosition = new Vector3 (0f, 0f, 0f);
-	ooo.transform.localScale = new Vector3 (1f, 1f, 1f);
-	ooo.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
+	ooo.transform.localPosition = Vector3.zero;
+	ooo.transform.localScale = Vector3.one;
+	ooo.transform.localRotation = Quaternion.identity;
 	ooo.GetComponent<MeshRenderer> ().material = red;
 	ooo.GetComponent<Locked>().enabled = true;
 
@@ -216,9 +216,9 @@ public class Circo : MonoBehaviour {
 
 		GameObject rings = this.transform.GetChild (1).gameObject;
 
-		heead.localPosition = new Vector3(0f,0f,0f);
-		heead.localScale = new Vector3(1f,1f,1f);
-		heead.localRotation = Quaternion.Euler(0f,0f,0f);
+		heead.localPosition = Vector3.zero;
+		heead.localScale = Vector3.one;
+		heead.localRotation = Quaternion.identity;
 		mimes.material = grey;
 
 
@@ -226,40 +226,40 @@ public class Circo : MonoBehaviour {
 
 		rings.SetActive (true);
 
-		headtrauma.transform.localPosition = new Vector3(0f,0f,0f);
-		headtrauma.transform.localScale = new Vector3(1f,1f,1f);
-		headtrauma.transform.localRotation = Quaternion.Euler(0f,0f,0f);
+		headtrauma.transform.localPosition = Vector3.zero;
+		headtrauma.transform.localScale = Vector3.one;
+		headtrauma.transform.localRotation = Quaternion.identity;
 
 		GameObject cabo2 = rings.transform.GetChild (1).gameObject;
 		cabo2.SetActive (true);
-		cabo2.transform.localPosition = new Vector3(0f,0f,0f);
-		cabo2.transform.localScale = new Vector3(1f,1f,1f);
-		cabo2.transform.localRotation = Quaternion.Euler(0f,0f,0f);
+		cabo2.transform.localPosition = Vector3.zero;
+		cabo2.transform.localScale = Vector3.one;
+		cabo2.transform.localRotation = Quaternion.identity;
 
 		GameObject cco = cabo2.transform.GetChild (0).gameObject;
 		cco.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
 		cco.GetComponent<MeshRenderer>().material = blue;
 		cco.transform.localPosition = new Vector3(0f,0f,12f);
-		cco.transform.localScale = new Vector3(1f,1f,1f);
-		cco.transform.localRotation = Quaternion.Euler(0f,0f,0f);
+		cco.transform.localScale = Vector3.one;
+		cco.transform.localRotation = Quaternion.identity;
 		cco.SetActive (true);
 
 		GameObject cabo3 = rings.transform.GetChild (2).gameObject;
 		cabo3.SetActive (true);
-		cabo3.transform.localPosition = new Vector3(0f,0f,0f);
-		cabo3.transform.localScale = new Vector3(1f,1f,1f);
-		cabo3.transform.localRotation = Quaternion.Euler(0f,0f,0f);
+		cabo3.transform.localPosition = Vector3.zero;
+		cabo3.transform.localScale = Vector3.one;
+		cabo3.transform.localRotation = Quaternion.identity;
 
 		GameObject cicco = cabo3.transform.GetChild (0).gameObject;
 		cicco.SetActive (true);
-		cicco.transform.localPosition = new Vector3(0f,0f,0f);
-		cicco.transform.localScale = new Vector3(1f,1f,1f);
-		cicco.transform.localRotation = Quaternion.Euler(0f,0f,0f);
+		cicco.transform.localPosition = Vector3.zero;
+		cicco.transform.localScale = Vector3.one;
+		cicco.transform.localRotation = Quaternion.identity;
 
 
-		laztra.localPosition = new Vector3 (0, 0, 0);
-		laztra.localScale = new Vector3 (1, 1, 1);
-		laztra.localRotation = Quaternion.Euler (0, 0, 0);
+		laztra.localPosition = Vector3.zero;
+		laztra.localScale = Vector3.one;
+		laztra.localRotation = Quaternion.identity;
 
 
 		myt.localPosition = new Vector3 (Random.Range (-20f,20f), 0f, Random.Range (320f,280f));
@@ -298,7 +298,7 @@ public class Circo : MonoBehaviour {
 		fucktriggerCirco = true;
 
 		mycap.radius = 7.0f;
-		mycap.center = new Vector3 (0.0f, 0.0f, 0.0f);
+		mycap.center = Vector3.zero;
 		mycap.height = 1f;
 		mycap.enabled = true;
 		mycap.isTrigger = true;
@@ -466,10 +466,10 @@ public class Circo : MonoBehaviour {
 		oo.SetActive (false);
 		ooo.SetActive (false);
 		t.SetActive (true);
-		t.transform.localRotation = Quaternion.Euler (0, 0, 0);
+		t.transform.localRotation = Quaternion.identity;
 
 		o.transform.localPosition = new Vector3 (0f, 0f, 20f);
-		o.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
+		o.transform.localRotation = Quaternion.identity;
 
 		SX ();
 	}
@@ -480,12 +480,12 @@ public class Circo : MonoBehaviour {
 		oo.SetActive (true);
 		ooo.SetActive (false);
 		t.SetActive (true);
-		t.transform.localRotation = Quaternion.Euler (0, 0, 0);
+		t.transform.localRotation = Quaternion.identity;
 
 		o.transform.localRotation = Quaternion.Euler (0f, 180f, 0f);
 		o.transform.localPosition = new Vector3 (0f, 0f, -20f);
 
-		oo.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
+		oo.transform.localRotation = Quaternion.identity;
 		oo.transform.localPosition = new Vector3 (0f, 0f, 20f);
 
 		SX ();
@@ -498,7 +498,7 @@ public class Circo : MonoBehaviour {
 		oo.SetActive (true);
 		ooo.SetActive (true);
 		t.SetActive (true);
-		t.transform.localRotation = Quaternion.Euler (0, 0, 0);
+		t.transform.localRotation = Quaternion.identity;
 
 		o.transform.localRotation = Quaternion.Euler (0f, 180f, 0f);
 		o.transform.localPosition = new Vector3 (0f, 0f, -20f);
@@ -592,7 +592,7 @@ public class Circo : MonoBehaviour {
 
 	void Cap_Norm(){
 		mycap.radius = 7.0f;
-		mycap.center = new Vector3 (0.0f, 0.0f, 0.0f);
+		mycap.center = Vector3.zero;
 		mycap.height = 1f;
 		mycap.enabled = true;
 		mycap.isTrigger = true;
@@ -600,7 +600,7 @@ public class Circo : MonoBehaviour {
 
 	void Cap_La(){
 		mycap.radius = 66.0f;
-		mycap.center = new Vector3 (0.0f, 0.0f, 0.0f);
+		mycap.center = Vector3.zero;
 		mycap.height = 5f;
 		mycap.enabled = true;
 		mycap.isTrigger = true;
@@ -609,14 +609,14 @@ public class Circo : MonoBehaviour {
 	void Lazer_Norm(){
 		lazMat.material = blue;
 		lazMesh.mesh = lz;
-		laztra.localPosition = new Vector3 (0, 0, 0);
+		laztra.localPosition = Vector3.zero;
 	}
 
 	void Lazer_Catcher(){
 		lazMat.material = red;
 		lazMesh.mesh = bu;
 		laztra.localPosition = new Vector3 (0, 0, 25);
-		laztra.localScale = new Vector3 (1, 1, 1);
+		laztra.localScale = Vector3.one;
 		fry = 1f;
 		Cap_La ();
 	}
@@ -624,14 +624,14 @@ public class Circo : MonoBehaviour {
 	void Lazer_Pierce(){
 		lazMat.material = blue;
 		lazMesh.mesh = lz;
-		laztra.localPosition = new Vector3 (0, 0, 0);
+		laztra.localPosition = Vector3.zero;
 		laztra.localScale = new Vector3 (3, 3, 0.00001f);
 		fry = 1f;
 	}
 	void Lazer_After_Pierce(){
 		lazMat.material = blue;
 		lazMesh.mesh = bu;
-		laztra.localPosition = new Vector3 (0, 0, 0);
+		laztra.localPosition = Vector3.zero;
 		laztra.localScale = new Vector3 (1, 1, 0.00001f);
 		fry = 0.000000015f;
 	}
@@ -732,7 +732,7 @@ public class Circo : MonoBehaviour {
 		stick = 180f;
 		staling = 8f;
 		baling = -1;
-		ball.localPosition = new Vector3 (0, 0, 0);
+		ball.localPosition = Vector3.zero;
 		ball.localScale = new Vector3 (8f, 8f, 8f);
 	}
 
@@ -869,7 +869,7 @@ public class Circo : MonoBehaviour {
 
 			staling = 8;
 			baling = -1;
-			ball.localPosition = new Vector3 (0, 0, 0);
+			ball.localPosition = Vector3.zero;
 			ball.localScale = new Vector3 (8, 8, 8);
 		}
 
@@ -1117,7 +1117,7 @@ public class Circo : MonoBehaviour {
 		GameObject RingO = this.transform.GetChild(2).gameObject;
 		RingO.GetComponent<MeshFilter> ().mesh = rin;
 		RingO.GetComponent<MeshRenderer> ().material = blue;
-		RingO.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
+		RingO.transform.localRotation = Quaternion.identity;
 		RingO.SetActive (true);
 	}
 
@@ -1201,7 +1201,7 @@ public class Circo : MonoBehaviour {
 		lablee_M.mesh = particles;
 		lablee_M.material = blue;
 
-		headtrauma.transform.localPosition = new Vector3(0f,0f,0f);
+		headtrauma.transform.localPosition = Vector3.zero;
 		headtrauma.transform.localRotation = Quaternion.Euler(0f,yy,0f);
 		headtrauma.SetActive(true);
 	}

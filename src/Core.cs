@@ -8,19 +8,19 @@ public class Core : MonoBehaviour {
     }
 
     public void Normal_Core() {
-        transform.localPosition = new Vector3(0, 0, 0);
+        transform.localPosition = Vector3.zero;
         ms.radius = 11f;
         ms.enabled = true;
         ms.isTrigger = true;
-        ms.center = new Vector3(0f, 0f, 0f);
+        ms.center = Vector3.zero;
     }
 
     public void Striker_Core() {
-        transform.localPosition = new Vector3(0, 0, 0);
+        transform.localPosition = Vector3.zero;
         ms.radius = 5f;
         ms.enabled = true;
         ms.isTrigger = true;
-        ms.center = new Vector3(0f, 0f, 0f);
+        ms.center = Vector3.zero;
     }
 
     public void SNK_Core_ON() {
@@ -32,18 +32,18 @@ public class Core : MonoBehaviour {
     }
 
     public void SNK_Core_OFF() {
-        transform.localPosition = new Vector3(0, 0, 0);
+        transform.localPosition = Vector3.zero;
         ms.radius = 5f;
         ms.enabled = true;
         ms.isTrigger = true;
-        ms.center = new Vector3(0f, 0f, 0f);
+        ms.center = Vector3.zero;
     }
 
     public void Rocket_Core() {
-        transform.localPosition = new Vector3(0, 0, 0);
+        transform.localPosition = Vector3.zero;
         ms.radius = 3f;
         ms.enabled = true;
         ms.isTrigger = true;
-        ms.center = new Vector3(0f, 0f, 0f);
+        ms.center = Vector3.zero;
     }
 }

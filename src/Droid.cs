@@ -219,17 +219,17 @@ public class Droid : MonoBehaviour{
             bbb.SetActive  (false); // bullet #3
 
             smilegs.SetActive(true);
-            milegs. localRotation = Quaternion.Euler( 0, 0, 0);
+            milegs. localRotation = Quaternion.identity;
 
-            milegs.localScale     = new Vector3(1, 1, 1);
-            milegs.localPosition  = new Vector3(0, 0, 0);
+            milegs.localScale     = Vector3.one;
+            milegs.localPosition  = Vector3.zero;
 
 
 
-            body.localRotation = Quaternion.Euler( 0, 0, 0);
+            body.localRotation = Quaternion.identity;
 
-            body.localScale    = new Vector3(1, 1, 1);
-            body.localPosition = new Vector3(0, 0, 0);
+            body.localScale    = Vector3.one;
+            body.localPosition = Vector3.zero;
 
             shoter    = 0;
 
@@ -1325,7 +1325,7 @@ public class Droid : MonoBehaviour{
 
     private void LocaSet(){
 
-        slope.position = new Vector3(0, 0, 0);
+        slope.position = Vector3.zero;
 
     }
 
@@ -1639,8 +1639,8 @@ public class Droid : MonoBehaviour{
         left_jet .localPosition = new Vector3(-4.5f, -30, 0);
         right_jet.localPosition = new Vector3(4.5f, -30, 0);
 
-        left_jet .localRotation = Quaternion.Euler(0, 0, 0);
-        right_jet.localRotation = Quaternion.Euler(0, 0, 0);
+        left_jet .localRotation = Quaternion.identity;
+        right_jet.localRotation = Quaternion.identity;
 
 
         js  =      0.8f;
@@ -1673,8 +1673,8 @@ public class Droid : MonoBehaviour{
         left_jet .localPosition =  new Vector3(-4.5f, -30, 0);
         right_jet.localPosition =  new Vector3( 4.5f, -30, 0);
 
-        left_jet .localRotation = Quaternion.Euler(0, 0, 0);
-        right_jet.localRotation = Quaternion.Euler(0, 0, 0);
+        left_jet .localRotation = Quaternion.identity;
+        right_jet.localRotation = Quaternion.identity;
 
 
 
@@ -1696,8 +1696,8 @@ public class Droid : MonoBehaviour{
         left_jet .localPosition = new Vector3(-4.5f, -30, 0);
         right_jet.localPosition = new Vector3(4.5f, -30, 0);
 
-        left_jet.localRotation  = Quaternion.Euler(0, 0, 0);
-        right_jet.localRotation = Quaternion.Euler(0, 0, 0);
+        left_jet.localRotation  = Quaternion.identity;
+        right_jet.localRotation = Quaternion.identity;
 
         js = 0.7f;
 
@@ -2073,8 +2073,8 @@ public class Droid : MonoBehaviour{
         CancelInvoke("BleedOff");
 
 
-        bleed.transform.localPosition = new Vector3(0, 0, 0);  
-        bleed.transform.localRotation = Quaternion.Euler(0, 0, 0);   
+        bleed.transform.localPosition = Vector3.zero;  
+        bleed.transform.localRotation = Quaternion.identity;   
 
         bleed.SetActive(false);
 
@@ -2093,7 +2093,7 @@ public class Droid : MonoBehaviour{
         A.SetActive  (false); 
         B.SetActive  (false);
 
-        B.transform.localPosition = new Vector3(0, 0, 0);  
+        B.transform.localPosition = Vector3.zero;  
         A.transform.localPosition = new Vector3(0, 0, -2);   
 
         var mainer =  Bla.main;
@@ -2130,7 +2130,7 @@ public class Droid : MonoBehaviour{
 
 
 
-        A.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        A.transform.localRotation = Quaternion.identity;
         B.transform.localRotation = Quaternion.Euler(0, 180, 0);
         B.SetActive  (true);
         A.SetActive  (true);
@@ -2255,7 +2255,7 @@ public class Droid : MonoBehaviour{
         B.SetActive               (true);
         A.SetActive               (true);
 
-        bleed.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        bleed.transform.localRotation = Quaternion.identity;
         bleed .SetActive                (true);
 
 
@@ -2328,8 +2328,8 @@ public class Droid : MonoBehaviour{
         came.GetComponent<RoboCam>().Slammed(); // back to big zoom, prevent cheating
 
 
-        bleed.transform.localPosition = new Vector3(0, 0, 0);    
-        bleed.transform.localRotation = Quaternion.Euler(0, 0, 0);     
+        bleed.transform.localPosition = Vector3.zero;    
+        bleed.transform.localRotation = Quaternion.identity;     
 
         bleed.SetActive(false);
 
@@ -2347,7 +2347,7 @@ public class Droid : MonoBehaviour{
         A.SetActive     (false); 
         B.SetActive     (false);
 
-        B.transform.localPosition = new Vector3(0, 0, 0);   
+        B.transform.localPosition = Vector3.zero;   
         A.transform.localPosition = new Vector3(0, 0, -2);
 
         var worker     =  Bla.main;
@@ -2401,8 +2401,8 @@ public class Droid : MonoBehaviour{
                             
         came.GetComponent<RoboCam>().Slammed(); // back to big zoom, prevent cheating
 
-        bleed.transform.localPosition = new Vector3(0, 0, 0);    
-        bleed.transform.localRotation = Quaternion.Euler(0, 0, 0);     
+        bleed.transform.localPosition = Vector3.zero;    
+        bleed.transform.localRotation = Quaternion.identity;     
 
         bleed.SetActive(false);
 
@@ -2419,7 +2419,7 @@ public class Droid : MonoBehaviour{
         A.SetActive     (false); 
         B.SetActive     (false);
 
-        B.transform.localPosition = new Vector3(0, 0, 0);   
+        B.transform.localPosition = Vector3.zero;   
         A.transform.localPosition = new Vector3(0, 0, -2); 
 
         var worker     =  Bla.main;
@@ -2457,7 +2457,7 @@ public class Droid : MonoBehaviour{
 
 
 
-        A.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        A.transform.localRotation = Quaternion.identity;
         B.transform.localRotation = Quaternion.Euler(0, 180, 0);
         B.SetActive               (true);
         A.SetActive               (true);
@@ -2528,8 +2528,8 @@ public class Droid : MonoBehaviour{
         CancelInvoke("BleedOff");
 
 
-        bleed.transform.localPosition = new Vector3(0, 0, 0);    
-        bleed.transform.localRotation = Quaternion.Euler(0, 0, 0);     
+        bleed.transform.localPosition = Vector3.zero;    
+        bleed.transform.localRotation = Quaternion.identity;     
 
         bleed.SetActive(false);
 
@@ -2547,7 +2547,7 @@ public class Droid : MonoBehaviour{
         A.SetActive  (false); 
         B.SetActive  (false);
 
-        B.transform.localPosition = new Vector3(0, 0, 0);  
+        B.transform.localPosition = Vector3.zero;  
         A.transform.localPosition = new Vector3(0, 0, -2); 
 
 
@@ -2751,8 +2751,8 @@ public class Droid : MonoBehaviour{
         CancelInvoke("BleedOff");
 
 
-        bleed.transform.localPosition = new Vector3(0, 0, 0);
-        bleed.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        bleed.transform.localPosition = Vector3.zero;
+        bleed.transform.localRotation = Quaternion.identity;
 
         bleed.SetActive(false);
 
@@ -2771,7 +2771,7 @@ public class Droid : MonoBehaviour{
         A.SetActive(false);
         B.SetActive(false);
 
-        B.transform.localPosition = new Vector3(0, 0, 0);
+        B.transform.localPosition = Vector3.zero;
         A.transform.localPosition = new Vector3(0, 0, -2);
 
         var mainer = Bla.main;
@@ -2808,8 +2808,8 @@ public class Droid : MonoBehaviour{
 
 
 
-        A.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        B.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        A.transform.localRotation = Quaternion.identity;
+        B.transform.localRotation = Quaternion.identity;
         B.SetActive(true);
         A.SetActive(true);
 

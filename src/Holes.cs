@@ -155,7 +155,7 @@ public class Holes : MonoBehaviour
         hhhhh.SetActive(false);
         // Moves the pool object to the origin. Doom and the fire handlers set world positions on
         // the slots, so this does not limit where effects appear.
-        mi.position = new Vector3(0, 0, 0);
+        mi.position = Vector3.zero;
     }
 
     /// <summary>
@@ -406,9 +406,9 @@ public class Holes : MonoBehaviour
         main1.startSpeed = 111f;
         // The children are re-centred on the slot because other types move them off centre.
         // Without this, an offset left by an earlier type would carry into this effect.
-        Ah.transform.localPosition = new Vector3(0, 0, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Ah.transform.localPosition = Vector3.zero;
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -485,7 +485,7 @@ public class Holes : MonoBehaviour
 
         // An identity world rotation throws away the hit's orientation, so the plume always has
         // the same direction.
-        buo.rotation = Quaternion.Euler(0, 0, 0);
+        buo.rotation = Quaternion.identity;
 
         sir.SetActive(true);
 
@@ -519,9 +519,9 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         main1.startSpeed = 111f;
-        Ah.transform.localPosition = new Vector3(0, 0, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Ah.transform.localPosition = Vector3.zero;
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -583,7 +583,7 @@ public class Holes : MonoBehaviour
         // already be set.
         buo.position = fumaal.position;
 
-        buo.rotation = Quaternion.Euler(0, 0, 0);
+        buo.rotation = Quaternion.identity;
 
         sir.SetActive(true);
 
@@ -623,7 +623,7 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         main1.startSpeed = 111f;
-        Ah.transform.localPosition = new Vector3(0, 0, 0);
+        Ah.transform.localPosition = Vector3.zero;
         // Children 1 and 0 sit 4.5 units to either side of the slot centre along X, so the two
         // sprays start apart.
         Oh.transform.localPosition = new Vector3(-4.5f, 0, 0);
@@ -674,7 +674,7 @@ public class Holes : MonoBehaviour
 
         // Child 1 faces the slot's forward axis and child 0 is turned 180 degrees, so the two
         // offset sprays point opposite ways along the slot's Z.
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Oh.transform.localRotation = Quaternion.identity;
         Rekka.transform.localRotation = Quaternion.Euler(0, 180, 0);
 
 
@@ -712,8 +712,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -728,8 +728,8 @@ public class Holes : MonoBehaviour
         // Child 2 is placed 60 units below the slot centre, as in most heavy types. It is measured
         // along the slot's own Y axis, so its world offset follows the hit rotation.
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -775,7 +775,7 @@ public class Holes : MonoBehaviour
         // Child 0 is turned to face backward along the slot's Z, while child 1 keeps facing
         // forward.
         Rekka.transform.localRotation = Quaternion.Euler(0, 180, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Oh.transform.localRotation = Quaternion.identity;
 
 
 
@@ -811,8 +811,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -823,8 +823,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -864,7 +864,7 @@ public class Holes : MonoBehaviour
         aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
         wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
         // Euler -90 about X turns child 1's cone to the slot's local up axis, while child 0 keeps
         // spraying along forward.
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -903,8 +903,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -915,8 +915,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1012,8 +1012,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1092,8 +1092,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
 
 
@@ -1102,8 +1102,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1181,8 +1181,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         // Volume and pitch are each drawn fresh between 0.7 and 1.0 on every hit.
         boom.volume = Random.Range(0.7f, 1.0f);
@@ -1194,8 +1194,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1275,8 +1275,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -1287,8 +1287,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1368,8 +1368,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -1381,8 +1381,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 111f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1479,8 +1479,8 @@ public class Holes : MonoBehaviour
         sgape.arc = 360f;
         sgppe.arc = 360f;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
 
         ja.mesh = rocks;
@@ -1556,8 +1556,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1646,8 +1646,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1727,8 +1727,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
 
 
@@ -1739,8 +1739,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1816,8 +1816,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -1828,8 +1828,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -1921,8 +1921,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2011,8 +2011,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2100,8 +2100,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2145,7 +2145,7 @@ public class Holes : MonoBehaviour
         // Child 0 points up along the slot's Y while child 1 keeps the forward direction, so the
         // two streams leave at right angles.
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Oh.transform.localRotation = Quaternion.identity;
 
 
 
@@ -2191,8 +2191,8 @@ public class Holes : MonoBehaviour
         sgape.arc = 360f;
         sgppe.arc = 360f;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
 
         ja.mesh = rocks;
@@ -2265,8 +2265,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2357,8 +2357,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2416,7 +2416,7 @@ public class Holes : MonoBehaviour
         Ah.SetActive(true);
         // Identity world rotation combined with the children's -90 pitch points child 0's burst
         // along world up.
-        buo.rotation = Quaternion.Euler(0, 0, 0);
+        buo.rotation = Quaternion.identity;
 
         sir.SetActive(true);
     }
@@ -2448,8 +2448,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2505,7 +2505,7 @@ public class Holes : MonoBehaviour
         Rekka.SetActive(true);
         Ah.SetActive(true);
         // As in type 15, the slot's world rotation is reset so the burst rises along world up.
-        buo.rotation = Quaternion.Euler(0, 0, 0);
+        buo.rotation = Quaternion.identity;
 
         sir.SetActive(true);
     }
@@ -2537,8 +2537,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2586,7 +2586,7 @@ public class Holes : MonoBehaviour
         Rekka.SetActive(true);
         Ah.SetActive(true);
         // The slot's world rotation is reset, as in types 15 and 16.
-        buo.rotation = Quaternion.Euler(0, 0, 0);
+        buo.rotation = Quaternion.identity;
 
         sir.SetActive(true);
     }
@@ -2610,8 +2610,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -2622,8 +2622,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2704,8 +2704,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -2716,8 +2716,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2907,8 +2907,8 @@ public class Holes : MonoBehaviour
         Oh.SetActive(false);
         Ah.SetActive(false);
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        Oh.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
+        Oh.transform.localRotation = Quaternion.identity;
 
         boom.volume = Random.Range(0.7f, 1.0f);
         boom.pitch = Random.Range(0.7f, 1.0f);
@@ -2919,8 +2919,8 @@ public class Holes : MonoBehaviour
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
-        Oh.transform.localPosition = new Vector3(0, 0, 0);
-        Rekka.transform.localPosition = new Vector3(0, 0, 0);
+        Oh.transform.localPosition = Vector3.zero;
+        Rekka.transform.localPosition = Vector3.zero;
 
         var main = Hhh.main;
         var mai = Hhhh.main;
@@ -2968,7 +2968,7 @@ public class Holes : MonoBehaviour
         mai.startSize = 52f * cy;
         main.startSize = 22f * cy;
 
-        Rekka.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        Rekka.transform.localRotation = Quaternion.identity;
         // Child 1's cone is turned to the slot's up axis while child 0 sprays along forward.
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
 

@@ -205,7 +205,7 @@ public class Locked : MonoBehaviour
         my_cap = GetComponent<CapsuleCollider>();
             my_cap.enabled = true;
             my_cap.isTrigger = true;
-            my_cap.center = new Vector3(0f,0f,0f);
+            my_cap.center = Vector3.zero;
             my_cap.height = 1f;
             my_cap.radius = 7f;
 
@@ -217,7 +217,7 @@ public class Locked : MonoBehaviour
         my_cap = GetComponent<CapsuleCollider>();
             my_cap.enabled = false;
             my_cap.isTrigger = false;
-            my_cap.center = new Vector3(0f,0f,0f);
+            my_cap.center = Vector3.zero;
             my_cap.height = 1f;
             my_cap.radius = 1f;
     }
@@ -261,7 +261,7 @@ public class Locked : MonoBehaviour
         id = 4;
             my_cap.enabled = true;
             my_cap.isTrigger = true;
-            my_cap.center = new Vector3(0f,0f,0f);
+            my_cap.center = Vector3.zero;
             my_cap.height = 1f;
             my_cap.radius = 9f;
     }
@@ -319,7 +319,7 @@ public class Locked : MonoBehaviour
         my_cap = GetComponent<CapsuleCollider>();
             my_cap.enabled = true;
             my_cap.isTrigger = true;
-            my_cap.center = new Vector3(0f,0f,0f);
+            my_cap.center = Vector3.zero;
             my_cap.height = 150f;
             my_cap.radius = 3f;
 

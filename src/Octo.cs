@@ -226,50 +226,50 @@ public class Octo : MonoBehaviour
 
         headtrauma.SetActive(false);
 
-        myt.localScale = new Vector3(1f, 1f, 1f);
-        myt.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        myt.localScale = Vector3.one;
+        myt.localRotation = Quaternion.identity;
 
-        mas.localPosition = new Vector3(0f, 0f, 0f);
-        mas.localScale = new Vector3(1f, 1f, 1f);
-        mas.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        mas.localPosition = Vector3.zero;
+        mas.localScale = Vector3.one;
+        mas.localRotation = Quaternion.identity;
 
-        o.transform.localPosition = new Vector3(0f, 0f, 0f);
-        o.transform.localScale = new Vector3(1f, 1f, 1f);
-        o.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        o.transform.localPosition = Vector3.zero;
+        o.transform.localScale = Vector3.one;
+        o.transform.localRotation = Quaternion.identity;
         o.GetComponent<MeshRenderer>().material = red;
         o.GetComponent<Locked>().enabled = true;
 
-        oo.transform.localPosition = new Vector3(0f, 0f, 0f);
-        oo.transform.localScale = new Vector3(1f, 1f, 1f);
-        oo.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        oo.transform.localPosition = Vector3.zero;
+        oo.transform.localScale = Vector3.one;
+        oo.transform.localRotation = Quaternion.identity;
         oo.GetComponent<MeshRenderer>().material = red;
         oo.GetComponent<Locked>().enabled = true;
 
-        ooo.transform.localPosition = new Vector3(0f, 0f, 0f);
-        ooo.transform.localScale = new Vector3(1f, 1f, 1f);
-        ooo.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        ooo.transform.localPosition = Vector3.zero;
+        ooo.transform.localScale = Vector3.one;
+        ooo.transform.localRotation = Quaternion.identity;
         ooo.GetComponent<MeshRenderer>().material = red;
         ooo.GetComponent<Locked>().enabled = true;
 
         this.Octo_Mesh();
 
         GameObject llll = transform.GetChild(1).gameObject;
-        heead.localPosition = new Vector3(0f, 0f, 0f);
-        heead.localScale = new Vector3(1f, 1f, 1f);
-        heead.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        heead.localPosition = Vector3.zero;
+        heead.localScale = Vector3.one;
+        heead.localRotation = Quaternion.identity;
         llll.GetComponent<MeshFilter>().mesh = Voltron.cyber.octo_ring;
         mimes.material = red;
         llll.SetActive(true);
 
-        headtrauma.transform.localPosition = new Vector3(0f, 0f, 0f);
-        headtrauma.transform.localScale = new Vector3(1f, 1f, 1f);
-        headtrauma.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        headtrauma.transform.localPosition = Vector3.zero;
+        headtrauma.transform.localScale = Vector3.one;
+        headtrauma.transform.localRotation = Quaternion.identity;
 
         GameObject laa = llll.transform.GetChild(1).gameObject;
         laa.SetActive(true);
-        laa.transform.localPosition = new Vector3(0f, 0f, 0f);
-        laa.transform.localScale = new Vector3(1f, 1f, 1f);
-        laa.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        laa.transform.localPosition = Vector3.zero;
+        laa.transform.localScale = Vector3.one;
+        laa.transform.localRotation = Quaternion.identity;
         laa.GetComponent<MeshRenderer>().material = red;
         fromat = laa.GetComponent<MeshRenderer>();
 
@@ -277,25 +277,25 @@ public class Octo : MonoBehaviour
         aaa.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
         aaa.GetComponent<MeshRenderer>().material = blue;
         aaa.transform.localPosition = new Vector3(0f, 0f, 12f);
-        aaa.transform.localScale = new Vector3(1f, 1f, 1f);
-        aaa.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        aaa.transform.localScale = Vector3.one;
+        aaa.transform.localRotation = Quaternion.identity;
         aaa.SetActive(false);
 
         GameObject lkj = llll.transform.GetChild(2).gameObject;
         lkj.SetActive(false);
-        lkj.transform.localPosition = new Vector3(0f, 0f, 0f);
-        lkj.transform.localScale = new Vector3(1f, 1f, 1f);
-        lkj.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        lkj.transform.localPosition = Vector3.zero;
+        lkj.transform.localScale = Vector3.one;
+        lkj.transform.localRotation = Quaternion.identity;
 
         GameObject kjh = lkj.transform.GetChild(0).gameObject;
         kjh.SetActive(false);
-        kjh.transform.localPosition = new Vector3(0f, 0f, 0f);
-        kjh.transform.localScale = new Vector3(1f, 1f, 1f);
-        kjh.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        kjh.transform.localPosition = Vector3.zero;
+        kjh.transform.localScale = Vector3.one;
+        kjh.transform.localRotation = Quaternion.identity;
 
-        laztra.localPosition = new Vector3(0f, 0f, 0f);
-        laztra.localScale = new Vector3(1f, 1f, 1f);
-        laztra.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        laztra.localPosition = Vector3.zero;
+        laztra.localScale = Vector3.one;
+        laztra.localRotation = Quaternion.identity;
 
 
         myt.localPosition = new Vector3(UnityEngine.Random.Range(-20f, 20f), 0f, UnityEngine.Random.Range(320f, 280f));
@@ -309,11 +309,11 @@ public class Octo : MonoBehaviour
         lazer.SetActive(true);
 
         stick = 200f;
-        laztra.localScale = new Vector3(1f, 1f, 1f);
+        laztra.localScale = Vector3.one;
 
         fucktriggerCirco = true;
         mycap.radius = 18;
-        mycap.center = new Vector3(0f, 0f, 0f);
+        mycap.center = Vector3.zero;
         mycap.height = 5f;
         mycap.enabled = true;
         mycap.isTrigger = true;
@@ -828,7 +828,7 @@ public class Octo : MonoBehaviour
         this.lablee_M.material = blue;
 
         this.headtrauma.transform.localPosition = new Vector3(90f, 0f, 0f);
-        this.headtrauma.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        this.headtrauma.transform.localRotation = Quaternion.identity;
 
         this.headtrauma.SetActive(true);
     }
@@ -876,8 +876,8 @@ public class Octo : MonoBehaviour
         this.lablee_M.mesh = this.Octo_Rings();
         this.lablee_M.material = red;
 
-        this.headtrauma.transform.localPosition = new Vector3(0f, 0f, 0f);
-        this.headtrauma.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+        this.headtrauma.transform.localPosition = Vector3.zero;
+        this.headtrauma.transform.localRotation = Quaternion.identity;
 
         this.headtrauma.SetActive(true);
     }

@@ -214,7 +214,7 @@ public class Projectile : MonoBehaviour {
 
 
 	public void Pytho_Before (Transform mouth) {
-		myt.localScale = new Vector3 (1f, 1f, 1f);
+		myt.localScale = Vector3.one;
 		mesh_boy_I.GetComponent<Zomb> ().Refresh ();
 
 		mesh_boy_II.GetComponent<Zomb> ().Refresh ();

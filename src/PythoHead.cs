@@ -88,7 +88,7 @@ public class PythoHead : MonoBehaviour
 		neckbleed = neck.transform.GetChild (0).gameObject;
 		// - - - -
 		neckbleed.SetActive (false);
-		neckbleed.transform.localPosition = new Vector3 (0, 0, 0);
+		neckbleed.transform.localPosition = Vector3.zero;
 		neck.SetActive (true);
 		bod.SetActive (true);
 		bodi.SetActive (true);
@@ -145,7 +145,7 @@ public class PythoHead : MonoBehaviour
 			starthits = 0;
 			endhits = 40;
 			transform.localPosition = new Vector3 (0, 0, Random.Range (250f, 300f));
-			transform.localScale = new Vector3 (1, 1, 1);
+			transform.localScale = Vector3.one;
 			my_sphere.radius = 1;
 			kick_back = 40;
 			lerp_speed = 3;

@@ -165,7 +165,7 @@ public class Rocket : MonoBehaviour
         this.gameObject.transform.localPosition = new Vector3(0f, 0f, UnityEngine.Random.Range(250f, 300f));
 
         
-        myt.localScale = new Vector3(1f, 1f, 1f);
+        myt.localScale = Vector3.one;
 
 
         my_sphere.radius = 1f;
@@ -263,7 +263,7 @@ public class Rocket : MonoBehaviour
 
         rockets.SetActive(true);
         my_sphere.radius = 2f;
-        my_sphere.center = new Vector3(0f, 0f, 0f);
+        my_sphere.center = Vector3.zero;
 
 
         blazer.transform.localPosition = new Vector3(0f, 0f, -11f);

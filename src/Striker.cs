@@ -93,47 +93,47 @@ public class Striker : MonoBehaviour
         CancelInvoke("Left_Shimmer");
         CancelInvoke("Right_Shimmer");
         myt.localScale = new Vector3(3, 3, 3);
-        myt.localRotation = Quaternion.Euler(0,0,0);
+        myt.localRotation = Quaternion.identity;
         o.SetActive(true);
         oo.SetActive(true);
         ooo.SetActive(false);
-        t.transform.localPosition = new Vector3(0, 0, 0);
-        t.transform.localScale = new Vector3(1, 1, 1);
-        t.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        t.transform.localPosition = Vector3.zero;
+        t.transform.localScale = Vector3.one;
+        t.transform.localRotation = Quaternion.identity;
         o.transform.localPosition = new Vector3(-15, 0, 0);
-        o.transform.localScale = new Vector3(1, 1, 1);
-        o.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        o.transform.localScale = Vector3.one;
+        o.transform.localRotation = Quaternion.identity;
         o.GetComponent<MeshFilter>().mesh = fake_mesh;
         o.GetComponent<Locked>().Locked_Cap_Off();
         oo.transform.localPosition = new Vector3(15, 0, 0);
-        oo.transform.localScale = new Vector3(1, 1, 1);
-        oo.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        oo.transform.localScale = Vector3.one;
+        oo.transform.localRotation = Quaternion.identity;
         oo.GetComponent<MeshFilter>().mesh = fake_mesh;
         oo.GetComponent<Locked>().Locked_Cap_Off();
-        body.transform.localPosition = new Vector3(0, 0, 0);
-        body.transform.localScale = new Vector3(1, 1, 1);
-        body.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        body.transform.localPosition = Vector3.zero;
+        body.transform.localScale = Vector3.one;
+        body.transform.localRotation = Quaternion.identity;
         body.GetComponent<MeshRenderer>().material = grey;
         body.SetActive(true);
         bleeder.SetActive(false);
         sonl.SetActive(false);
         trans_left.localPosition = new Vector3(15, 0, 0);
         trans_left.localScale = new Vector3(1.5f, 1.5f, 1.5f);
-        trans_left.localRotation = Quaternion.Euler(0, 0, 0);
+        trans_left.localRotation = Quaternion.identity;
         left_wing.SetActive(true);
         sonr.SetActive(false);
         trans_right.localPosition = new Vector3(-15, 0, 0);
         trans_right.localScale = new Vector3(1.5f, 1.5f, 1.5f);
-        trans_right.localRotation = Quaternion.Euler(0, 0, 0);
+        trans_right.localRotation = Quaternion.identity;
         right_wing.SetActive(true);
         laser.GetComponent<MeshRenderer>().material = blue;
-        laser.transform.localPosition = new Vector3(0, 0, 0);
-        laser.transform.localScale = new Vector3(1, 1, 1);
-        laser.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        laser.transform.localPosition = Vector3.zero;
+        laser.transform.localScale = Vector3.one;
+        laser.transform.localRotation = Quaternion.identity;
         laser.SetActive(true);
-        body_Color.transform.localPosition = new Vector3(0, 0, 0);
-        body_Color.transform.localScale = new Vector3(1, 1, 1);
-        body_Color.transform.localRotation = Quaternion.Euler(0,0,0);
+        body_Color.transform.localPosition = Vector3.zero;
+        body_Color.transform.localScale = Vector3.one;
+        body_Color.transform.localRotation = Quaternion.identity;
         body_Color.GetComponent<MeshRenderer>().material = blue;
         body_Color.GetComponent<MeshFilter>().mesh = lazer;
         body_Color.SetActive(true);
@@ -198,9 +198,9 @@ public class Striker : MonoBehaviour
         myt.localPosition = new Vector3(mpaux, 0, 300);
 
         mpz = 150;
-        laztra.localScale = new Vector3(1, 1, 1);
-        laztra.localPosition = new Vector3(0, 0, 0);
-        laztra.localRotation = Quaternion.Euler(0, 0, 0);
+        laztra.localScale = Vector3.one;
+        laztra.localPosition = Vector3.zero;
+        laztra.localRotation = Quaternion.identity;
         Strike_Stats();
     }
     void Strike_Stats()
@@ -288,8 +288,8 @@ public class Striker : MonoBehaviour
         Lazer_Particle();
         Gatlon();
 
-        trans_left.localRotation = Quaternion.Euler(0, 0, 0);
-        trans_right.localRotation = Quaternion.Euler(0, 0, 0);
+        trans_left.localRotation = Quaternion.identity;
+        trans_right.localRotation = Quaternion.identity;
 
         tys = spinstac * 6;
 
@@ -300,7 +300,7 @@ public class Striker : MonoBehaviour
         Gatloff();
         laz_z = 0;
         mycap.enabled = true;
-        mycap.center = new Vector3(0, 0, 0);
+        mycap.center = Vector3.zero;
         mycap.radius = 9;
         mycap.height = 1;
         bleeder.SetActive(false);
@@ -311,7 +311,7 @@ public class Striker : MonoBehaviour
     {
         laz_z = 0;
         mycap.enabled = false;
-        mycap.center = new Vector3(0, 0, 0);
+        mycap.center = Vector3.zero;
         mycap.radius = 0.1f;
         mycap.height = 1;
     }
@@ -457,8 +457,8 @@ public class Striker : MonoBehaviour
         spedo = 5;
         spedor += Random.Range(0f, 5f);
         mpz += Random.Range(5f, 15f);
-        trans_left.localRotation = Quaternion.Euler(0, 0, 0);
-        trans_right.localRotation = Quaternion.Euler(0, 0, 0);
+        trans_left.localRotation = Quaternion.identity;
+        trans_right.localRotation = Quaternion.identity;
 
         tys = -666; 
 
@@ -481,7 +481,7 @@ public class Striker : MonoBehaviour
             body_DB = body_DBL;
             body_DC = body_DCL;
             trs = 0f;
-            right_wing.transform.localRotation = Quaternion.Euler(0, 0, 0);
+            right_wing.transform.localRotation = Quaternion.identity;
             holer.GetComponent<Holes>().Doom(14, right_wing.transform);
             right_wing.SetActive(false);
             o.SetActive(false);
@@ -515,8 +515,8 @@ public class Striker : MonoBehaviour
         Laser_Off();
         starthits += dammm;
         mry -= 65;
-        trans_left.localRotation = Quaternion.Euler(0, 0, 0);
-        trans_right.localRotation = Quaternion.Euler(0, 0, 0);
+        trans_left.localRotation = Quaternion.identity;
+        trans_right.localRotation = Quaternion.identity;
         tys = -666;
         spedo = 5;
         bo_C.material = grey;
@@ -534,7 +534,7 @@ public class Striker : MonoBehaviour
             death_left = false;
             tls = 0;
             spedor = 0.00001f;
-            left_wing.transform.localRotation = Quaternion.Euler(0, 0, 0);
+            left_wing.transform.localRotation = Quaternion.identity;
             holer.GetComponent<Holes>().Doom(14, left_wing.transform);
             left_wing.SetActive(false);
             body_DB = body_DBR;
@@ -556,7 +556,7 @@ public class Striker : MonoBehaviour
     void Final_Boom_I()
     {
         mycap.enabled = false;
-        myt.localRotation = Quaternion.Euler(0, 0, 0);
+        myt.localRotation = Quaternion.identity;
         holer.GetComponent<Holes>().Doom(1, myt);
         mesh_bC.mesh = fake_mesh;
         mesh_bB.mesh = fake_mesh;
@@ -566,9 +566,9 @@ public class Striker : MonoBehaviour
     {
         CancelInvoke();
         fucktrigger = false;
-        right_wing.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        left_wing.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        myt.localRotation = Quaternion.Euler(0, 0, 0);
+        right_wing.transform.localRotation = Quaternion.identity;
+        left_wing.transform.localRotation = Quaternion.identity;
+        myt.localRotation = Quaternion.identity;
         if (!death_left)
         {
             holer.GetComponent<Holes>().Doom(3, right_wing.transform);
@@ -719,7 +719,7 @@ public class Striker : MonoBehaviour
         psMesh.mesh = particles;
         psMesh.material = red;
         fumes.transform.localPosition = new Vector3(-15, 0, 3);
-        fumes.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        fumes.transform.localRotation = Quaternion.identity;
         vfx.Play();
         fumes.SetActive(true);
     }
@@ -755,7 +755,7 @@ public class Striker : MonoBehaviour
         psMesh.mesh = particles;
         psMesh.material = red;
         fumes.transform.localPosition = new Vector3(15, 0, 3);
-        fumes.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        fumes.transform.localRotation = Quaternion.identity;
         vfx.Play();
         fumes.SetActive(true);
     }

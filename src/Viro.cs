@@ -204,13 +204,13 @@ public class Viro : MonoBehaviour {
 			boC.GetComponent<MeshRenderer> ().material = Voltron.cyber.blue;
 
 
-			legs.transform.localScale = new Vector3 (1, 1, 1);
-			boD.transform.localScale = new Vector3 (1, 1, 1);
-			boC.transform.localScale = new Vector3 (1, 1, 1);
-			one.transform.localScale = new Vector3 (1, 1, 1);
-			two.transform.localScale = new Vector3 (1, 1, 1);
-			three.transform.localScale = new Vector3 (1, 1, 1);
-			four.transform.localScale = new Vector3 (1, 1, 1);
+			legs.transform.localScale = Vector3.one;
+			boD.transform.localScale = Vector3.one;
+			boC.transform.localScale = Vector3.one;
+			one.transform.localScale = Vector3.one;
+			two.transform.localScale = Vector3.one;
+			three.transform.localScale = Vector3.one;
+			four.transform.localScale = Vector3.one;
 
 
 			legtra = legs.transform;
@@ -244,14 +244,14 @@ public class Viro : MonoBehaviour {
 
 			//Body Starta
 			headtrauma.SetActive (false);
-			myt.localScale = new Vector3 (1, 1, 1);
+			myt.localScale = Vector3.one;
 			myt.localRotation = Quaternion.Euler (0, necko, 0);
 			myt.localPosition = new Vector3 (0, -75, 120);
 
 			// Ring Starta
-			ringstand.transform.localScale = new Vector3 (1, 1, 1);
-			ringstand.transform.localPosition = new Vector3 (0, 0, 0);
-			ringstand.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			ringstand.transform.localScale = Vector3.one;
+			ringstand.transform.localPosition = Vector3.zero;
+			ringstand.transform.localRotation = Quaternion.identity;
 			GameObject sirnoir = transform.GetChild (2).gameObject;
 			sirnoir.SetActive (true);
 		    //begin
@@ -260,28 +260,28 @@ public class Viro : MonoBehaviour {
 			rinMesh.mesh = Voltron.cyber.viro_D;
 
 
-			mas.localPosition = new Vector3 (0, 0, 0);
-			mas.localScale = new Vector3 (1, 1, 1);
-			mas.localRotation = Quaternion.Euler (0, 0, 0);
+			mas.localPosition = Vector3.zero;
+			mas.localScale = Vector3.one;
+			mas.localRotation = Quaternion.identity;
 			o.transform.localPosition = new Vector3 (0, 0, 15);
-			o.transform.localScale = new Vector3 (1, 1, 1);
-			o.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			o.transform.localScale = Vector3.one;
+			o.transform.localRotation = Quaternion.identity;
 
 			o.GetComponent<MeshRenderer> ().material = grey;
 			o.GetComponent<Locked> ().enabled = true;
 			o.GetComponent<MeshFilter> ().mesh = Voltron.cyber.viro_shied;
 
-			oo.transform.localPosition = new Vector3 (0, 0, 0);
-			oo.transform.localScale = new Vector3 (1, 1, 1);
-			oo.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			oo.transform.localPosition = Vector3.zero;
+			oo.transform.localScale = Vector3.one;
+			oo.transform.localRotation = Quaternion.identity;
 	
 			oo.GetComponent<MeshRenderer> ().material = grey;
 			oo.GetComponent<Locked> ().enabled = true;
 			oo.GetComponent<MeshFilter> ().mesh = Voltron.cyber.fake_mesh;
 
-			ooo.transform.localPosition = new Vector3 (0, 0, 0);
-			ooo.transform.localScale = new Vector3 (1, 1, 1);
-			ooo.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			ooo.transform.localPosition = Vector3.zero;
+			ooo.transform.localScale = Vector3.one;
+			ooo.transform.localRotation = Quaternion.identity;
 
 			ooo.GetComponent<MeshRenderer> ().material = red;
 			ooo.GetComponent<Locked> ().enabled = true;
@@ -302,14 +302,14 @@ public class Viro : MonoBehaviour {
 
 
 			ciblow.mesh = voltron.GetComponent<Voltron> ().viro_snitch;
-			headtrauma.transform.localPosition = new Vector3 (0, 0, 0);
-			headtrauma.transform.localScale = new Vector3 (1, 1, 1);
-			headtrauma.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			headtrauma.transform.localPosition = Vector3.zero;
+			headtrauma.transform.localScale = Vector3.one;
+			headtrauma.transform.localRotation = Quaternion.identity;
 
 			fro = mumm.transform.GetChild (1).gameObject;
-			fro.transform.localPosition = new Vector3 (0, 0, 0);
-			fro.transform.localScale = new Vector3 (1, 1, 1);
-			fro.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			fro.transform.localPosition = Vector3.zero;
+			fro.transform.localScale = Vector3.one;
+			fro.transform.localRotation = Quaternion.identity;
 			fro.GetComponent<MeshFilter> ().mesh = voltron.GetComponent<Voltron> ().viro_lip;
 			fro.GetComponent<MeshRenderer> ().material = grey;
 			fro.SetActive (true);
@@ -317,28 +317,28 @@ public class Viro : MonoBehaviour {
 			GameObject gun = fro.transform.GetChild (0).gameObject;
 			gun.GetComponent<MeshFilter> ().mesh = voltron.GetComponent<Voltron> ().viro_gun;
 			gun.GetComponent<MeshRenderer> ().material = grey;
-			gun.transform.localPosition = new Vector3 (0, 0, 0);
-			gun.transform.localScale = new Vector3 (1, 1, 1);
-			gun.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			gun.transform.localPosition = Vector3.zero;
+			gun.transform.localScale = Vector3.one;
+			gun.transform.localRotation = Quaternion.identity;
 			gun.SetActive (false);
 
 			bacca = mumm.transform.GetChild (2).gameObject;
-			bacca.transform.localPosition = new Vector3 (0, 0, 0);
-			bacca.transform.localScale = new Vector3 (1, 1, 1);
-			bacca.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			bacca.transform.localPosition = Vector3.zero;
+			bacca.transform.localScale = Vector3.one;
+			bacca.transform.localRotation = Quaternion.identity;
 			bacca.GetComponent<MeshFilter> ().mesh = voltron.GetComponent<Voltron> ().viro_gun;
 			bacca.GetComponent<MeshRenderer> ().material = grey;
 			bacca.SetActive (true);
 			gunTrans = bacca.transform;
 			GameObject backgun = bacca.transform.GetChild (0).gameObject;
 			backgun.SetActive (false);
-			backgun.transform.localPosition = new Vector3 (0, 0, 0);
-			backgun.transform.localScale = new Vector3 (1, 1, 1);
-			backgun.transform.localRotation = Quaternion.Euler (0, 0, 0);
+			backgun.transform.localPosition = Vector3.zero;
+			backgun.transform.localScale = Vector3.one;
+			backgun.transform.localRotation = Quaternion.identity;
 			////Lazer Start!
-			laztra.localPosition = new Vector3 (0, 0, 0);
-			laztra.localScale = new Vector3 (1, 1, 1);
-			laztra.localRotation = Quaternion.Euler (0, 0, 0);
+			laztra.localPosition = Vector3.zero;
+			laztra.localScale = Vector3.one;
+			laztra.localRotation = Quaternion.identity;
 
 
 			lazer.GetComponent<MeshRenderer> ().material = blue;
@@ -764,7 +764,7 @@ public class Viro : MonoBehaviour {
 
 
 		bleeder.transform.localPosition = new Vector3 (0, 0, 40);
-		bleeder.transform.localRotation = Quaternion.Euler (0, 0, 0);
+		bleeder.transform.localRotation = Quaternion.identity;
 
 		bleeder.SetActive (true);
 	}

@@ -60,9 +60,9 @@ public class Zomb : MonoBehaviour
 
     public void Refresh()
     {
-        spiny.localScale = new Vector3(0, 0, 0);
-        spiny.localPosition = new Vector3(0, 0, 0);
-        spiny.localRotation = Quaternion.Euler(0, 0, 0);
+        spiny.localScale = Vector3.zero;
+        spiny.localPosition = Vector3.zero;
+        spiny.localRotation = Quaternion.identity;
         ez = 0.001f;
         spx = 0f;
         spy = 0f;
@@ -76,9 +76,9 @@ public class Zomb : MonoBehaviour
 
     public void Ready_Zomb()
     {
-        transform.localScale = new Vector3(1, 1, 1);
-        transform.localPosition = new Vector3(0, 0, 0);
-        transform.localRotation = Quaternion.Euler(0, 0, 0);
+        transform.localScale = Vector3.one;
+        transform.localPosition = Vector3.zero;
+        transform.localRotation = Quaternion.identity;
         ez = 1f;
         spx = 0f;
         spy = 0f;
