@@ -1,4 +1,4 @@
-// The game scene, built the way the scripts look it up (shared/analysis/scene-*.md, checked against src/).
+// The game scene, built the way the scripts look it up.
 // Every GetChild index, tag and GetComponent a script does on Awake/OnEnable/Start or in a match finds its object here.
 using System;
 using System.Collections.Generic;
@@ -62,7 +62,7 @@ public static class Scene
         LocalizationManager.CurrentLanguage = "English";
         Billing.Store.Current = new Billing.UnpaidStore();
 
-        // 1. Voltron first: everything reads Voltron.cyber or its fields (scene-core §3).
+        // Voltron first: everything reads Voltron.cyber or its fields.
         Tron = N(null, "Voltron", typeof(Voltron)).Tag("Voltron");
         Voltron v = Tron.GetComponent<Voltron>();
         foreach (FieldInfo f in typeof(Voltron).GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -74,7 +74,7 @@ public static class Scene
             f.SetValue(v, blank);
         }
 
-        // 2. Holes: five effect slots, each AudioSource + Rekka (PS), Oh (PS), Ah (PS) (Holes.cs:126-130, 380-387).
+        // Holes: five effect slots, each AudioSource + Rekka (PS), Oh (PS), Ah (PS) (Holes.cs:126-130, 380-387).
         GameObject holes = N(null, "Holes", typeof(Holes)).Tag("Hole");
         for (int i = 1; i <= 5; i++)
         {
@@ -82,7 +82,7 @@ public static class Scene
             N(slot, "Rekka", PS, PSR); N(slot, "Oh", PS, PSR); N(slot, "Ah", PS, PSR);
         }
 
-        // 3. MotherBoard: UI root and game flow; Ads and Purchaser on it (GetComponent at MotherBoard.cs:1196, 1352, 1359).
+        // MotherBoard: UI root and game flow; Ads and Purchaser on it (GetComponent at MotherBoard.cs:1196, 1352, 1359).
         MotherBoard = N(null, "MotherBoard", typeof(MotherBoard), typeof(Ads), typeof(Purchaser)).Tag("MotherBoard");
         BuildDash();
         BuildResults();
@@ -94,13 +94,13 @@ public static class Scene
         GameObject cheater = N(MotherBoard, "Cheater", typeof(Animation), typeof(Cheater)); // 7, active: boot curtain
         foreach (string side in new[] { "Top", "Bottom" }) Row(N(cheater, side), side, 3, IM);
 
-        // 4. The camera rig (maso, AudioSource) and the camera (RoboCam, CameraShaker) (RoboCam.cs:22-27, 38).
+        // The camera rig (maso, AudioSource) and the camera (RoboCam, CameraShaker) (RoboCam.cs:22-27, 38).
         GameObject rig = N(null, "CamRig", AS);
         GameObject cam = N(rig, "Main Camera", typeof(CameraShaker), typeof(RoboCam)).Tag("MainCamera");
         // GlitchBoard puts itself 100 ahead at scale 3 (GlitchBoard.cs:17-24): a board in front of the camera.
         N(N(cam, "GlitchBoard", typeof(GlitchBoard)), "Arm");
 
-        // 5. The arena. Trainer.Awake (parent first) finds Volt, Field and Hole active, then hides children 0 and 1.
+        // The arena. Trainer.Awake (parent first) finds Volt, Field and Hole active, then hides children 0 and 1.
         Trainer = N(null, "Trainer", typeof(Trainer), AS);
         BuildCirco();                                                         // 0
         BuildDroneChips();                                                    // 1
@@ -114,7 +114,7 @@ public static class Scene
         for (int i = 1; i <= 9; i++) N(center, "T" + i, MF, MR);
         N(Trainer, "CenterFloor");                                            // 8
 
-        // 6. The snake body chain through Voltron.python_tail (PythoHead.cs:75-88, Viro.cs:157-174), asleep until a fight.
+        // The snake body chain through Voltron.python_tail (PythoHead.cs:75-88, Viro.cs:157-174), asleep until a fight.
         BuildSnake();
         v.python_tail = SnakeTail;
 
@@ -222,7 +222,7 @@ public static class Scene
         N(N(buttons, "No"), "NoText", TX, LOC);
     }
 
-    // Trainer/0: one object for Circo, Striker, Viro and Octo (scene-circo §1.3); one script enabled per fight.
+    // Trainer/0: one object for Circo, Striker, Viro and Octo; one script enabled per fight.
     static void BuildCirco()
     {
         Circo = N(Trainer, "Circo").Off();                                   // its four scripts come after Load (WakeLocks)
@@ -242,7 +242,7 @@ public static class Scene
         N(Circo, "ForceField", typeof(ForceField));                           // 4
     }
 
-    // Trainer/1: the snake head (PythoHead, chip types 1, 2) and the rockets (Rocket, type 3) (scene-chips §1.2).
+    // Trainer/1: the snake head (PythoHead, chip types 1, 2) and the rockets (Rocket, type 3).
     static void BuildDroneChips()
     {
         DroneChips = N(Trainer, "DroneChips").Off();

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Job 6 for the enemies of drone_Chips: Snake I (1), Snake II (2) and Rocket (3), each killed and each winning.
+// The enemies of drone_Chips: Snake I (1), Snake II (2) and Rocket (3), each killed and each winning.
 public class ChipsFightTests
 {
     [Theory]

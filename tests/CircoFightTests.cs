@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Job 6 for the four kinds on the "circo" object: each dies to the droid's bullets and each kills the droid.
+// The four kinds on the "circo" object: each dies to the droid's bullets and each kills the droid.
 public class CircoFightTests
 {
     [Theory] // shots timed on the shield in front: a miss (body or snitch hit) lowers the grade

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 4, 5, 7 and 8: a match from the menu, shooting, the droid's death, the level-up; helpers in ChipsFightTests.cs.
+// A match from the menu, shooting, the droid's death, the level-up; helpers in ChipsFightTests.cs.
 public class MatchTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 2 and 3: the first launch and a returning player, from the host's start.
+// The first launch and a returning player, from the host's start.
 public class MenuTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Audio;
 using Xunit;
 
-// Jobs 10 and 11: pause, sound, ads after a death, rate and share, driven by the buttons' methods.
+// Pause, sound, ads after a death, rate and share, driven by the buttons' methods.
 public class PauseSoundAdsTests
 {
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Job 1: progress is saved and loaded through Voltron's own save files.
+// Progress is saved and loaded through Voltron's own save files.
 public class SaveTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 9: the store, from the main menu of a returning player, driven by the buttons' methods.
+// The store, from the main menu of a returning player, driven by the buttons' methods.
 public class StoreTests
 {
     // Gun 1 owned, gun 0 equipped, 750 coins: browse, open a card, buy gun 2, equip gun 1, play a match with it.

@@ -3,7 +3,7 @@ using I2.Loc;
 using UnityEngine;
 using Xunit;
 
-// Job 12: the language screenshot tool, added to the scene as the host's --testchip option does.
+// The language screenshot tool, added to the scene as the host's --testchip option does.
 public class TestChipTests
 {
     [Fact]
