@@ -30,7 +30,7 @@ public class Trainer : MonoBehaviour
 	private GameObject centerDroid;
 	private GameObject arm_B;
 	private GameObject arm_C;
-	private int tddup;
+	private int lit_tiles;
 	
 	private GameObject t1;
 	private GameObject t2;
@@ -61,7 +61,7 @@ public class Trainer : MonoBehaviour
 	    circo.SetActive(false);
 	    drone_Chips.SetActive(false);
 	    snaked = false;
-	    tddup = 0;
+	    lit_tiles = 0;
 	    dango = -1;
     }
     
@@ -78,23 +78,21 @@ public class Trainer : MonoBehaviour
 	    drone_Chips.SetActive(false);
 	    the_type = Random.Range(0,8);
 	    float oppstop = 0f;
-	    int modmod = Voltron.cyber.threatlevel;
+	    int threat = Voltron.cyber.threatlevel;
 	    
-	    if (modmod > dango)
+	    if (threat > dango)
 	    {
 		    predango++;
-		    dango = modmod;
+		    dango = threat;
 		    oppstop += 2f;
 		    dashy.GetComponent<DashBoard>().Dangerous(predango);
 	    }
 	    
-	    if (modmod > 9)
+	    if (threat > 9)
 	    {
-		    modmod = 10;
+		    threat = 10;
 	    }
-	    float modmodmod = modmod / 10f;
-	    float modmodmodmod = modmodmod * 2f;
-	    float opp_time = 3.5f - modmodmodmod;
+	    float opp_time = 3.5f - threat / 10f * 2f;
 	    
 	    opp_time += oppstop;
 	    
@@ -254,15 +252,15 @@ public class Trainer : MonoBehaviour
 	    came.GetComponent<RoboCam>().Icy();
     }
 
-    public void Snake_It_Up(GameObject s, GameObject ss,GameObject sss, GameObject ssss, GameObject sssss, GameObject ssssss, GameObject sssssss)
+    public void Snake_It_Up(GameObject snake_neck, GameObject snake_body1,GameObject snake_body2, GameObject snake_body3, GameObject snake_body4, GameObject snake_body5, GameObject snake_tail)
     {
-	    neck = s;
-	    bod = ss;
-	    bodi = sss;
-	    bodii = ssss;
-	    bodiii = sssss;
-	    bodiiii = ssssss;
-	    tail = sssssss;
+	    neck = snake_neck;
+	    bod = snake_body1;
+	    bodi = snake_body2;
+	    bodii = snake_body3;
+	    bodiii = snake_body4;
+	    bodiiii = snake_body5;
+	    tail = snake_tail;
 	    snaked = true;
     }
 
@@ -345,15 +343,14 @@ public class Trainer : MonoBehaviour
 
     void Ony()
     {
-	    tddup++;
+	    lit_tiles++;
 
-	    if (tddup < 10)
+	    if (lit_tiles < 10)
 	    {
-		    GameObject xerty = centerDroid.transform.GetChild(tddup).gameObject;
-		    xerty.GetComponent<MeshRenderer>().material = Voltron.cyber.red;
+		    centerDroid.transform.GetChild(lit_tiles).gameObject.GetComponent<MeshRenderer>().material = Voltron.cyber.red;
 	    }
 	    
-	    if (tddup > 9)
+	    if (lit_tiles > 9)
 	    {
 		    arm_C.GetComponent<MeshRenderer>().material = Voltron.cyber.red;
 		    CancelInvoke("Ony");
@@ -380,7 +377,7 @@ public class Trainer : MonoBehaviour
     public void Starter_Droid_Menu()
     {
 	    Voltron.cyber.Arsenal();
-	    tddup = 0;
+	    lit_tiles = 0;
 	    theflooor.SetActive(false);
 	    
 	    centerDroid.SetActive(true);
