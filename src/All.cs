@@ -14,8 +14,7 @@ public class ForceField : MonoBehaviour
     void Start ()
     {
         myt= GetComponent<Transform>();
-        GameObject lolo=  GameObject.FindGameObjectWithTag("Volt");
-        loki = lolo.GetComponent<Transform>();
+        loki = GameObject.FindGameObjectWithTag("Volt").GetComponent<Transform>();
     }
     void FixedUpdate ()
     {
@@ -28,7 +27,7 @@ public class ForceField : MonoBehaviour
 }
 public class OnSight : MonoBehaviour
 {
-    GameObject controler;
+    GameObject controller;
     GameObject ti;
     Transform myt;
     Mesh mymesh;
@@ -42,7 +41,7 @@ public class OnSight : MonoBehaviour
     Transform coilShots;
     float graa;
     float graasssp;
-    float aimhigh;
+    float aim_pitch;
     float tspe;
     string casing;
     Mesh fake_mesh;
@@ -54,17 +53,16 @@ public class OnSight : MonoBehaviour
     Transform glocked;
     void Awake()
     {
-       controler = GameObject.FindGameObjectWithTag("Voltron");
+       controller = GameObject.FindGameObjectWithTag("Voltron");
        myt = GetComponent<Transform>();
        my_cap = GetComponent<CapsuleCollider>();
-       GameObject Transie= transform.parent.gameObject;
-       GameObject Hunter= Transie.transform.GetChild(3).gameObject;
+       GameObject Hunter= transform.parent.GetChild(3).gameObject;
        coilShots = Hunter.GetComponent<Transform>();
        ti = Hunter.transform.GetChild(1).gameObject;
        xtratip = Hunter.transform.GetChild(2).gameObject;    
        xtip= xtratip.GetComponent<Transform>();
        tip = ti.GetComponent<Transform>();
-       fake_mesh= controler.GetComponent<Voltron>().fake_mesh;
+       fake_mesh= controller.GetComponent<Voltron>().fake_mesh;
        mf = GetComponent<MeshFilter>();
     }
     void OnEnable()
@@ -98,7 +96,7 @@ public class OnSight : MonoBehaviour
       xtip.transform.localRotation = Quaternion.identity; 
       xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                       
-     mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
+     mymesh =controller.GetComponent<Voltron>().Sight_Mesh();      
      mf.mesh = mymesh;
      GetComponent<MeshRenderer>().material= Voltron.cyber.red; //main color 
      
@@ -107,9 +105,9 @@ public class OnSight : MonoBehaviour
     }
     void Ginitialize()
     {       
-      int Glock = Voltron.cyber.Get_Gunner();
+      int gun = Voltron.cyber.Get_Gunner();
      
-        if (Glock< 1)
+        if (gun< 1)
         {
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,23); //tip size       
@@ -121,7 +119,7 @@ public class OnSight : MonoBehaviour
         xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
-        mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
+        mymesh =controller.GetComponent<Voltron>().Sight_Mesh();      
         mf.mesh = mymesh;
         GetComponent<MeshRenderer>().material= Voltron.cyber.red; //main color 
         trry=0f;    
@@ -130,7 +128,7 @@ public class OnSight : MonoBehaviour
         recoi= Voltron.cyber.G_Coil();
         donecoi= Voltron.cyber.G_Coil()*2;
         }
-        if (Glock== 1)
+        if (gun== 1)
         {
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,23); //tip size       
@@ -142,7 +140,7 @@ public class OnSight : MonoBehaviour
         xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
-        mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
+        mymesh =controller.GetComponent<Voltron>().Sight_Mesh();      
         mf.mesh = mymesh;
         GetComponent<MeshRenderer>().material= Voltron.cyber.red; //main color 
         trry=0f;    
@@ -152,7 +150,7 @@ public class OnSight : MonoBehaviour
         donecoi= Voltron.cyber.G_Coil()*2;
         
         }
-        if (Glock== 2)
+        if (gun== 2)
         {
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
         ti.transform.localPosition = new Vector3(0,0,25); //tip size       
@@ -164,7 +162,7 @@ public class OnSight : MonoBehaviour
         xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
-        mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
+        mymesh =controller.GetComponent<Voltron>().Sight_Mesh();      
         mf.mesh = mymesh;
         GetComponent<MeshRenderer>().material= Voltron.cyber.red; //main color 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.grey; //main color 
@@ -175,7 +173,7 @@ public class OnSight : MonoBehaviour
         donecoi= Voltron.cyber.G_Coil()*2;
                   
         }
-        if (Glock== 3)
+        if (gun== 3)
         {             
         trz=0f;
         tip.localScale = new Vector3(1,1, 1e-06f); //tip face size  
@@ -188,7 +186,7 @@ public class OnSight : MonoBehaviour
         xtip.transform.localRotation = Quaternion.identity; 
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red;   
                                         
-        mymesh =controler.GetComponent<Voltron>().Sight_Mesh();      
+        mymesh =controller.GetComponent<Voltron>().Sight_Mesh();      
         mf.mesh = mymesh;
         GetComponent<MeshRenderer>().material= Voltron.cyber.red;
         xtip.GetComponent<MeshRenderer>().material= Voltron.cyber.red; //main color 
@@ -241,17 +239,17 @@ public class OnSight : MonoBehaviour
     }
     void Aimagain()
     {
-    graa= aimhigh;
+    graa= aim_pitch;
     graasssp = 9f;
     
     }
     public void Aim_Down()
     {
-    aimhigh= 15;
+    aim_pitch= 15;
     }
     public void Straight_Up()
     {
-    aimhigh= 0;
+    aim_pitch= 0;
     }
      void SG0 ()
     {

@@ -5,11 +5,11 @@ public class ZSpin : MonoBehaviour
     Transform spiny;
     float zsp;
 
-    GameObject controler;
+    GameObject controller;
 
     void Awake()
     {
-        controler = GameObject.FindGameObjectWithTag("Voltron");
+        controller = GameObject.FindGameObjectWithTag("Voltron");
         spiny = GetComponent<Transform>();
     }
 
@@ -21,38 +21,38 @@ public class ZSpin : MonoBehaviour
 
     void Starter()
     {
-        int lvl = controler.GetComponent<Voltron>().threatlevel;
+        int lvl = controller.GetComponent<Voltron>().threatlevel;
         zsp = 150f;
 
-        float pug = 1;
+        float bonus = 1;
 
         if (lvl < 1)
         {
-            pug = zsp * Random.Range(0.5f, 0.7f);
+            bonus = zsp * Random.Range(0.5f, 0.7f);
         }
 
         if (lvl == 1)
         {
-            pug = zsp * Random.Range(1f, 1.2f);
+            bonus = zsp * Random.Range(1f, 1.2f);
         }
 
         if (lvl == 2)
         {
-            pug = zsp * Random.Range(1.5f, 1.7f);
+            bonus = zsp * Random.Range(1.5f, 1.7f);
         }
 
         if (lvl == 3)
         {
-            pug = zsp * Random.Range(2f, 2.2f);
+            bonus = zsp * Random.Range(2f, 2.2f);
         }
 
         if (lvl > 3)
         {
-            pug = zsp * Random.Range(2.5f, 2.7f);
+            bonus = zsp * Random.Range(2.5f, 2.7f);
         }
 
 
-        zsp += pug;
+        zsp += bonus;
     }
 
     void FixedUpdate()
