@@ -24,8 +24,7 @@ public class Bull : MonoBehaviour
         rend  = GetComponent<MeshRenderer>();
         src   = droid.GetComponent<AudioSource>();
 
-        GameObject MB = GameObject.FindGameObjectWithTag("MotherBoard");
-        dashy = MB.transform.GetChild(0).gameObject;
+        dashy = GameObject.FindGameObjectWithTag("MotherBoard").transform.GetChild(0).gameObject;
 
         CapsuleCollider cap = GetComponent<CapsuleCollider>(); // long along Z, covers the step just flown
         cap.isTrigger = true;

@@ -8,20 +8,20 @@ public class Locked : MonoBehaviour
 
     Transform myt;
 
-    float www;
+    float damage_taken;
 
     GameObject masa;
 
     CapsuleCollider my_cap;
         float killshio;
-        GameObject vv;
+        GameObject voltron;
         int id;
 
         Material blue;
         Material grey;
         Material deepblue;
         Material red;
-        MeshRenderer mm;
+        MeshRenderer mesh_renderer;
 
         float dammm;
 
@@ -29,11 +29,10 @@ public class Locked : MonoBehaviour
     private void Awake() {
         holer = GameObject.FindGameObjectWithTag("Hole");
         myt = GetComponent<Transform>();
-        vv = GameObject.FindGameObjectWithTag("Voltron");
-        GameObject a = transform.parent.gameObject;
-        masa = a.transform.parent.gameObject;
+        voltron = GameObject.FindGameObjectWithTag("Voltron");
+        masa = transform.parent.parent.gameObject;
         my_cap = GetComponent<CapsuleCollider>();
-        mm = GetComponent<MeshRenderer>();
+        mesh_renderer = GetComponent<MeshRenderer>();
         deepblue = Voltron.cyber.deep_blue;
         red = Voltron.cyber.red;
         blue = Voltron.cyber.blue;
@@ -48,8 +47,8 @@ public class Locked : MonoBehaviour
     
     //Встать в строй ЕЩЕ
     private void Starti() {
-            //Счетчик выстрелов
-            www = 0;
+            //Накопленный урон
+            damage_taken = 0;
 
             //Капсулу включает форма врага (Circo_Form, Striker_*_Form, Viro_Shield...)
             my_cap.isTrigger = true;
@@ -102,7 +101,7 @@ public class Locked : MonoBehaviour
             if (id == 3) {
                 //КОЛЛАПС ЩИТА\\
                 //ПОВРЕЖДЕНИЯ//
-                www += dammm;
+                damage_taken += dammm;
                 Vocky();
             }
                 //VIROCSNITCH
@@ -153,7 +152,7 @@ public class Locked : MonoBehaviour
         }
 
     private void Glock() {
-        www += dammm;//Урон
+        damage_taken += dammm;//Урон
         masa.GetComponent<Circo>().Hitted(); //Урон при получении
         my_cap.enabled = true; //Замок вперёд
         Backy(); //Проверка страйка
@@ -166,20 +165,20 @@ public class Locked : MonoBehaviour
 	//Проверка на выжившего
     void Backy() {
         CancelInvoke("Red_Gain");
-            if (www > killshio) {
+            if (damage_taken > killshio) {
 
             holer.GetComponent<Holes>().Doom(3,myt);
             gameObject.SetActive(false); //Круг уничтожен
             my_cap.enabled = false; //Круг уничтожен
             masa.GetComponent<Circo>().ShieldLoss(targ); //Круг уничтожен
-                vv.GetComponent<Voltron>().Pointer(25);
+                voltron.GetComponent<Voltron>().Pointer(25);
             my_cap.enabled = false;
             my_cap.isTrigger = false;
         } else {
                 my_cap.enabled = true; //Круг жив
                 masa.GetComponent<Circo>().CircUp();
                 holer.GetComponent<Holes>().Doom(0,myt);
-                mm.material = deepblue;
+                mesh_renderer.material = deepblue;
                 Invoke("Red_Gain",.05f);
         }
     }
@@ -247,9 +246,9 @@ public class Locked : MonoBehaviour
 
 
 
-    public void Viro_Shield(int kkk) {
+    public void Viro_Shield(int hits) {
         id = 3;
-            IntForce(kkk);
+            IntForce(hits);
             my_cap.enabled = true;
             my_cap.isTrigger = true;
             my_cap.center = new Vector3(0f,0f,10f);
@@ -294,13 +293,13 @@ public class Locked : MonoBehaviour
 
     //Красная подсветка
     void Red_Gain() {
-        mm.material = red;
+        mesh_renderer.material = red;
     }
 
     //Проверка на апокалипсис
     void Vocky() {
         CancelInvoke("Red_Gain");
-            if (www > killshio) {
+            if (damage_taken > killshio) {
             holer.GetComponent<Holes>().Doom(3,myt);
             gameObject.SetActive(false); //Круг уничтожен
             my_cap.enabled = false;
@@ -308,7 +307,7 @@ public class Locked : MonoBehaviour
             masa.GetComponent<Viro>().Vrecckt();
         } else {
             holer.GetComponent<Holes>().Doom(0,myt);
-                mm.material = deepblue;
+                mesh_renderer.material = deepblue;
                 Invoke("Red_Gain",.05f);
         }
     }
@@ -339,13 +338,13 @@ public class Locked : MonoBehaviour
 
 
     private void Octo_Blocks() {
-                mm.material = deepblue;
+                mesh_renderer.material = deepblue;
                 Invoke("Blue_Gain",.05f);
     }
 
     //Синяя подсветка
     void Blue_Gain() {
-        mm.material = blue;
+        mesh_renderer.material = blue;
     }
 
 

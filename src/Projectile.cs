@@ -4,8 +4,8 @@ public class Projectile : MonoBehaviour {
 
 	Transform myt;
 
-	public Transform lolo;
-	public Transform lala;
+	public Transform move_target;
+	public Transform turn_target;
 	GameObject party_boy;
 	GameObject mesh_boy_I;
 	GameObject mesh_boy_II;
@@ -24,7 +24,7 @@ public class Projectile : MonoBehaviour {
 	Material red;
 	Material grey;
 	Material blue;
-	Material pink;
+	Material white;
 
 	GameObject voltron;
 
@@ -33,7 +33,7 @@ public class Projectile : MonoBehaviour {
 
 	int lit_core;
 
-	float secret_stack_I;
+	float saved_size;
 
 
 
@@ -52,7 +52,7 @@ public class Projectile : MonoBehaviour {
 	red = voltron.GetComponent<Voltron>().red;
 	grey = voltron.GetComponent<Voltron>().grey;
 	blue = voltron.GetComponent<Voltron>().blue;
-	pink = voltron.GetComponent<Voltron>().white;
+	white = voltron.GetComponent<Voltron>().white;
 		
 		 holer = GameObject.FindGameObjectWithTag ("Hole");
 		came = GameObject.FindGameObjectWithTag ("MainCamera");
@@ -94,8 +94,8 @@ public class Projectile : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		myt.localPosition = Vector3.Lerp (myt.localPosition, lolo.localPosition, speedo * Time.deltaTime);
-		myt.localRotation = Quaternion.Lerp (myt.localRotation, lala.localRotation, speeda * Time.deltaTime);
+		myt.localPosition = Vector3.Lerp (myt.localPosition, move_target.localPosition, speedo * Time.deltaTime);
+		myt.localRotation = Quaternion.Lerp (myt.localRotation, turn_target.localRotation, speeda * Time.deltaTime);
 
 	}
 
@@ -110,17 +110,17 @@ public class Projectile : MonoBehaviour {
 
 
 
-	public void Move_Trans(Transform sith, float spee)
+	public void Move_Trans(Transform target, float speed)
 	{
-		lolo = sith;
-		speedo = spee;
+		move_target = target;
+		speedo = speed;
 
 	}
 
-	public void Rot_Trans(Transform sith, float spee)
+	public void Rot_Trans(Transform target, float speed)
 	{
-		lala = sith;
-		speeda = spee;
+		turn_target = target;
+		speeda = speed;
 
 	}
 
@@ -270,7 +270,7 @@ public class Projectile : MonoBehaviour {
 	}
 
 
-	public void Python_Spit (Mesh icey, Transform ll, float size) {
+	public void Python_Spit (Mesh icey, Transform target, float size) {
 
 
 		party_boy.SetActive (true);
@@ -286,10 +286,10 @@ public class Projectile : MonoBehaviour {
 			mesh_boy_I.GetComponent<Zomb> ().Zombo (0.0000001f, 13f, 0f, 0f, 0, 0f, 0, 15);
 
 		mesh_boy_II.GetComponent<Zomb> ().Zombo (size + 11f, 3f, 0f, 0f, Random.Range (333f, 555f), 0f, 0f, 5);
-		lolo = ll;
+		move_target = target;
 		speedo = 8f;
 		speeda = 0.0001f;
-		transform.LookAt (ll);
+		transform.LookAt (target);
 	}
 
 	void Python_Ice () {
@@ -355,7 +355,7 @@ public class Projectile : MonoBehaviour {
 
 		mesher_II.material = blue;
 
-		secret_stack_I = size;
+		saved_size = size;
 
 		mesh_boy_I.GetComponent<Zomb> ().Zombo (size, 9f, 0f, 0f, 0, 0f, 0, 5);
 		mesh_boy_II.GetComponent<Zomb> ().Zombo (size, 9f, 0f, 0f, 0, 0f, 0, 5f);
@@ -373,7 +373,7 @@ public class Projectile : MonoBehaviour {
 		cola.isTrigger = true;
 		lit_core = 2;
 
-		mesh_boy_I.GetComponent<Zomb> ().Zombo (secret_stack_I, 9f, 0f, 0f, 0, 0f, 0, 5f);
+		mesh_boy_I.GetComponent<Zomb> ().Zombo (saved_size, 9f, 0f, 0f, 0, 0f, 0, 5f);
 
 	}
 
@@ -395,7 +395,7 @@ public class Projectile : MonoBehaviour {
 	public void Pytho_II_Triggered () {
 		CancelInvoke ("Pytho_II_UNTriggered");
 
-		mesh_boy_II.GetComponent<Zomb> ().Zombo (secret_stack_I, 13f, 0f, 0f, 0, 0f, 0, 5f);
+		mesh_boy_II.GetComponent<Zomb> ().Zombo (saved_size, 13f, 0f, 0f, 0, 0f, 0, 5f);
 
 		Invoke ("Pytho_II_UNTriggered", 1f);
 	}
@@ -475,7 +475,7 @@ public class Projectile : MonoBehaviour {
 
 		mesher_II.material = blue;
 
-		secret_stack_I = size;
+		saved_size = size;
 
 		mesh_boy_I.GetComponent<Zomb> ().Zombo (size + 3f, 1f, 0f, 0f, 0, 0f, 0, 5);
 		mesh_boy_II.GetComponent<Zomb> ().Zombo (0.0001f, 1f, 0f, 0f, 0, 0f, 0, 5f);
@@ -542,7 +542,7 @@ public class Projectile : MonoBehaviour {
 	void Roc_I_On () {
 
 		mesh_boy_II.GetComponent<Zomb> ().Zombo (1, 13, 0f, 0f, Random.Range(333f, 555f), 0f, 0f, 5);
-		mesh_boy_I.GetComponent<Zomb> ().Zombo (secret_stack_I + 3, 4f, 0f, 0f, 0, 0f, 0, 5);
+		mesh_boy_I.GetComponent<Zomb> ().Zombo (saved_size + 3, 4f, 0f, 0f, 0, 0f, 0, 5);
 
 	}
 
