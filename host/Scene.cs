@@ -94,7 +94,7 @@ public static class Scene
         GameObject cheater = N(MotherBoard, "Cheater", typeof(Animation), typeof(Cheater)); // 7, active: boot curtain
         foreach (string side in new[] { "Top", "Bottom" }) Row(N(cheater, side), side, 3, IM);
 
-        // The camera rig (maso, AudioSource) and the camera (RoboCam, CameraShaker) (RoboCam.cs:22-27, 38).
+        // The camera rig (maso, AudioSource) and the camera (RoboCam, CameraShaker) (RoboCam.cs:23-24, 30, 41).
         GameObject rig = N(null, "CamRig", AS);
         GameObject cam = N(rig, "Main Camera", typeof(CameraShaker), typeof(RoboCam)).Tag("MainCamera");
         // GlitchBoard puts itself 100 ahead at scale 3 (GlitchBoard.cs:17-24): a board in front of the camera.
@@ -123,7 +123,7 @@ public static class Scene
     }
 
     // Viro.Starti calls Locked.Viro_Shield/Viro_Snitch, which use the collider Locked.Awake caches (Viro.cs:293,
-    // Locked.cs:36, 251-268); a parent's OnEnable runs before its children wake, so a Viro as the first enemy on
+    // Locked.cs:34, 249-266); a parent's OnEnable runs before its children wake, so a Viro as the first enemy on
     // circo would find them unwoken. The locks wake once here (they need only Voltron and Holes), then circo gets
     // its four enemy scripts, all disabled: Trainer.Backkkk enables one per fight.
     static void WakeLocks()

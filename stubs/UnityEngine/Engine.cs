@@ -226,12 +226,12 @@ namespace UnityEngine
     {
         public static float time, deltaTime, fixedTime;
         public static float timeScale = 1f;
-        public static float fixedDeltaTime = 0.02f;
+        public static float fixedDeltaTime = Engine.FrameTime;
         public static int frameCount;
         internal static void Reset()
         {
             time = deltaTime = fixedTime = 0f;
-            timeScale = 1f; fixedDeltaTime = 0.02f; frameCount = 0;
+            timeScale = 1f; fixedDeltaTime = Engine.FrameTime; frameCount = 0;
         }
     }
 
