@@ -15,7 +15,7 @@ public class PythoHead : MonoBehaviour
 	GameObject holes, latrin;
 	int get_level=0;
 	GameObject sight;
-	MeshRenderer mm, mmm;
+	MeshRenderer skull_renderer, jaw_renderer;
 	GameObject bullet;
 	Mesh fake_mesh;
 	GameObject bleeder;
@@ -113,15 +113,14 @@ public class PythoHead : MonoBehaviour
 		bodiiii.SetActive (false);
 		tail.SetActive (false);
 		// - - - 
-		mm = skullB.GetComponent<MeshRenderer> ();
-		mmm = jaw.GetComponent<MeshRenderer> ();
+		skull_renderer = skullB.GetComponent<MeshRenderer> ();
+		jaw_renderer = jaw.GetComponent<MeshRenderer> ();
 		deepblue = Voltron.cyber.deep_blue;
 		// - - - 
 		snkdb = Voltron.cyber.snkdb;
 		snkdc = Voltron.cyber.snkdc;
 		latrin.GetComponent<Trainer> ().Snake_It_Up (neck, bod, bodi, bodii, bodiii, bodiiii, tail);
-		GameObject more = GameObject.FindGameObjectWithTag ("MotherBoard");
-		dashy = more.transform.GetChild (0).gameObject;
+		dashy = GameObject.FindGameObjectWithTag ("MotherBoard").transform.GetChild (0).gameObject;
 	}
 	void OnEnable ()
 	{
@@ -156,8 +155,7 @@ public class PythoHead : MonoBehaviour
 			if (off < 0) {
 				off = 0;
 			}
-			float add = hurt * (1 + off / 20);
-			hurt += add;
+			hurt += hurt * (1 + off / 20);
 			// - - 
 			if (get_level > 9) {
 				get_level = 10;
@@ -252,15 +250,15 @@ public class PythoHead : MonoBehaviour
 	{
 		CancelInvoke ("Red_Gain");
 		zz += kick_back;
-		mm.material = deepblue;
-		mmm.material = deepblue;
+		skull_renderer.material = deepblue;
+		jaw_renderer.material = deepblue;
 		Invoke ("Red_Gain", 0.05f);
 		Invoke ("TooFar", snk_recoil + 0.25f);
 	}
 	void Red_Gain ()
 	{
-		mm.material = red;
-		mmm.material = red;
+		skull_renderer.material = red;
+		jaw_renderer.material = red;
 	}
 	void Snake_Shot_II ()
 	{
@@ -278,8 +276,8 @@ public class PythoHead : MonoBehaviour
 		zz += kick_back;
 		Invoke ("TooFar", snk_recoil + 0.25f);
 		Pytho_III_Refresh ();
-		mm.material = deepblue;
-		mmm.material = deepblue;
+		skull_renderer.material = deepblue;
+		jaw_renderer.material = deepblue;
 		Invoke ("Red_Gain", 0.05f);
 		droid.GetComponent<Droid> ().SNK_II_BoostI ();
 	}
@@ -567,10 +565,8 @@ public class PythoHead : MonoBehaviour
 	void Snake_Size_I ()
 	{
 		// - - - 
-		float stacker = get_level / 20f;
-		float randex = Random.Range (0f, 0.2f);
 		// - - - 
-		drone_size = stacker + randex + 1;
+		drone_size = get_level / 20f + Random.Range (0f, 0.2f) + 1;
 		drone_size *= 9;
 		transform.localScale = new Vector3 (drone_size, drone_size, drone_size);
 		tail.GetComponent<PythoTail> ().Sizing_Up_Tail (drone_size);
@@ -586,10 +582,8 @@ public class PythoHead : MonoBehaviour
 	void Snake_Size_II ()
 	{
 		// - - - 
-		float stacker = get_level / 20f;
-		float randex = Random.Range (0f, 0.2f);
 		// - - - 
-		drone_size = stacker + randex;
+		drone_size = get_level / 20f + Random.Range (0f, 0.2f);
 		drone_size *= 11;
 		transform.localScale = new Vector3 (drone_size, drone_size, drone_size);
 		// - - - - 
@@ -606,10 +600,8 @@ public class PythoHead : MonoBehaviour
 	void Snake_Size_III ()
 	{
 		// - - - 
-		float stacker = get_level / 20f;
-		float randex = Random.Range (0f, 0.2f);
 		// - - - 
-		drone_size = stacker + randex + 1;
+		drone_size = get_level / 20f + Random.Range (0f, 0.2f) + 1;
 		drone_size *= 7;
 		transform.localScale = new Vector3 (drone_size, drone_size, drone_size);
 		tail.GetComponent<PythoTail> ().Sizing_Up_Tail (drone_size);
@@ -992,8 +984,8 @@ public class PythoHead : MonoBehaviour
 			droid.GetComponent<Droid> ().GunJam (0.51f);
 			droid.GetComponent<Droid> ().Frozen ();
 			CancelInvoke ("Red_Gain");
-			mm.material = deepblue;
-			mmm.material = deepblue;
+			skull_renderer.material = deepblue;
+			jaw_renderer.material = deepblue;
 			Invoke ("Red_Gain", 0.05f);
 			Which_Criss ();
 		} else {
@@ -1097,39 +1089,34 @@ public class PythoHead : MonoBehaviour
 		GameObject blood = bleeder;
 		blood.SetActive (false);
 		ParticleSystem partics = blood.GetComponent<ParticleSystem> ();
-		ParticleSystemRenderer thingie = blood.GetComponent<ParticleSystemRenderer> ();
+		ParticleSystemRenderer particle_renderer = blood.GetComponent<ParticleSystemRenderer> ();
 		partics.Stop ();
 		// - - - 
 		ParticleSystem.MainModule settings = partics.main;
-		ParticleSystem.MainModule settituonio = partics.main;
-		ParticleSystem.MainModule burpsandvamps = partics.main;
-		ParticleSystem.MainModule chunnyadegong = partics.main;
 		settings.loop = true;
 		// - - - 
-		ParticleSystem.RotationOverLifetimeModule trusterlicker = partics.rotationOverLifetime;
-		trusterlicker.enabled = true;
-		bool spintwice = partics.main.startRotation3D;
+		ParticleSystem.RotationOverLifetimeModule rotation_over_life = partics.rotationOverLifetime;
+		rotation_over_life.enabled = true;
 		settings.startRotation3D = true;
 		// - - - 
-		ParticleSystem.MainModule savetheChildren = partics.main;
-		savetheChildren.startSize = new ParticleSystem.MinMaxCurve (290 + randex, 312 + randex);
-		savetheChildren.startRotationX = new ParticleSystem.MinMaxCurve (0, 360);
-		savetheChildren.startRotationY = new ParticleSystem.MinMaxCurve (0, 360);
-		savetheChildren.startRotationZ = new ParticleSystem.MinMaxCurve (0, 360);
+		settings.startSize = new ParticleSystem.MinMaxCurve (290 + randex, 312 + randex);
+		settings.startRotationX = new ParticleSystem.MinMaxCurve (0, 360);
+		settings.startRotationY = new ParticleSystem.MinMaxCurve (0, 360);
+		settings.startRotationZ = new ParticleSystem.MinMaxCurve (0, 360);
 		// - - - 
-		ParticleSystem.EmissionModule killthePigs = partics.emission;
-		killthePigs.rateOverTime = 111;
+		ParticleSystem.EmissionModule emission = partics.emission;
+		emission.rateOverTime = 111;
 		// - - - 
-		burpsandvamps.maxParticles = 111;
+		settings.maxParticles = 111;
 		// - - 
-		chunnyadegong.startSpeed = new ParticleSystem.MinMaxCurve (111 + rander, 222 + rander);
+		settings.startSpeed = new ParticleSystem.MinMaxCurve (111 + rander, 222 + rander);
 		// - - - 
-		ParticleSystem.ShapeModule laserwhiten = partics.shape;
-		laserwhiten.angle = 90;
-		laserwhiten.arc = 360;
-		laserwhiten.radius = 20;
-		thingie.mesh = Voltron.cyber.particles;
-		thingie.material = Voltron.cyber.white;
+		ParticleSystem.ShapeModule shape = partics.shape;
+		shape.angle = 90;
+		shape.arc = 360;
+		shape.radius = 20;
+		particle_renderer.mesh = Voltron.cyber.particles;
+		particle_renderer.material = Voltron.cyber.white;
 		// - - - 
 		blood.transform.localPosition = new Vector3 (0, -9, 0);
 		blood.transform.localRotation = Quaternion.Euler (90, 0, 0);
@@ -1147,39 +1134,34 @@ public class PythoHead : MonoBehaviour
 		float rander = 222 * stacker;
 		// - - - -- 
 		ParticleSystem partics = blood.GetComponent<ParticleSystem> ();
-		ParticleSystemRenderer thingie = blood.GetComponent<ParticleSystemRenderer> ();
+		ParticleSystemRenderer particle_renderer = blood.GetComponent<ParticleSystemRenderer> ();
 		partics.Stop ();
 		// - - - 
 		ParticleSystem.MainModule settings = partics.main;
-		ParticleSystem.MainModule settituonio = partics.main;
-		ParticleSystem.MainModule burpsandvamps = partics.main;
-		ParticleSystem.MainModule chunnyadegong = partics.main;
 		settings.loop = false;
 		// - - - 
-		ParticleSystem.RotationOverLifetimeModule trusterlicker = partics.rotationOverLifetime;
-		trusterlicker.enabled = true;
-		bool spintwice = partics.main.startRotation3D;
+		ParticleSystem.RotationOverLifetimeModule rotation_over_life = partics.rotationOverLifetime;
+		rotation_over_life.enabled = true;
 		settings.startRotation3D = true;
 		// - - - 
-		ParticleSystem.MainModule savetheChildren = partics.main;
-		savetheChildren.startSize = new ParticleSystem.MinMaxCurve (255 + randex, 377 + randex);
-		savetheChildren.startRotationX = new ParticleSystem.MinMaxCurve (0, 360);
-		savetheChildren.startRotationY = new ParticleSystem.MinMaxCurve (0, 360);
-		savetheChildren.startRotationZ = new ParticleSystem.MinMaxCurve (0, 360);
+		settings.startSize = new ParticleSystem.MinMaxCurve (255 + randex, 377 + randex);
+		settings.startRotationX = new ParticleSystem.MinMaxCurve (0, 360);
+		settings.startRotationY = new ParticleSystem.MinMaxCurve (0, 360);
+		settings.startRotationZ = new ParticleSystem.MinMaxCurve (0, 360);
 		// - - - 
-		ParticleSystem.EmissionModule killthePigs = partics.emission;
-		killthePigs.rateOverTime = 111;
+		ParticleSystem.EmissionModule emission = partics.emission;
+		emission.rateOverTime = 111;
 		// - - - 
-		burpsandvamps.maxParticles = 111;
+		settings.maxParticles = 111;
 		// - - 
-		chunnyadegong.startSpeed = new ParticleSystem.MinMaxCurve (11 + rander, 33 + rander);
+		settings.startSpeed = new ParticleSystem.MinMaxCurve (11 + rander, 33 + rander);
 		// - - - 
-		ParticleSystem.ShapeModule laserwhiten = partics.shape;
-		laserwhiten.angle = 90;
-		laserwhiten.arc = 360;
-		laserwhiten.radius = 20;
-		thingie.mesh = Voltron.cyber.particles;
-		thingie.material = Voltron.cyber.white;
+		ParticleSystem.ShapeModule shape = partics.shape;
+		shape.angle = 90;
+		shape.arc = 360;
+		shape.radius = 20;
+		particle_renderer.mesh = Voltron.cyber.particles;
+		particle_renderer.material = Voltron.cyber.white;
 		// - - - - 
 		blood.transform.localPosition = new Vector3 (0, -9, 0);
 		blood.transform.localRotation = Quaternion.Euler (90, 0, 0);
