@@ -16,11 +16,11 @@ public class PythoBody : MonoBehaviour {
 		if (censsone == null) {
 			return;
 		}
-		Vector3 mirrors = this.transform.position - censsone.transform.position;
+		Vector3 offset = this.transform.position - censsone.transform.position;
 		
-		mirrors = mirrors.normalized * latttt;
+		offset = offset.normalized * latttt;
 		
-		this.transform.position = mirrors + censsone.transform.position;
+		this.transform.position = offset + censsone.transform.position;
 
 	}
 
@@ -40,7 +40,7 @@ public class PythoBody : MonoBehaviour {
 	}
 
 
-	public void Snake_Decap (GameObject dd) {
-		censsone = dd;
+	public void Snake_Decap (GameObject leader) {
+		censsone = leader;
 	}
 }

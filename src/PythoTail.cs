@@ -32,10 +32,10 @@ public class PythoTail : MonoBehaviour
         }
 
 
-        Vector3 delta_surplus = this.gameObject.transform.position - censsonet.transform.position;
-        delta_surplus = delta_surplus.normalized * latranan;
+        Vector3 offset = this.gameObject.transform.position - censsonet.transform.position;
+        offset = offset.normalized * latranan;
 
-        this.gameObject.transform.position = (delta_surplus + censsonet.transform.position);
+        this.gameObject.transform.position = (offset + censsonet.transform.position);
 
     }
 
