@@ -40,7 +40,7 @@ public class Rocket : MonoBehaviour
     Material red;
     Material grey;
     Material blue;
-    Material pink;
+    Material white;
 
     float drone_size;
 
@@ -81,7 +81,7 @@ public class Rocket : MonoBehaviour
     int rapido;
     float endstacks;
 
-    int coleed;
+    int droid_hits;
 
     private void Awake()
     {
@@ -108,7 +108,7 @@ public class Rocket : MonoBehaviour
         red = tron.GetComponent<Voltron>().red;
         grey = tron.GetComponent<Voltron>().grey;
         blue = tron.GetComponent<Voltron>().blue;
-        pink = tron.GetComponent<Voltron>().white;
+        white = tron.GetComponent<Voltron>().white;
 
         pro = latrin.transform.GetChild(4).gameObject;
 
@@ -131,8 +131,7 @@ public class Rocket : MonoBehaviour
         piercer = rockets.GetComponent<Transform>();
 
 
-        GameObject bulpapoo = GameObject.FindGameObjectWithTag("MotherBoard");
-        dashy = bulpapoo.transform.GetChild(0).gameObject;
+        dashy = GameObject.FindGameObjectWithTag("MotherBoard").transform.GetChild(0).gameObject;
 
 
     }
@@ -182,8 +181,7 @@ public class Rocket : MonoBehaviour
         {
             dif = 0;
         }
-        float extra = hurt * (1f + (dif / 20f));
-        hurt = hurt + extra;
+        hurt = hurt + hurt * (1f + (dif / 20f));
 
         if (get_level > 9)
         {
@@ -205,7 +203,7 @@ public class Rocket : MonoBehaviour
         droid.GetComponent<Droid>().Normal_Aim();
 
         rapido = 1;
-        coleed = 0;
+        droid_hits = 0;
 
         chip_type = latrin.GetComponent<Trainer>().the_type;
 
@@ -267,36 +265,36 @@ public class Rocket : MonoBehaviour
 
 
         blazer.transform.localPosition = new Vector3(0f, 0f, -11f);
-        int jess = UnityEngine.Random.Range(0, 6);
-        if (jess < 1)
+        int variant = UnityEngine.Random.Range(0, 6);
+        if (variant < 1)
         {
             rC = tron.GetComponent<Voltron>().roc_I_C;
             rR = tron.GetComponent<Voltron>().roc_I_R;
             rTC = tron.GetComponent<Voltron>().roc_I_TC;
             rTR = tron.GetComponent<Voltron>().roc_I_TR;
         }
-        if (jess == 1)
+        if (variant == 1)
         {
             rC = tron.GetComponent<Voltron>().roc_II_C;
             rR = tron.GetComponent<Voltron>().roc_II_R;
             rTC = tron.GetComponent<Voltron>().roc_II_TC;
             rTR = tron.GetComponent<Voltron>().roc_II_TR;
         }
-        if (jess == 2)
+        if (variant == 2)
         {
             rC = tron.GetComponent<Voltron>().roc_I_C;
             rR = tron.GetComponent<Voltron>().roc_I_R;
             rTC = tron.GetComponent<Voltron>().roc_I_TC;
             rTR = tron.GetComponent<Voltron>().roc_I_TR;
         }
-        if (jess == 3)
+        if (variant == 3)
         {
             rC = tron.GetComponent<Voltron>().roc_II_C;
             rR = tron.GetComponent<Voltron>().roc_II_R;
             rTC = tron.GetComponent<Voltron>().roc_II_TC;
             rTR = tron.GetComponent<Voltron>().roc_II_TR;
         }
-        if (jess > 3)
+        if (variant > 3)
         {
             rC = tron.GetComponent<Voltron>().roc_III_C;
             rR = tron.GetComponent<Voltron>().roc_III_R;
@@ -310,16 +308,16 @@ public class Rocket : MonoBehaviour
 
         recoil = 0.69f;
         float zamz = UnityEngine.Random.Range(0f, 0.2f);
-        float fazo = get_level / 10f;
-        fazo = (float)get_level / 10f;
-        fazo *= 0.65f;
-        recoil = recoil - fazo;
-        fazo += zamz;
+        float speed_factor = get_level / 10f;
+        speed_factor = get_level / 10f;
+        speed_factor *= 0.65f;
+        recoil = recoil - speed_factor;
+        speed_factor += zamz;
 
-        fazo++;
+        speed_factor++;
 
 
-        boost_speed = 150f * fazo;
+        boost_speed = 150f * speed_factor;
         speed_stack = boost_speed;
 
         drone_size = 2.5f;
@@ -371,8 +369,7 @@ public class Rocket : MonoBehaviour
         blazer.transform.localPosition = new Vector3(0f, 0f, -11f);
         blazer.SetActive(true);
         droid.GetComponent<Droid>().Sighted(5f, 1f);
-        float jop = UnityEngine.Random.Range(0, 2);
-        endhits += jop;
+        endhits += UnityEngine.Random.Range(0, 2);
 
         roc_M_B.mesh = rR; roc_M_C.mesh = rC; roc_C.material = blue; roc_B.material = red;
         droid.GetComponent<Droid>().Rock_Run(x_start_stack, speed_stack);
@@ -393,36 +390,36 @@ public class Rocket : MonoBehaviour
     {
 
         blazer.transform.localPosition = new Vector3(0f, 0f, -11f);
-        int jess = UnityEngine.Random.Range(0, 6);
-        if (jess < 1)
+        int variant = UnityEngine.Random.Range(0, 6);
+        if (variant < 1)
         {
             rC = tron.GetComponent<Voltron>().roc_I_C;
             rR = tron.GetComponent<Voltron>().roc_I_R;
             rTC = tron.GetComponent<Voltron>().roc_I_TC;
             rTR = tron.GetComponent<Voltron>().roc_I_TR;
         }
-        if (jess == 1)
+        if (variant == 1)
         {
             rC = tron.GetComponent<Voltron>().roc_II_C;
             rR = tron.GetComponent<Voltron>().roc_II_R;
             rTC = tron.GetComponent<Voltron>().roc_II_TC;
             rTR = tron.GetComponent<Voltron>().roc_II_TR;
         }
-        if (jess == 2)
+        if (variant == 2)
         {
             rC = tron.GetComponent<Voltron>().roc_I_C;
             rR = tron.GetComponent<Voltron>().roc_I_R;
             rTC = tron.GetComponent<Voltron>().roc_I_TC;
             rTR = tron.GetComponent<Voltron>().roc_I_TR;
         }
-        if (jess == 3)
+        if (variant == 3)
         {
             rC = tron.GetComponent<Voltron>().roc_II_C;
             rR = tron.GetComponent<Voltron>().roc_II_R;
             rTC = tron.GetComponent<Voltron>().roc_II_TC;
             rTR = tron.GetComponent<Voltron>().roc_II_TR;
         }
-        if (jess > 3)
+        if (variant > 3)
         {
             rC = tron.GetComponent<Voltron>().roc_III_C;
             rR = tron.GetComponent<Voltron>().roc_III_R;
@@ -573,12 +570,11 @@ public class Rocket : MonoBehaviour
         {
             droid.GetComponent<Droid>().Rocket_Bleed();
         }
-        float duz = 1f * (speed_stack / 280f);
-        duz += 1f * (endhits / 40f);
-        duz++;
-        int shot = Mathf.RoundToInt(duz);
+        float bits = 1f * (speed_stack / 280f);
+        bits += 1f * (endhits / 40f);
+        bits++;
 
-        dashy.GetComponent<DashBoard>().BitUp(shot);
+        dashy.GetComponent<DashBoard>().BitUp(Mathf.RoundToInt(bits));
 
         Voltron.cyber.Rocket_ShotDowns();
 
@@ -586,9 +582,8 @@ public class Rocket : MonoBehaviour
 
         if (rapido < 0)
         {
-            float YO = 4f - (float)coleed;
 
-            dashy.GetComponent<DashBoard>().Gloc_Pair(YO / 4f);
+            dashy.GetComponent<DashBoard>().Gloc_Pair((4f - droid_hits) / 4f);
             sight.GetComponent<OnSight>().GloCancelled();
             Voltron.cyber.Rocket_IsDead();
             CancelInvoke();
@@ -645,7 +640,7 @@ public class Rocket : MonoBehaviour
     {
         morefire = true;
         boost_speed = 0f;
-        coleed++;
+        droid_hits++;
         rapido++;
         bool dead = droid.GetComponent<Droid>().Rocket_Rekt(hurt);
         dashy.GetComponent<DashBoard>().Chokeed();
