@@ -9,8 +9,8 @@ public class Striker : MonoBehaviour
     MeshRenderer bo_C, bo_B, r_C, l_C;
     ParticleSystem lablee;
     Mesh body_B, body_C, wings, lazer, body_DBR, body_DCR, body_DBL, body_DCL, body_DB, body_DC, striker_bullets, striker_db, striker_dc, fake_mesh, particles;
-    Material red, grey, blue, pink, deepblue, particle;
-    bool left, death_left, fucktrigger;
+    Material red, grey, blue, white, deepblue, particle;
+    bool left, death_left, armed;
     int get_level;
     float tls, trs, tys, mpz, mpx, mry, mrz, spedo, endhits, starthits, flank_time, spinstac, laz_z, dammm, hurt;
     public float spedor;
@@ -27,7 +27,7 @@ public class Striker : MonoBehaviour
         droid_core = GameObject.FindGameObjectWithTag("Core");
         grey = voltron.GetComponent<Voltron>().grey;
         blue = voltron.GetComponent<Voltron>().blue;
-        pink = voltron.GetComponent<Voltron>().white;
+        white = voltron.GetComponent<Voltron>().white;
         red = voltron.GetComponent<Voltron>().red;
 
         mycap = GetComponent<CapsuleCollider>();
@@ -73,8 +73,7 @@ public class Striker : MonoBehaviour
         particles = voltron.GetComponent<Voltron>().particles;
         striker_db = voltron.GetComponent<Voltron>().striker_db;
         striker_dc = voltron.GetComponent<Voltron>().striker_dc;
-        GameObject glow = GameObject.FindGameObjectWithTag("MotherBoard");
-        dashy = glow.transform.GetChild(0).gameObject;
+        dashy = GameObject.FindGameObjectWithTag("MotherBoard").transform.GetChild(0).gameObject;
         particles = voltron.GetComponent<Voltron>().particles;
     }
     void OnEnable()
@@ -139,7 +138,7 @@ public class Striker : MonoBehaviour
         body_Color.SetActive(true);
         fumes.SetActive(false);
         left = !left;
-        fucktrigger = true;
+        armed = true;
 
         mry = 0;
         mrz = 0;
@@ -163,8 +162,7 @@ public class Striker : MonoBehaviour
         hurt = 8;
         float athreat = Voltron.cyber.threatlevel - 10;
         if(athreat < 0){athreat = 0;}
-        float bmultiper = hurt * (1+athreat/20);
-        hurt = hurt + bmultiper;
+        hurt = hurt + hurt * (1+athreat/20);
 
         if(get_level > 9){get_level = 10;}
         flank_time = 2f;
@@ -334,11 +332,9 @@ public class Striker : MonoBehaviour
     public void Lazer_Particle()
     {
         var psmain = lablee.main;
-        var psmain1 = lablee.main;
-        var psmain2 = lablee.main;
         var psMesh = bleeder.GetComponent<ParticleSystemRenderer>();
-        var newAux1 = lablee.rotationOverLifetime;
-        newAux1.enabled = false;
+        var rotation_over_life = lablee.rotationOverLifetime;
+        rotation_over_life.enabled = false;
         psmain.simulationSpace = ParticleSystemSimulationSpace.Local;
         psMesh.mesh = striker_bullets;
         psMesh.material = blue;
@@ -348,11 +344,11 @@ public class Striker : MonoBehaviour
         psmain.startRotationY = 0.0f;
         psmain.startRotationZ = 0.0f;
 
-        var newAux = lablee.emission;
-        newAux.rateOverTime = 111;
-        psmain2.maxParticles = 111;
+        var emission = lablee.emission;
+        emission.rateOverTime = 111;
+        psmain.maxParticles = 111;
 
-        psmain1.startSpeed = 1333;
+        psmain.startSpeed = 1333;
 
         var cone = lablee.shape;
         cone.angle = 1;
@@ -391,7 +387,7 @@ public class Striker : MonoBehaviour
     }
     void EnterBull()
     {
-        if (fucktrigger)
+        if (armed)
         {
             CancelInvoke("Lighto");
             bula.gameObject.GetComponent<MeshRenderer>().enabled = false;
@@ -405,7 +401,7 @@ public class Striker : MonoBehaviour
     void Lighto() { bo_B.material = grey; }
     void EnterCore()
     {
-        if (fucktrigger)
+        if (armed)
         {
             NextCore();
         }
@@ -423,7 +419,7 @@ public class Striker : MonoBehaviour
             droid.GetComponent<Droid>().Rekt_Mesh(striker_db, striker_dc);
             voltron.GetComponent<Voltron>().Striker_Killed_Droid();
             Laser_Dead();
-            fucktrigger = false;
+            armed = false;
         }
         else
         {
@@ -441,7 +437,7 @@ public class Striker : MonoBehaviour
     }
     void ExitField()
     {
-        if (fucktrigger)
+        if (armed)
         {
             Laser_On();
             mrz = 0;
@@ -565,7 +561,7 @@ public class Striker : MonoBehaviour
     void Final_Boom_II()
     {
         CancelInvoke();
-        fucktrigger = false;
+        armed = false;
         right_wing.transform.localRotation = Quaternion.identity;
         left_wing.transform.localRotation = Quaternion.identity;
         myt.localRotation = Quaternion.identity;
@@ -578,11 +574,10 @@ public class Striker : MonoBehaviour
             holer.GetComponent<Holes>().Doom(3, left_wing.transform);
         }
 
-        float howlong = 8 + (5 * (get_level / 10f));
-        howlong += 1 * (endhits / (20 * droid.GetComponent<Droid>().Racker()));
-        int more = Mathf.RoundToInt(howlong);
+        float bits = 8 + (5 * (get_level / 10f));
+        bits += 1 * (endhits / (20 * droid.GetComponent<Droid>().Racker()));
         dashy.GetComponent<DashBoard>().Gloc_Pair(endhits / (20 * droid.GetComponent<Droid>().Racker()));
-        dashy.GetComponent<DashBoard>().BitUp(more);
+        dashy.GetComponent<DashBoard>().BitUp(Mathf.RoundToInt(bits));
 
         Voltron.cyber.Striker_IsDead();
 
@@ -617,13 +612,10 @@ public class Striker : MonoBehaviour
     public void Strike_Right_Shot_Bleed()
     {
         var psmain = lablee.main;
-        var psmain1 = lablee.main;
-        var psmain2 = lablee.main;
-        var psmain3 = lablee.main;
-        psmain3.simulationSpace = ParticleSystemSimulationSpace.World;
+        psmain.simulationSpace = ParticleSystemSimulationSpace.World;
         var psMesh = bleeder.GetComponent<ParticleSystemRenderer>();
-        var newAux1 = lablee.rotationOverLifetime;
-        newAux1.enabled = true;
+        var rotation_over_life = lablee.rotationOverLifetime;
+        rotation_over_life.enabled = true;
         psMesh.mesh = particles;
         psMesh.material = blue;
 
@@ -632,10 +624,10 @@ public class Striker : MonoBehaviour
         psmain.startRotationY = new ParticleSystem.MinMaxCurve(0.0f, 360f);
         psmain.startRotationZ = new ParticleSystem.MinMaxCurve(0.0f, 360f);
 
-        var newAux = lablee.emission;
-        newAux.rateOverTime = 111;
-        psmain2.maxParticles = 122;
-        psmain1.startSpeed = 333;
+        var emission = lablee.emission;
+        emission.rateOverTime = 111;
+        psmain.maxParticles = 122;
+        psmain.startSpeed = 333;
         var cone = lablee.shape;
         cone.angle = 25;
         cone.arc = 360;
@@ -648,13 +640,10 @@ public class Striker : MonoBehaviour
     public void Strike_Left_Shot_Bleed()
     {
         var psmain = lablee.main;
-        var psmain1 = lablee.main;
-        var psmain2 = lablee.main;
-        var psmain3 = lablee.main;
-        psmain3.simulationSpace = ParticleSystemSimulationSpace.World;
+        psmain.simulationSpace = ParticleSystemSimulationSpace.World;
         var psMesh = bleeder.GetComponent<ParticleSystemRenderer>();
-        var newAux1 = lablee.rotationOverLifetime;
-        newAux1.enabled = true;
+        var rotation_over_life = lablee.rotationOverLifetime;
+        rotation_over_life.enabled = true;
         psMesh.mesh = particles;
         psMesh.material = blue;
 
@@ -663,10 +652,10 @@ public class Striker : MonoBehaviour
         psmain.startRotationY = new ParticleSystem.MinMaxCurve(0.0f, 360f);
         psmain.startRotationZ = new ParticleSystem.MinMaxCurve(0.0f, 360f);
 
-        var newAux = lablee.emission;
-        newAux.rateOverTime = 111;
-        psmain2.maxParticles = 122;
-        psmain1.startSpeed = 333;
+        var emission = lablee.emission;
+        emission.rateOverTime = 111;
+        psmain.maxParticles = 122;
+        psmain.startSpeed = 333;
         var cone = lablee.shape;
         cone.angle = 25;
         cone.arc = 360;
@@ -694,24 +683,21 @@ public class Striker : MonoBehaviour
         var psMesh = fumes.GetComponent<ParticleSystemRenderer>();
         vfx.Stop();
         var psmain = vfx.main;
-        var psmain1 = vfx.main;
-        var new1 = vfx.main;
-        var new2 = vfx.main;
-        psmain1.loop = false;
-        var newAux2 = vfx.rotationOverLifetime;
-        newAux2.enabled = true;
-        var newAux3 = vfx.sizeOverLifetime;
+        psmain.loop = false;
+        var rotation_over_life = vfx.rotationOverLifetime;
+        rotation_over_life.enabled = true;
+        var size_over_life = vfx.sizeOverLifetime;
 
         psmain.startSize = new ParticleSystem.MinMaxCurve(58, 92);
         psmain.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360f);
         psmain.startRotationY = new ParticleSystem.MinMaxCurve(0.0f, 360f);
         psmain.startRotationZ = new ParticleSystem.MinMaxCurve(0.0f, 360f);
 
-        var newAux = vfx.emission;
-        newAux.rateOverTime = 111;
-        newAux3.enabled = true;
-        new2.maxParticles = 122;
-        new1.startSpeed = 333;
+        var emission = vfx.emission;
+        emission.rateOverTime = 111;
+        size_over_life.enabled = true;
+        psmain.maxParticles = 122;
+        psmain.startSpeed = 333;
         var cone = vfx.shape;
         cone.angle = 35;
         cone.arc = 360;
@@ -730,24 +716,21 @@ public class Striker : MonoBehaviour
         var psMesh = fumes.GetComponent<ParticleSystemRenderer>();
         vfx.Stop();
         var psmain = vfx.main;
-        var psmain1 = vfx.main;
-        var new1 = vfx.main;
-        var new2 = vfx.main;
-        psmain1.loop = false;
-        var newAux2 = vfx.rotationOverLifetime;
-        newAux2.enabled = true;
-        var newAux3 = vfx.sizeOverLifetime;
+        psmain.loop = false;
+        var rotation_over_life = vfx.rotationOverLifetime;
+        rotation_over_life.enabled = true;
+        var size_over_life = vfx.sizeOverLifetime;
 
         psmain.startSize = new ParticleSystem.MinMaxCurve(58, 92);
         psmain.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360f);
         psmain.startRotationY = new ParticleSystem.MinMaxCurve(0.0f, 360f);
         psmain.startRotationZ = new ParticleSystem.MinMaxCurve(0.0f, 360f);
 
-        var newAux = vfx.emission;
-        newAux.rateOverTime = 111;
-        newAux3.enabled = true;
-        new2.maxParticles = 122;
-        new1.startSpeed = 333;
+        var emission = vfx.emission;
+        emission.rateOverTime = 111;
+        size_over_life.enabled = true;
+        psmain.maxParticles = 122;
+        psmain.startSpeed = 333;
         var cone = vfx.shape;
         cone.angle = 35;
         cone.arc = 360;
