@@ -82,7 +82,7 @@ public static class Scene
             N(slot, "Rekka", PS, PSR); N(slot, "Oh", PS, PSR); N(slot, "Ah", PS, PSR);
         }
 
-        // MotherBoard: UI root and game flow; Ads and Purchaser on it (GetComponent at MotherBoard.cs:1196, 1352, 1359).
+        // MotherBoard: UI root and game flow; Ads and Purchaser on it (GetComponent at MotherBoard.cs:1185, 1341, 1348).
         MotherBoard = N(null, "MotherBoard", typeof(MotherBoard), typeof(Ads), typeof(Purchaser)).Tag("MotherBoard");
         BuildDash();
         BuildResults();

@@ -18,7 +18,7 @@ int gunpy;
   
 GameObject stats;
 GameObject statsin;
-int stat_level;
+int equip_step;
 Image stat_image;
 Sprite stat_sprite;
 
@@ -359,33 +359,31 @@ void Stat_Start()
   statsin = transform.GetChild(4).gameObject;
   stats = statsin.transform.GetChild(0).gameObject;
 
- GameObject x1 = stats.transform.GetChild(0).gameObject;
- GameObject x2 = x1.transform.GetChild(0).gameObject;
- GameObject x3 = stats.transform.GetChild(3).gameObject;
+ GameObject stat_rows = stats.transform.GetChild(3).gameObject;
 
- GameObject x4 = x3.transform.GetChild(0).gameObject;
- damage_amount = x4.transform.GetChild(0).gameObject;
- damage_text = x4.transform.GetChild(1).gameObject;
+ GameObject damage_row = stat_rows.transform.GetChild(0).gameObject;
+ damage_amount = damage_row.transform.GetChild(0).gameObject;
+ damage_text = damage_row.transform.GetChild(1).gameObject;
  
- GameObject x5 = x3.transform.GetChild(1).gameObject;
- rate_amount = x5.transform.GetChild(0).gameObject;
- rate_text = x5.transform.GetChild(1).gameObject;
+ GameObject rate_row = stat_rows.transform.GetChild(1).gameObject;
+ rate_amount = rate_row.transform.GetChild(0).gameObject;
+ rate_text = rate_row.transform.GetChild(1).gameObject;
 
- GameObject x6 = x3.transform.GetChild(2).gameObject;
- kills_amount = x6.transform.GetChild(0).gameObject;
- kills_text = x6.transform.GetChild(1).gameObject;
+ GameObject kills_row = stat_rows.transform.GetChild(2).gameObject;
+ kills_amount = kills_row.transform.GetChild(0).gameObject;
+ kills_text = kills_row.transform.GetChild(1).gameObject;
 
- GameObject x7 = x3.transform.GetChild(3).gameObject;
- deaths_amount = x7.transform.GetChild(0).gameObject;
- deaths_text = x7.transform.GetChild(1).gameObject;
+ GameObject deaths_row = stat_rows.transform.GetChild(3).gameObject;
+ deaths_amount = deaths_row.transform.GetChild(0).gameObject;
+ deaths_text = deaths_row.transform.GetChild(1).gameObject;
 
  weapon_Equip = stats.transform.GetChild(4).gameObject;
 
  statsin.SetActive(false);
 
- stat_image = x2.GetComponent<Image>();
+ stat_image = stats.transform.GetChild(0).GetChild(0).GetComponent<Image>();
 
-stat_level = 0;
+equip_step = 0;
 }
 
 
@@ -440,7 +438,6 @@ void Panel_Start()
  p_3_price = p3r2c2.transform.GetChild(0).gameObject;
  p_3_selected = p3r2c2.transform.GetChild(1).gameObject;
 
- string g0 = Voltron.cyber.G0_UI_Price_Check();
  string g1 =  Voltron.cyber.G1_UI_Price_Check();
  string g2 = Voltron.cyber.G2_UI_Price_Check();
  string g3 = Voltron.cyber.G3_UI_Price_Check();
@@ -605,7 +602,7 @@ public void Weapon_C0()
   {
   dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 0;
   
@@ -630,7 +627,7 @@ public void Weapon_C0()
   {
     dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 4;
   
@@ -656,7 +653,7 @@ public void Weapon_C1()
   {
   dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 1;
   
@@ -679,7 +676,7 @@ public void Weapon_C1()
   {
     dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 5;
   
@@ -704,7 +701,7 @@ public void Weapon_C2()
   {
     dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 2;
   
@@ -727,7 +724,7 @@ public void Weapon_C2()
   {
   dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 6;
   
@@ -753,7 +750,7 @@ public void Weapon_C3()
   {
   dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 3;
   
@@ -776,7 +773,7 @@ public void Weapon_C3()
   {
   dash.GetComponent<DashBoard>().OneOn(statsin);
 
-  stat_level = 0;
+  equip_step = 0;
 
   guntype = 7;
   
@@ -799,20 +796,20 @@ public void Weapon_C3()
 public void Equip_Weapon()
 {
   dash.GetComponent<DashBoard>().Menu_Click();
-  if(stat_level > 1)
+  if(equip_step > 1)
   {
     Broke();
   }
-  if(stat_level == 0)
+  if(equip_step == 0)
   {
     Stat_Check();
   }
-  if(stat_level == 1)
+  if(equip_step == 1)
   {
     Rich();
   }
   
-  stat_level = stat_level +1;
+  equip_step = equip_step +1;
 }
 
 void Rich()
@@ -936,7 +933,6 @@ void Stat_Final()
   int bank = 0;
 
   weapon_Equip.GetComponent<I2.Loc.Localize>().SetTerm("WBuy");
-  string kidte = "No";
 
   if(guntype == 0)
   {
@@ -945,8 +941,7 @@ void Stat_Final()
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
      bank = Voltron.cyber.FeatherDuster() - Voltron.cyber.G0_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -960,8 +955,7 @@ void Stat_Final()
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
 kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
 bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G1_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -975,8 +969,7 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G1_UI_Price();
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
     bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G2_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -990,8 +983,7 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G1_UI_Price();
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
      bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G3_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -1005,8 +997,7 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G1_UI_Price();
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
 kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
 bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G4_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -1020,8 +1011,7 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G4_UI_Price();
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
 kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
 bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G5_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -1035,8 +1025,7 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G5_UI_Price();
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
 kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
 bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G6_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -1050,8 +1039,7 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G6_UI_Price();
     rate_amount.GetComponent<Text>().text = ""+Voltron.cyber.FeatherDuster();
     rate_text.GetComponent<I2.Loc.Localize>().SetTerm("WGC");
     kills_text.GetComponent<I2.Loc.Localize>().SetTerm("CNah");
-    kidte = kills_text.GetComponent<Text>().text;
-    kills_amount.GetComponent<Text>().text = ""+kidte;
+    kills_amount.GetComponent<Text>().text = ""+kills_text.GetComponent<Text>().text;
 kills_text.GetComponent<I2.Loc.Localize>().SetTerm("WGU");
 bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G7_UI_Price();
     deaths_amount.GetComponent<Text>().text = ""+bank;
@@ -1060,14 +1048,14 @@ bank =  Voltron.cyber.FeatherDuster() - Voltron.cyber.G7_UI_Price();
 
   if(bank < 0)
   {
-    stat_level = 2;
+    equip_step = 2;
   }
 
 }
 
 public void Back_Weapon()
 {
-  stat_level = 0;
+  equip_step = 0;
 
 
   dash.GetComponent<DashBoard>().OneOff(statsin);
@@ -1083,16 +1071,16 @@ void Speaker_Start()
 {
  speaker = transform.GetChild(6).gameObject;
 
- GameObject x1 = speaker.transform.GetChild(0).gameObject;
- speaker_header = x1.transform.GetChild(0).gameObject;
- speaker_maintext = x1.transform.GetChild(1).gameObject;
+ GameObject speaker_box = speaker.transform.GetChild(0).gameObject;
+ speaker_header = speaker_box.transform.GetChild(0).gameObject;
+ speaker_maintext = speaker_box.transform.GetChild(1).gameObject;
 
- GameObject x2 = x1.transform.GetChild(2).gameObject;
+ GameObject speaker_buttons = speaker_box.transform.GetChild(2).gameObject;
 
- speaker_yes = x2.transform.GetChild(0).gameObject;
+ speaker_yes = speaker_buttons.transform.GetChild(0).gameObject;
  speaker_yes_Text = speaker_yes.transform.GetChild(0).gameObject;
 
- speaker_no = x2.transform.GetChild(1).gameObject;
+ speaker_no = speaker_buttons.transform.GetChild(1).gameObject;
  speaker_no_Text = speaker_no.transform.GetChild(0).gameObject;
 
 }
