@@ -8,7 +8,7 @@ public class DashBoard : MonoBehaviour {
 
 //-------------------   Main Pieces of UI
 
-	Text life,kills,coins,pause;
+	Text counter_text,kills,coins,pause;
 	Image lp,rp,reallife;
 	GameObject paus,conti,realG, the_real, coincounter, came,  holer;
 	int coin,bcoin,kill;
@@ -95,58 +95,38 @@ public class DashBoard : MonoBehaviour {
 
 		moda = transform.parent.gameObject;
 		afterresu = moda.transform.GetChild(1).gameObject;
-		GameObject info = afterresu.transform.GetChild(2).gameObject;
-		GameObject aa = info.transform.GetChild(0).gameObject;
-		GameObject ab = aa.transform.GetChild(0).gameObject;
-		GameObject ac = aa.transform.GetChild(1).gameObject;
-		GameObject ad = aa.transform.GetChild(2).gameObject;
-		GameObject ae = aa.transform.GetChild(3).gameObject;
+		GameObject scores = afterresu.transform.GetChild(2).GetChild(0).gameObject;
 		conti = afterresu.transform.GetChild(4).gameObject;
-			GameObject advice = afterresu.transform.GetChild(5).gameObject;
-			advisor = advice.transform.GetChild(1).gameObject;
+			advisor = afterresu.transform.GetChild(5).GetChild(1).gameObject;
 			advice_image = afterresu.transform.GetChild(8).gameObject;
 			advice_image_child = advice_image.transform.GetChild(0).gameObject;
 			
-			afterkills = ab.GetComponent<Text>();
-			aftercoins = ac.GetComponent<Text>();
-			afterkillsH = ad.GetComponent<Text>();
-			aftercoinsH = ae.GetComponent<Text>();
+			afterkills = scores.transform.GetChild(0).GetComponent<Text>();
+			aftercoins = scores.transform.GetChild(1).GetComponent<Text>();
+			afterkillsH = scores.transform.GetChild(2).GetComponent<Text>();
+			aftercoinsH = scores.transform.GetChild(3).GetComponent<Text>();
 
 				xxp = afterresu.transform.GetChild(9).gameObject;	
-				GameObject xb = xxp.transform.GetChild(0).gameObject;
-				GameObject xd = xb.transform.GetChild(0).gameObject;
-				exp_len = xd.GetComponent<Transform>();
+				exp_len = xxp.transform.GetChild(0).GetChild(0);
 
-				GameObject xe = xxp.transform.GetChild(1).gameObject;
-				xp = xe.GetComponent<Text>();
+				xp = xxp.transform.GetChild(1).GetComponent<Text>();
 
 		coincounter = transform.GetChild(7).gameObject;
-		life = coincounter.GetComponent<Text>();
-			GameObject cp1 = coincounter.transform.GetChild(0).gameObject;
-				GameObject cp2 = cp1.transform.GetChild(0).gameObject;
-				strengthform = cp2.GetComponent<Transform>();
-			GameObject cp3 = coincounter.transform.GetChild(1).gameObject;
-				GameObject cp4 = cp3.transform.GetChild(0).gameObject;
-				powerform = cp4.GetComponent<Transform>();
+		counter_text = coincounter.GetComponent<Text>();
+				strengthform = coincounter.transform.GetChild(0).GetChild(0);
+				powerform = coincounter.transform.GetChild(1).GetChild(0);
 
-			GameObject c2 = coincounter.transform.GetChild(2).gameObject;
-			dft = c2.GetComponent<Text>();
-			GameObject c3 = coincounter.transform.GetChild(3).gameObject;
+			dft = coincounter.transform.GetChild(2).GetComponent<Text>();
 
-			pwt = c3.GetComponent<Text>();
+			pwt = coincounter.transform.GetChild(3).GetComponent<Text>();
 		
-		GameObject l = transform.GetChild(1).gameObject;
-		kills = l.GetComponent<Text>();
-		GameObject c = transform.GetChild(2).gameObject;
-		coins = c.GetComponent<Text>();
-		GameObject pp = transform.GetChild(3).gameObject;
-		pause = pp.GetComponent<Text>();
+		kills = transform.GetChild(1).GetComponent<Text>();
+		coins = transform.GetChild(2).GetComponent<Text>();
+		pause = transform.GetChild(3).GetComponent<Text>();
 
-		GameObject lpp = transform.GetChild(4).gameObject;
-		lp = lpp.GetComponent<Image>();
+		lp = transform.GetChild(4).GetComponent<Image>();
 
-		GameObject rpp = transform.GetChild(5).gameObject;
-		rp = rpp.GetComponent<Image>();
+		rp = transform.GetChild(5).GetComponent<Image>();
 		
 		paus = transform.GetChild(6).gameObject;
 		paus.SetActive(false);
@@ -161,13 +141,11 @@ public class DashBoard : MonoBehaviour {
 		realG = transform.GetChild(0).gameObject;
 		the_real = realG.transform.GetChild(0).gameObject;
 		hitel = realG.transform.GetChild(1).gameObject;
-		GameObject cc = realG.transform.GetChild(2).gameObject;
-		comboo = cc.GetComponent<Text>();
+		comboo = realG.transform.GetChild(2).GetComponent<Text>();
 		hando = realG.transform.GetChild(3).gameObject;
 		cumhands = hando.GetComponent<Text>();
 		dangerLevel = realG.transform.GetChild(4).gameObject;
-			GameObject dd = dangerLevel.transform.GetChild(0).gameObject;
-			dangernumber = dd.GetComponent<Text>();
+			dangernumber = dangerLevel.transform.GetChild(0).GetComponent<Text>();
 
 		reallife = the_real.GetComponent<Image>();
 					
@@ -255,7 +233,7 @@ public class DashBoard : MonoBehaviour {
 		coin = 0;
 		bcoin = 0;
 		kill = 0;
-		life.text = "!!!";
+		counter_text.text = "!!!";
 		kills.text = ""+kill;
 		coins.text = ""+coin;
 
@@ -295,14 +273,14 @@ public class DashBoard : MonoBehaviour {
 
 		bcoin = Voltron.cyber.FeatherDuster();
 		coin = Voltron.cyber.FeatherDuster();
-		life.text = ""+ Voltron.cyber.Killer();
+		counter_text.text = ""+ Voltron.cyber.Killer();
 		kills.text = "@";
 		coins.text = ""+coin;
 		pause.text = "$";
 	
 
 		coinsound.clip = soundcoin;
-		life.color = lbo;
+		counter_text.color = lbo;
 
 		coins.color = lbo;
 		lp.color = pdbo;
@@ -371,10 +349,9 @@ public class DashBoard : MonoBehaviour {
 	}
 
 	public void Life_Level(float lev){
-		float ll = lev;
-		lev = ll/robolifeLimit;
+		lev = lev/robolifeLimit;
 		CancelInvoke("Life_Blink");
-		life.color = lbo;
+		counter_text.color = lbo;
 			if(lev<=0){
 			lev = .001f;
 			Voltron.cyber.Drained();
@@ -562,38 +539,38 @@ public class DashBoard : MonoBehaviour {
 			Perf_over();
 			Comb_over();
 	}
-	public void Gloc_Pair(float pear){
+	public void Gloc_Pair(float rating){
 		CancelInvoke("Chookiiing");
 		Flush_Glock();
-		if(pear>.99f){pear = 1f;}
-		if(pear<.00001f){pear = 0f;}
-		if(pear>.9f){
+		if(rating>.99f){rating = 1f;}
+		if(rating<.00001f){rating = 0f;}
+		if(rating>.9f){
 			hando.SetActive(false);
 			hitel.SetActive(true);
 			hitel.GetComponent<Localize>().SetTerm("HPerfect");
-			float whyy = (2 * pear);
+			float whyy = (2 * rating);
 			InvokeRepeating("Perf_Blinker",0,.02f);
 			Invoke("Perf_over",whyy);
 		}
 		
-		if(pear<=.9 && pear>=.7f){
+		if(rating<=.9 && rating>=.7f){
 			hando.SetActive(false);
 			hitel.SetActive(true);
 			hitel.GetComponent<Localize>().SetTerm("HSuper");
-			float whyy = (2 * pear);
+			float whyy = (2 * rating);
 			InvokeRepeating("Perf_Blinker",0,.02f);
 			Invoke("Perf_over",whyy);
 		}
 		
-		if(pear<=.7 && pear>=.5f){
+		if(rating<=.7 && rating>=.5f){
 			hando.SetActive(false);
 			hitel.SetActive(true);
 			hitel.GetComponent<Localize>().SetTerm("HNice");
-			float whyy = (2 * pear);
+			float whyy = (2 * rating);
 			InvokeRepeating("Perf_Blinker",0,.02f);
 			Invoke("Perf_over",whyy);
 		}
-		if(pear<.5f){
+		if(rating<.5f){
 			Perf_over();
 			hitel.GetComponent<Localize>().SetTerm("HNice");
 			hitel.GetComponent<Text>().color = Color.white;
@@ -914,8 +891,7 @@ public class DashBoard : MonoBehaviour {
 		
 	}
 	void MainXP(){
-		bool qw = Voltron.cyber.XP_CheckUp();
-		if(!qw){moda.GetComponent<MotherBoard>().EXP_UP();}
+		if(!Voltron.cyber.XP_CheckUp()){moda.GetComponent<MotherBoard>().EXP_UP();}
 		float slk = Voltron.cyber.R_Power()/20f;
 		int skl = Mathf.RoundToInt(Voltron.cyber.R_Power());
 		pwt.text =  ""+skl;
@@ -949,8 +925,7 @@ public class DashBoard : MonoBehaviour {
 	void Get_Sourc(){
 		GameObject trai = moda.GetComponent<MotherBoard>().Trai();
 		trai_Source = trai.GetComponent<AudioSource>();
-		GameObject vot = trai.transform.GetChild(3).gameObject;
-		vot_Source = vot.GetComponent<AudioSource>();
+		vot_Source = trai.transform.GetChild(3).GetComponent<AudioSource>();
 		came = GameObject.FindGameObjectWithTag("MainCamera");
 	}
 }
