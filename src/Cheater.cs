@@ -13,9 +13,9 @@ public class Cheater : MonoBehaviour {
 
     private GameObject mbeforeT,mbeforeB;
 
-    private float skiiii;
+    private float start_delay;
 
-    private Color paine;
+    private Color paint;
 
     // Use this for initialization
     void Awake () {
@@ -25,7 +25,7 @@ public class Cheater : MonoBehaviour {
         mych.Play("CL");
         tt = transform.GetChild(0).gameObject;
         bt = transform.GetChild(1).gameObject;
-        skiiii = 0.5f;
+        start_delay = 0.5f;
         Invoke("Bra",5f);
         Cantu();
     }
@@ -36,7 +36,7 @@ public class Cheater : MonoBehaviour {
         canto = 0;
         if (sto > 2)
         {
-            skiiii = 1f;
+            start_delay = 1f;
             Cantu();
             Ting();
             mych.Play("CS");
@@ -56,12 +56,12 @@ public class Cheater : MonoBehaviour {
     private void Cantu()
     {
         CancelInvoke("Cantoooo");
-        paine = Color.red;
+        paint = Color.red;
         mbeforeB = bt.transform.GetChild(2).gameObject;
         mbeforeT = tt.transform.GetChild(2).gameObject;
-        InvokeRepeating("Cantoooo", skiiii, 0.1f);
-        Invoke("CantOff",skiiii + 0.55f);
-        Invoke("CantBlack", skiiii + 0.3f);
+        InvokeRepeating("Cantoooo", start_delay, 0.1f);
+        Invoke("CantOff",start_delay + 0.55f);
+        Invoke("CantBlack", start_delay + 0.3f);
     }
 
     private void CantOff()
@@ -71,7 +71,7 @@ public class Cheater : MonoBehaviour {
 
     private void CantBlack()
     {
-        paine = Color.black;
+        paint = Color.black;
     }
 
     private void Cantoooo()
@@ -86,8 +86,8 @@ public class Cheater : MonoBehaviour {
         {
             canto = -1;
         }
-        milb.GetComponent<Image>().color = paine;
-        milt.GetComponent<Image>().color = paine;
+        milb.GetComponent<Image>().color = paint;
+        milt.GetComponent<Image>().color = paint;
         mbeforeB.GetComponent<Image>().color = Color.black;
         mbeforeT.GetComponent<Image>().color = Color.black;
         mbeforeT = milt;

@@ -22,8 +22,7 @@ public class GlitchBoard : MonoBehaviour {
             0, 0, 100
         );
         nowTA.localRotation = Quaternion.Euler (-90, 180, 0);
-        GameObject nowG = this.transform.GetChild (0).gameObject;
-        nowT = nowG.GetComponent<Transform> ();
+        nowT = this.transform.GetChild (0);
         nowT.localRotation = Quaternion.Euler (5, 0, 0);
         
         lon = 5;

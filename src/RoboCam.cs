@@ -4,11 +4,11 @@ using EZCameraShake;
 public class RoboCam : MonoBehaviour
 {
     Transform maso;
-    AudioSource masClip;
+    AudioSource masSource;
     AudioClip icymenu;
     AudioClip windy;
 
-    bool tormy;
+    bool wind_on;
 
     CameraShakeInstance shake;
     float bac;
@@ -20,14 +20,14 @@ public class RoboCam : MonoBehaviour
 
     void Awake()
     {
-        GameObject maschild = transform.parent.gameObject;
-        maso = maschild.GetComponent<Transform>();
+        GameObject rig = transform.parent.gameObject;
+        maso = rig.GetComponent<Transform>();
         GameObject mother = GameObject.FindGameObjectWithTag("MotherBoard");
         GameObject voltron = GameObject.FindGameObjectWithTag("Voltron");
 
         icymenu=voltron.GetComponent<Voltron>().icymenu;
         windy = voltron.GetComponent<Voltron>().windy;
-        masClip = maschild.GetComponent<AudioSource>();
+        masSource = rig.GetComponent<AudioSource>();
 
         dash = mother.transform.GetChild(0).gameObject;
 
@@ -82,13 +82,13 @@ public class RoboCam : MonoBehaviour
         bac=125;
         lingspeed=15;
     }    
-    public void Shook(float maga,float harda, float outa)
+    public void Shook(float magnitude,float roughness, float duration)
     {
-        shake.ScaleMagnitude  = maga;
-        shake.ScaleRoughness = harda;
+        shake.ScaleMagnitude  = magnitude;
+        shake.ScaleRoughness = roughness;
         CancelInvoke("Back_Stance");
-        Invoke("Back_Stance", outa);
-        dash.GetComponent<DashBoard>().Panel_Blinking(outa+1);
+        Invoke("Back_Stance", duration);
+        dash.GetComponent<DashBoard>().Panel_Blinking(duration+1);
     }
     void Back_Stance()
     {
@@ -122,34 +122,34 @@ public class RoboCam : MonoBehaviour
     }
      public void Icy()
      {
-        masClip.enabled = true;
-        masClip.volume = 0.35f;
-        masClip.clip = icymenu;
-        masClip.Play();
-        tormy=false;
+        masSource.enabled = true;
+        masSource.volume = 0.35f;
+        masSource.clip = icymenu;
+        masSource.Play();
+        wind_on=false;
 
     }
     public void Windy()
     {
-        masClip.enabled=true;
-        masClip.volume = 0.05f;
-        masClip.clip = windy;
-        masClip.Play();
-        tormy=true;
+        masSource.enabled=true;
+        masSource.volume = 0.05f;
+        masSource.clip = windy;
+        masSource.Play();
+        wind_on=true;
     }
     public void Mas_On()
     {
-        if(tormy==true)
+        if(wind_on==true)
         {
-        masClip.volume = 0.05f;
+        masSource.volume = 0.05f;
         }
         else
-        {masClip.volume = 0.35f;}
+        {masSource.volume = 0.35f;}
     }
     public void Mas_Off()
     {
         
-        masClip.volume = 0;
+        masSource.volume = 0;
     }
 
     

@@ -5,14 +5,14 @@ public class Seizure : MonoBehaviour
 
     Transform myt;
 
-    float camxc;
-    float camzc;
-    float ling;
+    float target_x;
+    float target_z;
+    float range;
 
     void Awake()
     {
         myt=GetComponent<Transform>();
-        ling=3;
+        range=3;
         
     }
 
@@ -24,8 +24,8 @@ public class Seizure : MonoBehaviour
 
     void Somerandomnumbers()
     {
-        camxc=Random.Range(-ling,ling);
-        camzc=Random.Range(-ling,ling);
+        target_x=Random.Range(-range,range);
+        target_z=Random.Range(-range,range);
     }
 
     void Start()
@@ -36,6 +36,6 @@ public class Seizure : MonoBehaviour
     void FixedUpdate()
     {
         
-        myt.localPosition=Vector3.Lerp(myt.localPosition, new Vector3(camxc, 0, camzc), 15*Time.deltaTime);
+        myt.localPosition=Vector3.Lerp(myt.localPosition, new Vector3(target_x, 0, target_z), 15*Time.deltaTime);
     }
 }

@@ -9,17 +9,17 @@ public class TestChip : MonoBehaviour
     public string say;
     private int picnum;
     private string picn;
-    private string saiyan;
+    private string file_name;
     private string end;
     public GameObject s, ss, sss, ssss, sssss;
-    private int lanugatype;
+    private int language_index;
     private string languagetype;
 
     // Start is called before the first frame update
     void Start()
     {
         picnum = 0;
-        lanugatype = 0;
+        language_index = 0;
         Lambchobs();
         Invoke("Snap",1f);
     }
@@ -34,9 +34,9 @@ public class TestChip : MonoBehaviour
         picnum++;
         picn = string.Empty + picnum;
         end = ".png";
-        saiyan = say + picn + end;
+        file_name = say + picn + end;
         
-        ScreenCapture.CaptureScreenshot(saiyan);
+        ScreenCapture.CaptureScreenshot(file_name);
     }
 
     void Clacking()
@@ -48,11 +48,11 @@ public class TestChip : MonoBehaviour
     {
         end = ".png";
         Lambchobs();
-        saiyan = sasa + languagetype + say + end;
-        if (lanugatype < 18)
+        file_name = sasa + languagetype + say + end;
+        if (language_index < 18)
         {
-            ScreenCapture.CaptureScreenshot(saiyan);
-            lanugatype++;
+            ScreenCapture.CaptureScreenshot(file_name);
+            language_index++;
             Invoke("Snap",2f);
         }
     }
@@ -104,133 +104,133 @@ public class TestChip : MonoBehaviour
             sss.SetActive(false);
             ssss.SetActive(false);
             sssss.SetActive(true);
-            lanugatype++;
+            language_index++;
             picnum = 0;
         }
     }
 
     void Lambchobs()
     {
-        if (lanugatype == 0)
+        if (language_index == 0)
         {
             languagetype = "AR";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Arabic";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 1)
+        if (language_index == 1)
         {
             languagetype = "CHS";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Chinese (Simplified)";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 2)
+        if (language_index == 2)
         {
             languagetype = "CHT";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Chinese (Traditional)";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 3)
+        if (language_index == 3)
         {
             languagetype = "DUT";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Dutch";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 4)
+        if (language_index == 4)
         {
             languagetype = "TUR";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Turkish";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 5)
+        if (language_index == 5)
         {
             languagetype = "FIL";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Filipino";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 6)
+        if (language_index == 6)
         {
             languagetype = "FRE";
             GetComponent<I2.Loc.SetLanguage>()._Language = "French";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 7)
+        if (language_index == 7)
         {
             languagetype = "GER";
             GetComponent<I2.Loc.SetLanguage>()._Language = "German";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 8)
+        if (language_index == 8)
         {
             languagetype = "HIN";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Hindi";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 9)
+        if (language_index == 9)
         {
             languagetype = "ITA";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Italian";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 10)
+        if (language_index == 10)
         {
             languagetype = "JAP";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Japanese";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 11)
+        if (language_index == 11)
         {
             languagetype = "KOR";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Korean";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 12)
+        if (language_index == 12)
         {
             languagetype = "MAL";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Malay";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 13)
+        if (language_index == 13)
         {
             languagetype = "POL";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Polish";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 14)
+        if (language_index == 14)
         {
             languagetype = "POR";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Portuguese";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 15)
+        if (language_index == 15)
         {
             languagetype = "RUS";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Russian";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 16)
+        if (language_index == 16)
         {
             languagetype = "SPA";
             GetComponent<I2.Loc.SetLanguage>()._Language = "Spanish";
             GetComponent<I2.Loc.SetLanguage>().ApplyLanguage();
         }
         
-        if (lanugatype == 17)
+        if (language_index == 17)
         {
             languagetype = "ENG";
             GetComponent<I2.Loc.SetLanguage>()._Language = "English";
