@@ -2096,37 +2096,37 @@ public class Droid : MonoBehaviour{
         B.transform.localPosition = Vector3.zero;  
         A.transform.localPosition = new Vector3(0, 0, -2);   
 
-        var mainer =  Bla.main;
-        var worker  =  Blb.main;
-        var shaker = Blb.shape;
-        var shaker0 = Bla.shape;
-        var emman = Bla.emission;
-        var emmaner = Blb.emission;
+        var main_A =  Bla.main;
+        var main_B  =  Blb.main;
+        var shape_B = Blb.shape;
+        var shape_A = Bla.shape;
+        var emission_A = Bla.emission;
+        var emission_B = Blb.emission;
 
-        emman.rateOverTime = rat;
-        emmaner.rateOverTime = 66;
+        emission_A.rateOverTime = rat;
+        emission_B.rateOverTime = 66;
 
 
-        worker.startSpeed = new ParticleSystem.MinMaxCurve(11, 333);
-        mainer.startSpeed = sp;
+        main_B.startSpeed = new ParticleSystem.MinMaxCurve(11, 333);
+        main_A.startSpeed = sp;
 
-        shaker.arc = 360;
-        shaker0.arc = 360;
+        shape_B.arc = 360;
+        shape_A.arc = 360;
 
         RPiA.material = part;
         RPiB.material = part;
 
-        mainer.maxParticles = 222;
-        mainer.startSize = siz;
+        main_A.maxParticles = 222;
+        main_A.startSize = siz;
 
-        worker.maxParticles = 222;
-        worker.startSize = 44;
+        main_B.maxParticles = 222;
+        main_B.startSize = 44;
 
-        shaker.angle = 20f; // smaller the more focused
-        shaker.radius = 2f;
+        shape_B.angle = 20f; // smaller the more focused
+        shape_B.radius = 2f;
 
-        shaker0.angle = 40f; // smaller the more focused
-        shaker0.radius = 2f;
+        shape_A.angle = 40f; // smaller the more focused
+        shape_A.radius = 2f;
 
 
 
@@ -2218,36 +2218,36 @@ public class Droid : MonoBehaviour{
         B.transform.localPosition = new Vector3(-4.5f, 0, 0);     
         A.transform.localPosition = new Vector3( 4.5f, 0, 0);  
 
-        var worker  =  Bla.main;
-        var mainer  =  Blb.main;
-        var shaker  =  Blb.shape;
-        var shaker0 =  Bla.shape;
-        var emman   =  Bla.emission;
-        var emmaner =  Blb.emission;
+        var main_A  =  Bla.main;
+        var main_B  =  Blb.main;
+        var shape_B  =  Blb.shape;
+        var shape_A =  Bla.shape;
+        var emission_A   =  Bla.emission;
+        var emission_B =  Blb.emission;
 
-        shaker.arc  = 360;
-        shaker0.arc = 360;
+        shape_B.arc  = 360;
+        shape_A.arc = 360;
 
-        emman.rateOverTime   =  111;
-        emmaner.rateOverTime =  111;
+        emission_A.rateOverTime   =  111;
+        emission_B.rateOverTime =  111;
 
-        worker.startSpeed  =  222;
-        mainer.startSpeed  =  222;
+        main_A.startSpeed  =  222;
+        main_B.startSpeed  =  222;
 
         RPiA.material = blue;
         RPiB.material = blue;
 
-        worker.maxParticles  =   55;
-        worker.startSize     =  55;
+        main_A.maxParticles  =   55;
+        main_A.startSize     =  55;
 
-        mainer.maxParticles  =   55;
-        mainer.startSize     =  55;
+        main_B.maxParticles  =   55;
+        main_B.startSize     =  55;
 
-        shaker.angle         =  90;
-        shaker.radius        =  0.51f;
+        shape_B.angle         =  90;
+        shape_B.radius        =  0.51f;
 
-        shaker0.angle        =  90;
-        shaker0.radius       =  0.51f;
+        shape_A.angle        =  90;
+        shape_A.radius       =  0.51f;
 
 
         B.transform.localRotation = Quaternion.Euler(90, 0, 0);
@@ -2350,36 +2350,36 @@ public class Droid : MonoBehaviour{
         B.transform.localPosition = Vector3.zero;   
         A.transform.localPosition = new Vector3(0, 0, -2);
 
-        var worker     =  Bla.main;
-        var mainer     =  Blb.main;
-        var shaker     =  Blb.shape;
-        var shaker0    =  Bla.shape;
-        var emman      =  Bla.emission;
-        var emmaner    =  Blb.emission;
+        var main_A     =  Bla.main;
+        var main_B     =  Blb.main;
+        var shape_B     =  Blb.shape;
+        var shape_A    =  Bla.shape;
+        var emission_A      =  Bla.emission;
+        var emission_B    =  Blb.emission;
 
-        emman.rateOverTime   =  66;
-        emmaner.rateOverTime =  66;
+        emission_A.rateOverTime   =  66;
+        emission_B.rateOverTime =  66;
 
-        worker.startSpeed    =  222;
-        mainer.startSpeed    =  222;
+        main_A.startSpeed    =  222;
+        main_B.startSpeed    =  222;
 
-        shaker.arc           =  360;
-        shaker0.arc          =  360;
+        shape_B.arc           =  360;
+        shape_A.arc          =  360;
 
         RPiA.material        =  part;
         RPiB.material        =  part;
 
-        worker.maxParticles  =  222;
-        worker.startSize     =  111;
+        main_A.maxParticles  =  222;
+        main_A.startSize     =  111;
 
-        mainer.maxParticles  =  222;
-        mainer.startSize     =  44;
+        main_B.maxParticles  =  222;
+        main_B.startSize     =  44;
 
-        shaker.angle         =  20f; // smaller the more focused
-        shaker.radius        =  2f;
+        shape_B.angle         =  20f; // smaller the more focused
+        shape_B.radius        =  2f;
 
-        shaker0.angle        =  90f; // smaller the more focused
-        shaker0.radius       =  2f;
+        shape_A.angle        =  90f; // smaller the more focused
+        shape_A.radius       =  2f;
 
 
 
@@ -2422,38 +2422,38 @@ public class Droid : MonoBehaviour{
         B.transform.localPosition = Vector3.zero;   
         A.transform.localPosition = new Vector3(0, 0, -2); 
 
-        var worker     =  Bla.main;
-        var mainer     =  Blb.main;
-        var shaker     =  Blb.shape;
-        var shaker0    =  Bla.shape;
-        var emman      =  Bla.emission;
-        var emmaner    =  Blb.emission;
+        var main_A     =  Bla.main;
+        var main_B     =  Blb.main;
+        var shape_B     =  Blb.shape;
+        var shape_A    =  Bla.shape;
+        var emission_A      =  Bla.emission;
+        var emission_B    =  Blb.emission;
 
-        emman.rateOverTime   =  66;
-        emmaner.rateOverTime =  66;
+        emission_A.rateOverTime   =  66;
+        emission_B.rateOverTime =  66;
 
-        worker.startSpeed    =  new ParticleSystem.MinMaxCurve(222, 355);
-        mainer.startSpeed    =  new ParticleSystem.MinMaxCurve(222, 355);
+        main_A.startSpeed    =  new ParticleSystem.MinMaxCurve(222, 355);
+        main_B.startSpeed    =  new ParticleSystem.MinMaxCurve(222, 355);
 
 
-        shaker.arc           =  360;
-        shaker0.arc          =  360;
+        shape_B.arc           =  360;
+        shape_A.arc          =  360;
 
 
         RPiA.material        =  part;
         RPiB.material        =  part;
                              
-        worker.maxParticles  =  222;
-        worker.startSize     =  new ParticleSystem.MinMaxCurve(33, 55);
+        main_A.maxParticles  =  222;
+        main_A.startSize     =  new ParticleSystem.MinMaxCurve(33, 55);
 
-        mainer.maxParticles  =  222;
-        mainer.startSize     =  new ParticleSystem.MinMaxCurve(44, 55);
+        main_B.maxParticles  =  222;
+        main_B.startSize     =  new ParticleSystem.MinMaxCurve(44, 55);
 
-        shaker.angle         =  20f;  // smaller the more focused
-        shaker.radius        =  2f;
+        shape_B.angle         =  20f;  // smaller the more focused
+        shape_B.radius        =  2f;
 
-        shaker0.angle        =  15f; // smaller the more focused
-        shaker0.radius       =  2f;
+        shape_A.angle        =  15f; // smaller the more focused
+        shape_A.radius       =  2f;
 
 
 
@@ -2552,40 +2552,40 @@ public class Droid : MonoBehaviour{
 
 
 
-        var worker     =  Bla.main;
-        var mainer     =  Blb.main;
-        var shaker     =  Blb.shape;
-        var shaker0    =  Bla.shape;
-        var emman      =  Bla.emission;
-        var emmaner    =  Blb.emission;
+        var main_A     =  Bla.main;
+        var main_B     =  Blb.main;
+        var shape_B     =  Blb.shape;
+        var shape_A    =  Bla.shape;
+        var emission_A      =  Bla.emission;
+        var emission_B    =  Blb.emission;
 
-        emman.rateOverTime   =  rat;
-        emmaner.rateOverTime =  rat;
+        emission_A.rateOverTime   =  rat;
+        emission_B.rateOverTime =  rat;
 
 
-        worker.startSpeed    =  new ParticleSystem.MinMaxCurve(spd, spu);
-        mainer.startSpeed    =  new ParticleSystem.MinMaxCurve(spd, spu);
+        main_A.startSpeed    =  new ParticleSystem.MinMaxCurve(spd, spu);
+        main_B.startSpeed    =  new ParticleSystem.MinMaxCurve(spd, spu);
 
-        shaker.arc           =  360;
-        shaker0.arc          =  360;
+        shape_B.arc           =  360;
+        shape_A.arc          =  360;
 
 
 
         RPiA.material        =  part;
         RPiB.material        =  part;
-        worker.maxParticles  =  222;
+        main_A.maxParticles  =  222;
 
-        worker.startSize     =  new ParticleSystem.MinMaxCurve(22, 44);   
+        main_A.startSize     =  new ParticleSystem.MinMaxCurve(22, 44);   
 
 
-        mainer.maxParticles  =  222;
-        mainer.startSize     =  new ParticleSystem.MinMaxCurve(22, 44);
+        main_B.maxParticles  =  222;
+        main_B.startSize     =  new ParticleSystem.MinMaxCurve(22, 44);
                              
-        shaker.angle         =  20f; // smaller the more focused
-        shaker.radius        =  2f;
+        shape_B.angle         =  20f; // smaller the more focused
+        shape_B.radius        =  2f;
 
-        shaker0.angle        =  90f; // smaller the more focused
-        shaker0.radius       =  2f;
+        shape_A.angle        =  90f; // smaller the more focused
+        shape_A.radius       =  2f;
 
 
 
@@ -2774,37 +2774,37 @@ public class Droid : MonoBehaviour{
         B.transform.localPosition = Vector3.zero;
         A.transform.localPosition = new Vector3(0, 0, -2);
 
-        var mainer = Bla.main;
-        var worker = Blb.main;
-        var shaker = Blb.shape;
-        var shaker0 = Bla.shape;
-        var emman = Bla.emission;
-        var emmaner = Blb.emission;
+        var main_A = Bla.main;
+        var main_B = Blb.main;
+        var shape_B = Blb.shape;
+        var shape_A = Bla.shape;
+        var emission_A = Bla.emission;
+        var emission_B = Blb.emission;
 
-        emman.rateOverTime = rat;
-        emmaner.rateOverTime = 66;
+        emission_A.rateOverTime = rat;
+        emission_B.rateOverTime = 66;
 
 
-        worker.startSpeed = new ParticleSystem.MinMaxCurve(311, 533);
-        mainer.startSpeed   = sp;
+        main_B.startSpeed = new ParticleSystem.MinMaxCurve(311, 533);
+        main_A.startSpeed   = sp;
 
-        shaker.arc = 360;
-        shaker0.arc = 360;
+        shape_B.arc = 360;
+        shape_A.arc = 360;
 
         RPiA.material = part;
         RPiB.material = part;
 
-        mainer.maxParticles = 222;
-        mainer.startSize = siz;
+        main_A.maxParticles = 222;
+        main_A.startSize = siz;
 
-        worker.maxParticles = 222;
-        worker.startSize = 44;
+        main_B.maxParticles = 222;
+        main_B.startSize = 44;
 
-        shaker.angle = 20f; // smaller the more focused
-        shaker.radius = 2f;
+        shape_B.angle = 20f; // smaller the more focused
+        shape_B.radius = 2f;
 
-        shaker0.angle = 40f; // smaller the more focused
-        shaker0.radius = 2f;
+        shape_A.angle = 40f; // smaller the more focused
+        shape_A.radius = 2f;
 
 
 
