@@ -35,7 +35,7 @@ public class Droid : MonoBehaviour{
     private int                      freeze;
 
 
-    private Transform                 slope;
+    private Transform                 trainer;
     private Transform                milegs;
 
     private float                        lx; // left leg move local X
@@ -152,9 +152,9 @@ public class Droid : MonoBehaviour{
 
         trin          = transform.parent.gameObject;     //    this trainer
 
-        slope         = trin.GetComponent<Transform>();  //    position of trainer
+        trainer         = trin.GetComponent<Transform>();  //    position of trainer
 
-        GameObject BIL = slope.GetChild(5).gameObject;
+        GameObject BIL = trainer.GetChild(5).gameObject;
                        straight  = BIL.GetComponent<Transform>();
 
         GameObject TIP = body.GetChild(0).gameObject; 
@@ -348,9 +348,9 @@ public class Droid : MonoBehaviour{
 
 
 
-        slope.Translate( new Vector3(xxx, 0, zzz) * Time.deltaTime);  // move forward and backward
+        trainer.Translate( new Vector3(xxx, 0, zzz) * Time.deltaTime);  // move forward and backward
 
-        slope.Rotate( new Vector3(0, rxx,0) * Time.deltaTime);  // spin
+        trainer.Rotate( new Vector3(0, rxx,0) * Time.deltaTime);  // spin
 
     }
 
@@ -1325,7 +1325,7 @@ public class Droid : MonoBehaviour{
 
     private void LocaSet(){
 
-        slope.position = Vector3.zero;
+        trainer.position = Vector3.zero;
 
     }
 
@@ -2156,14 +2156,14 @@ public class Droid : MonoBehaviour{
         cores = cores - hurttt;
 
 
-        bool whatdo = false;
+        bool dead = false;
 
 
         if (cores > 0){
 
             SNK_Bleed();
 
-            whatdo = false;
+            dead = false;
 
             Power_Hurt();
 
@@ -2175,7 +2175,7 @@ public class Droid : MonoBehaviour{
             freeze = 999;
             Invoke("Am_Gone", 2.5f);
 
-            whatdo = true;
+            dead = true;
 
 
             Power_Off();
@@ -2183,7 +2183,7 @@ public class Droid : MonoBehaviour{
 
         dashy.GetComponent<DashBoard>().Life_Level(cores);
 
-        return whatdo;
+        return dead;
 
     }
 
@@ -2474,14 +2474,14 @@ public class Droid : MonoBehaviour{
 
         cores-=hurttt;
 
-        bool getted = false;
+        bool dead = false;
 
         if (cores > 0){
 
             Striker_Bleed(111, 222, 66);
             holes.GetComponent<Holes>().Doom(-2, myt);
 
-            getted = false;
+            dead = false;
 
             Power_Hurt();
 
@@ -2493,7 +2493,7 @@ public class Droid : MonoBehaviour{
             Striker_Bleed(311, 522, 199);
             holes.GetComponent<Holes>().Doom(-3, bleed.transform);
 
-            getted = true;
+            dead = true;
 
             zzz = -310;
             lx  = 0;
@@ -2517,7 +2517,7 @@ public class Droid : MonoBehaviour{
 
 
 
-        return getted;
+        return dead;
 
     }
 
@@ -2820,7 +2820,7 @@ public class Droid : MonoBehaviour{
     }
 
 
-    public void Rekt_Mesh(Mesh b, Mesh c){
+    public void Rekt_Mesh(Mesh body_mesh, Mesh jets_mesh){
 
         DeadJam(); // main gun permenant..
 
@@ -2828,8 +2828,8 @@ public class Droid : MonoBehaviour{
         freeze = 999; // main freeze permenant
 
          //              dead   gold
-        body_B. mesh = b;               // body
-        body_C. mesh = c;               // body jets rings
+        body_B. mesh = body_mesh;               // body
+        body_C. mesh = jets_mesh;               // body jets rings
         body_HB.mesh = fake_mesh;              // head
         body_HC.mesh = fake_mesh;               // helmet
                      
