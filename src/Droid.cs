@@ -38,8 +38,8 @@ public class Droid : MonoBehaviour{
     private Transform                 trainer;
     private Transform                milegs;
 
-    private float                        lx; // left leg move local X
-    private float                        lz; // left leg move local Z
+    private float                        lx; // legs model tilt local X
+    private float                        lz; // legs model tilt local Z
 
     private float                  lz_stack;
     private float                  lx_stack;
@@ -58,7 +58,7 @@ public class Droid : MonoBehaviour{
     private Transform                target; // target is the enemy
     private GameObject                sights; 
     //
-    private float                      aim; // the aim divider, lower is more aggressive 
+    private float                      aim; // the turn rate, higher turns faster 
     private float                    recoil; // recoil stops gun from rapid fire
     private Transform             straight; // just go right if you don't have a prey
     private Transform                 tiper; // direct target
@@ -66,9 +66,9 @@ public class Droid : MonoBehaviour{
     private GameObject                 trin; // trainer is the father robot object
     //
     private GameObject               dashy;
-    private MeshFilter            body_C;  // cyber body
+    private MeshFilter            body_C;  // cyber jets rings
     private MeshFilter            body_B;  // cyber body
-    private MeshFilter           body_HC;  // cyber head
+    private MeshFilter           body_HC;  // cyber helmet
     private MeshFilter           body_HB;  // cyber head
     //
     private Mesh                 fake_mesh;
@@ -498,7 +498,7 @@ public class Droid : MonoBehaviour{
 
     }
 
-    public void Coil_Set(float set){  // not used yet
+    public void Coil_Set(float set){
 
         recoil = set;
 
@@ -529,7 +529,7 @@ public class Droid : MonoBehaviour{
 
     }
 
-    public void Aim_Freeze(){ // from effector.. not used
+    public void Aim_Freeze(){ // from effector
         
 
         aim = 0.000001f;
@@ -1520,28 +1520,28 @@ public class Droid : MonoBehaviour{
 
 
 
-    public void Striker_I_Left_S() { // Drift left from a target
+    public void Striker_I_Left_S() { // Spin left from a target
 
         Striker_SL();
 
     }
 
 
-    public void Striker_I_Left_D() { // from Maker Spin left  
+    public void Striker_I_Left_D() { // from Maker Drift left  
 
         Striker_DL();
 
     }
 
 
-    public void Striker_I_Right_S() { // Slide right
+    public void Striker_I_Right_S() { // Spin right
 
         Striker_SR();
 
     }
 
 
-    public void Striker_I_Right_D() { // Spin right
+    public void Striker_I_Right_D() { // Drift right
 
         Striker_DR();
 
@@ -1825,7 +1825,7 @@ public class Droid : MonoBehaviour{
 
     }
 
-    public void Frozen() { //  not used
+    public void Frozen() {
 
         zzz = 0;
         xxx = 0;
