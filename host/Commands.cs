@@ -109,7 +109,7 @@ public class Commands
     static object Field(object o, string name) =>
         o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(o);
 
-    // The droid's life is Droid.cores (private), out of Droid.corelimit (Droid.cs:26-27, 258-259).
+    // The droid's life is Droid.cores (private), out of Droid.corelimit (Droid.cs:26-27, 254-255).
     static string Life()
     {
         Droid d = (Droid)Holder(typeof(Droid));

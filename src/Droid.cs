@@ -113,13 +113,11 @@ public class Droid : MonoBehaviour{
         holes         = GameObject.FindGameObjectWithTag(  "Hole"   );
 
         came          = GameObject.FindGameObjectWithTag("MainCamera");
-        GameObject MB = GameObject.FindGameObjectWithTag("MotherBoard");
-        dashy         = MB.transform.GetChild(0).gameObject;
+        dashy         = GameObject.FindGameObjectWithTag("MotherBoard").transform.GetChild(0).gameObject;
 
         smilegs       = transform.GetChild(0).gameObject; // legs model
-        GameObject BC = smilegs.transform.GetChild(0).gameObject;
         //            
-        fumes         = BC.transform.GetChild(0).gameObject;
+        fumes         = smilegs.transform.GetChild(0).GetChild(0).gameObject;
         //
         the_left_jet  = transform.GetChild(0).transform.GetChild(2).gameObject;
         the_right_jet = transform.GetChild(0).transform.GetChild(3).gameObject;
@@ -154,11 +152,9 @@ public class Droid : MonoBehaviour{
 
         trainer         = trin.GetComponent<Transform>();  //    position of trainer
 
-        GameObject BIL = trainer.GetChild(5).gameObject;
-                       straight  = BIL.GetComponent<Transform>();
+                       straight  = trainer.GetChild(5);
 
-        GameObject TIP = body.GetChild(0).gameObject; 
-        tiper          = TIP.GetComponent<Transform>();
+        tiper          = body.GetChild(0);
 
         red            = voltron.GetComponent<Voltron>().red; 
         grey           = voltron.GetComponent<Voltron>().grey; 
@@ -1273,13 +1269,11 @@ public class Droid : MonoBehaviour{
      
 
 
-        float shown = 2 * miner;
-        float shiver= 4 * miner;
 
         // ------------------------------------- //
 
 
-        came.GetComponent<RoboCam>().Shook(3 + shown, 4 + shiver, 0.5f); // quick visual boost
+        came.GetComponent<RoboCam>().Shook(3 + 2 * miner, 4 + 4 * miner, 0.5f); // quick visual boost
 
 
         zzz = deker;
@@ -1484,11 +1478,9 @@ public class Droid : MonoBehaviour{
 
 
 
-        float shown = 2 * miner;
-        float shiver = 4 * miner;
 
 
-        came.GetComponent<RoboCam>().Shook(3 + shown, 4 + shiver, 0.5f); // quick visual boost
+        came.GetComponent<RoboCam>().Shook(3 + 2 * miner, 4 + 4 * miner, 0.5f); // quick visual boost
 
 
         zzz = deker;
@@ -1797,9 +1789,8 @@ public class Droid : MonoBehaviour{
 
     public void Viro_Circ(float viroper, int diri){
 
-        float nowili  = 15 * diri;
 
-        lz = 15 * diri + nowili;
+        lz = 15 * diri + 15 * diri;
         lx = -35;
         rxx = 0;
         zzz = 0;
