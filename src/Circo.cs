@@ -83,33 +83,33 @@ public class Circo : MonoBehaviour {
 	oo=t.transform.GetChild(1).gameObject;
 	ooo=t.transform.GetChild(2).gameObject;
 
-	GameObject circo_ears = this.transform.GetChild(1).gameObject;
+	GameObject head_obj = this.transform.GetChild(1).gameObject;
 
-	heead = circo_ears.GetComponent<Transform>();
+	heead = head_obj.GetComponent<Transform>();
 
-	headtrauma = circo_ears.transform.GetChild(0).gameObject;
+	headtrauma = head_obj.transform.GetChild(0).gameObject;
 
-	GameObject cabo1 = circo_ears.transform.GetChild(1).gameObject;
-	front = cabo1.GetComponent<Transform>();
-	GameObject ball_G = cabo1.transform.GetChild(0).gameObject;
+	GameObject front_obj = head_obj.transform.GetChild(1).gameObject;
+	front = front_obj.GetComponent<Transform>();
+	GameObject ball_G = front_obj.transform.GetChild(0).gameObject;
 	ball_G.GetComponent<MeshFilter> ().mesh = voltron.GetComponent<Voltron>().circo_ball;
 	ball = ball_G.GetComponent<Transform>();
 
-	GameObject cabo2 = circo_ears.transform.GetChild(2).gameObject;
-	GameObject cco = cabo2.transform.GetChild(0).gameObject;
-	l = cco.GetComponent<MeshRenderer>();
-	ll = cabo1.GetComponent<MeshRenderer>();
-	lll = cabo2.GetComponent<MeshRenderer>();
+	GameObject back_obj = head_obj.transform.GetChild(2).gameObject;
+	GameObject lip_obj = back_obj.transform.GetChild(0).gameObject;
+	l = lip_obj.GetComponent<MeshRenderer>();
+	ll = front_obj.GetComponent<MeshRenderer>();
+	lll = back_obj.GetComponent<MeshRenderer>();
 
-	lii = cco.GetComponent<MeshFilter>();
-	fr = cabo1.GetComponent<MeshFilter>();
-	ba = cabo2.GetComponent<MeshFilter>();
+	lii = lip_obj.GetComponent<MeshFilter>();
+	fr = front_obj.GetComponent<MeshFilter>();
+	ba = back_obj.GetComponent<MeshFilter>();
 
-	back = cabo2.GetComponent<Transform>();
+	back = back_obj.GetComponent<Transform>();
 
 	GameObject RingO = this.transform.GetChild(2).gameObject;
 	ringstand = RingO.GetComponent<Transform>();
-	lazer = circo_ears.transform.GetChild(3).gameObject;
+	lazer = head_obj.transform.GetChild(3).gameObject;
 
 	lazerSound = lazer.GetComponent<AudioSource> ();
 
@@ -125,7 +125,7 @@ public class Circo : MonoBehaviour {
 	grey = voltron.GetComponent<Voltron>().grey;
 	blue = voltron.GetComponent<Voltron>().blue;
 
-	mimes = circo_ears.GetComponent <MeshRenderer> ();
+	mimes = head_obj.GetComponent <MeshRenderer> ();
 
 	lablee = headtrauma.GetComponent <ParticleSystem> ();
 	lablee_M = headtrauma.GetComponent <ParticleSystemRenderer> ();
@@ -148,7 +148,7 @@ public class Circo : MonoBehaviour {
 	right_blow = voltron.GetComponent<Voltron>().right_blow;
 	left_blow = voltron.GetComponent<Voltron>().left_blow;
 
-	ciblow = circo_ears.GetComponent<MeshFilter>();
+	ciblow = head_obj.GetComponent<MeshFilter>();
 	GameObject mothercore = GameObject.FindGameObjectWithTag ("MotherBoard");
 	dashy = mothercore.transform.GetChild (0).gameObject; 
 
@@ -214,7 +214,7 @@ public class Circo : MonoBehaviour {
 		oo.SetActive (false);
 		ooo.SetActive (false);
 
-		GameObject rings = this.transform.GetChild (1).gameObject;
+		GameObject head_obj = this.transform.GetChild (1).gameObject;
 
 		heead.localPosition = Vector3.zero;
 		heead.localScale = Vector3.one;
@@ -224,37 +224,37 @@ public class Circo : MonoBehaviour {
 
 		ciblow.mesh = voltron.GetComponent<Voltron>().circo;
 
-		rings.SetActive (true);
+		head_obj.SetActive (true);
 
 		headtrauma.transform.localPosition = Vector3.zero;
 		headtrauma.transform.localScale = Vector3.one;
 		headtrauma.transform.localRotation = Quaternion.identity;
 
-		GameObject cabo2 = rings.transform.GetChild (1).gameObject;
-		cabo2.SetActive (true);
-		cabo2.transform.localPosition = Vector3.zero;
-		cabo2.transform.localScale = Vector3.one;
-		cabo2.transform.localRotation = Quaternion.identity;
+		GameObject front_obj = head_obj.transform.GetChild (1).gameObject;
+		front_obj.SetActive (true);
+		front_obj.transform.localPosition = Vector3.zero;
+		front_obj.transform.localScale = Vector3.one;
+		front_obj.transform.localRotation = Quaternion.identity;
 
-		GameObject cco = cabo2.transform.GetChild (0).gameObject;
-		cco.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
-		cco.GetComponent<MeshRenderer>().material = blue;
-		cco.transform.localPosition = new Vector3(0f,0f,12f);
-		cco.transform.localScale = Vector3.one;
-		cco.transform.localRotation = Quaternion.identity;
-		cco.SetActive (true);
+		GameObject ball_obj = front_obj.transform.GetChild (0).gameObject;
+		ball_obj.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
+		ball_obj.GetComponent<MeshRenderer>().material = blue;
+		ball_obj.transform.localPosition = new Vector3(0f,0f,12f);
+		ball_obj.transform.localScale = Vector3.one;
+		ball_obj.transform.localRotation = Quaternion.identity;
+		ball_obj.SetActive (true);
 
-		GameObject cabo3 = rings.transform.GetChild (2).gameObject;
-		cabo3.SetActive (true);
-		cabo3.transform.localPosition = Vector3.zero;
-		cabo3.transform.localScale = Vector3.one;
-		cabo3.transform.localRotation = Quaternion.identity;
+		GameObject back_obj = head_obj.transform.GetChild (2).gameObject;
+		back_obj.SetActive (true);
+		back_obj.transform.localPosition = Vector3.zero;
+		back_obj.transform.localScale = Vector3.one;
+		back_obj.transform.localRotation = Quaternion.identity;
 
-		GameObject cicco = cabo3.transform.GetChild (0).gameObject;
-		cicco.SetActive (true);
-		cicco.transform.localPosition = Vector3.zero;
-		cicco.transform.localScale = Vector3.one;
-		cicco.transform.localRotation = Quaternion.identity;
+		GameObject lip_obj = back_obj.transform.GetChild (0).gameObject;
+		lip_obj.SetActive (true);
+		lip_obj.transform.localPosition = Vector3.zero;
+		lip_obj.transform.localScale = Vector3.one;
+		lip_obj.transform.localRotation = Quaternion.identity;
 
 
 		laztra.localPosition = Vector3.zero;
@@ -265,7 +265,7 @@ public class Circo : MonoBehaviour {
 		myt.localPosition = new Vector3 (Random.Range (-20f,20f), 0f, Random.Range (320f,280f));
 
 		lazer.GetComponent<MeshRenderer>().material = blue;
-		cco.GetComponent<MeshRenderer>().material = blue;
+		ball_obj.GetComponent<MeshRenderer>().material = blue;
 
 		crackk = 0;
 		whip = 0;
@@ -306,7 +306,7 @@ public class Circo : MonoBehaviour {
 		fencing = false;
 
 		hurt = 20f;
-		float wl = (float)Voltron.cyber.threatlevel - 10f;
+		float wl = Voltron.cyber.threatlevel - 10f;
 		if (wl < 0) {
 			wl = 0f;
 		}
@@ -375,20 +375,20 @@ public class Circo : MonoBehaviour {
 		float celso = Random.Range (0f, 0.1f);
 		ProXX ();
 		rando = 1f + crats + ling;
-		float firs = 1f;
-		float seco = 0.15f + celso;
-		float fourth = 1f;
-		float thrd = 0.30f + celso;
+		float duo_bonus = 1f;
+		float duo_rate = 0.15f + celso;
+		float solo_bonus = 1f;
+		float solo_rate = 0.30f + celso;
 		cer = cer * rando;
 
-		fourth = cer * thrd;
-		firs = cer * seco;
+		solo_bonus = cer * solo_rate;
+		duo_bonus = cer * duo_rate;
 
 		if (protec == 1) {
-			cer = cer + fourth;
+			cer = cer + solo_bonus;
 		}
 		if (protec == 2) {
-			cer = cer + firs;
+			cer = cer + duo_bonus;
 		}
 
 		cerstack = cer;
@@ -740,7 +740,7 @@ public class Circo : MonoBehaviour {
 		CancelInvoke ();
 		float pog = 2f;
 		pog = pog + (5f*((float)get_level/10));
-		pog = pog + (1f * ((float)crackk / 17f));
+		pog = pog + (1f * (crackk / 17f));
 		int propra = Mathf.RoundToInt (pog);
 		dashy.GetComponent<DashBoard> ().Gloc_Pair (1f*(crackk - whip) / crackk);
 		dashy.GetComponent<DashBoard> ().BitUp (propra);
@@ -1166,23 +1166,17 @@ public class Circo : MonoBehaviour {
 	void Circo_Bleed(float yy){
 		headtrauma.SetActive(false);
 
-		var system_final = lablee.main;
-		var system_wid = lablee.main;
-		var system_len = lablee.main;
-		var system_emitti = lablee.main;
-		var system_Spacin = lablee.main;
-		system_Spacin.simulationSpace = ParticleSystemSimulationSpace.World;
+		var main = lablee.main;
+		main.simulationSpace = ParticleSystemSimulationSpace.World;
 		var rot_life =  lablee.rotationOverLifetime;
 		rot_life.enabled = true;
-		var isRotaty = lablee.main;
-		isRotaty.startRotation3D = true;
+		main.startRotation3D = true;
 
-		var system_shspace = lablee.main;
-		system_shspace.startSize = new ParticleSystem.MinMaxCurve(33f,66f);
+		main.startSize = new ParticleSystem.MinMaxCurve(33f,66f);
 
-		system_shspace.startRotationX = new ParticleSystem.MinMaxCurve(0, 360);
-		system_shspace.startRotationY = new ParticleSystem.MinMaxCurve(0, 360);
-		system_shspace.startRotationZ = new ParticleSystem.MinMaxCurve(0, 360);
+		main.startRotationX = new ParticleSystem.MinMaxCurve(0, 360);
+		main.startRotationY = new ParticleSystem.MinMaxCurve(0, 360);
+		main.startRotationZ = new ParticleSystem.MinMaxCurve(0, 360);
 
 		var super_space = lablee.emission;
 		super_space.rateOverTime = 111f;
@@ -1190,8 +1184,8 @@ public class Circo : MonoBehaviour {
 		var space_ship =  lablee.sizeOverLifetime;
 		space_ship.enabled = true;
 
-		system_len.maxParticles = 222;
-		system_emitti.startSpeed = 444f;
+		main.maxParticles = 222;
+		main.startSpeed = 444f;
 		var shapr = lablee.shape;
 		shapr.angle = 25f;
 		shapr.arc = 360f;
@@ -1212,29 +1206,24 @@ public class Circo : MonoBehaviour {
 		ParticleSystemRenderer t_M = fumes.GetComponent <ParticleSystemRenderer> ();
 	fumu.Stop();
 
-	var system_final = fumu.main;
-	var system_wid = fumu.main;
-	var system_len = fumu.main;
-	var system_emitti = fumu.main;
+	var main = fumu.main;
 	var rot_life =  fumu.rotationOverLifetime;
 		rot_life.enabled = true;
-		var isRotaty = fumu.main;
-		isRotaty.startRotation3D = true;
-	system_wid.loop = true;
+		main.startRotation3D = true;
+	main.loop = true;
 
 	var super_space = fumu.emission;
-		var system_shspace = fumu.main;
 
-		system_shspace.startSize = new ParticleSystem.MinMaxCurve(133f,222f);
+		main.startSize = new ParticleSystem.MinMaxCurve(133f,222f);
 
-		system_shspace.startRotationX = new ParticleSystem.MinMaxCurve(0,360);
-		system_shspace.startRotationY = new ParticleSystem.MinMaxCurve(0,360);
-		system_shspace.startRotationZ = new ParticleSystem.MinMaxCurve(0,360);
+		main.startRotationX = new ParticleSystem.MinMaxCurve(0,360);
+		main.startRotationY = new ParticleSystem.MinMaxCurve(0,360);
+		main.startRotationZ = new ParticleSystem.MinMaxCurve(0,360);
 
 	super_space.rateOverTime = 111f;
 
-	system_len.maxParticles = 111;
-	system_emitti.startSpeed = new ParticleSystem.MinMaxCurve(0f, 44f);
+	main.maxParticles = 111;
+	main.startSpeed = new ParticleSystem.MinMaxCurve(0f, 44f);
 	var shapr = fumu.shape;
 		shapr.angle = 90f;
 
