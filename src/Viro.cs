@@ -93,17 +93,17 @@ public class Viro : MonoBehaviour {
 	 ooo = t.transform.GetChild (2).gameObject;
 
 
-	 GameObject lee = transform.GetChild (1).gameObject;
-	 headtrauma = lee.transform.GetChild (0).gameObject;
-	 viclops = lee.transform;
+	 GameObject head_obj = transform.GetChild (1).gameObject;
+	 headtrauma = head_obj.transform.GetChild (0).gameObject;
+	 viclops = head_obj.transform;
 
 
-	 GameObject mother = transform.GetChild (2).gameObject;
-	 ringstand = mother.GetComponent<Transform> ();
-	 rinMat = mother.GetComponent<MeshRenderer> ();
-	 rinMesh = mother.GetComponent<MeshFilter> ();
+	 GameObject ring_obj = transform.GetChild (2).gameObject;
+	 ringstand = ring_obj.GetComponent<Transform> ();
+	 rinMat = ring_obj.GetComponent<MeshRenderer> ();
+	 rinMesh = ring_obj.GetComponent<MeshFilter> ();
 
-	 lazer = lee.transform.GetChild (3).gameObject;
+	 lazer = head_obj.transform.GetChild (3).gameObject;
 	 lazerSound = lazer.GetComponent<AudioSource> ();
 
 	 myt = GetComponent<Transform> ();
@@ -129,7 +129,7 @@ public class Viro : MonoBehaviour {
 	 droid_k_B = voltron.GetComponent<Voltron> ().fake_mesh;
 	 droid_k_C = voltron.GetComponent<Voltron> ().fake_mesh;
 	 particles = voltron.GetComponent<Voltron> ().particles;
-	 ciblow= lee.GetComponent<MeshFilter> ();
+	 ciblow= head_obj.GetComponent<MeshFilter> ();
 
 	 GameObject enzym = GameObject.FindGameObjectWithTag ("MotherBoard");
 	 dashy = enzym.transform.GetChild (0).gameObject;
@@ -295,10 +295,10 @@ public class Viro : MonoBehaviour {
 
 			trainer_neck = transform.parent.transform;
 
-			GameObject mumm = transform.GetChild (1).gameObject;
-			mumm.SetActive (true);
+			GameObject head_obj = transform.GetChild (1).gameObject;
+			head_obj.SetActive (true);
 		
-			mumm.GetComponent<MeshRenderer> ().material = grey;
+			head_obj.GetComponent<MeshRenderer> ().material = grey;
 
 
 			ciblow.mesh = voltron.GetComponent<Voltron> ().viro_snitch;
@@ -306,7 +306,7 @@ public class Viro : MonoBehaviour {
 			headtrauma.transform.localScale = Vector3.one;
 			headtrauma.transform.localRotation = Quaternion.identity;
 
-			fro = mumm.transform.GetChild (1).gameObject;
+			fro = head_obj.transform.GetChild (1).gameObject;
 			fro.transform.localPosition = Vector3.zero;
 			fro.transform.localScale = Vector3.one;
 			fro.transform.localRotation = Quaternion.identity;
@@ -322,7 +322,7 @@ public class Viro : MonoBehaviour {
 			gun.transform.localRotation = Quaternion.identity;
 			gun.SetActive (false);
 
-			bacca = mumm.transform.GetChild (2).gameObject;
+			bacca = head_obj.transform.GetChild (2).gameObject;
 			bacca.transform.localPosition = Vector3.zero;
 			bacca.transform.localScale = Vector3.one;
 			bacca.transform.localRotation = Quaternion.identity;
@@ -443,22 +443,22 @@ public class Viro : MonoBehaviour {
 		float ratto = (get_level / 10f);
 
 		float heady = 2 + 2 * ratto;
-		float fumismo = 400 + 400 * ratto;
-		float bigsmo = 30 + 30 * ratto;
-		float necky = 200 + 200 * ratto;
-		float shook = 50 + 50 * ratto;
+		float head_spin = 400 + 400 * ratto;
+		float fume_speed = 30 + 30 * ratto;
+		float big_spin = 200 + 200 * ratto;
+		float neck_speed = 50 + 50 * ratto;
 		float shaka = 0.5f * ratto;
 
-		int whichy = UnityEngine.Random.Range (2, 6);
+		int turn_steps = UnityEngine.Random.Range (2, 6);
 
-		o.GetComponent<Locked> ().Viro_Shield (whichy-1);
+		o.GetComponent<Locked> ().Viro_Shield (turn_steps-1);
 	
-		crackk = 1 + whichy;
-		float mover = 180f / whichy;
+		crackk = 1 + turn_steps;
+		float mover = 180f / turn_steps;
 		mrovers = mover;
 		mrovers *= diri;
-		Vation_II (fumismo, bigsmo, necky, shook, shaka);
-		vasters = whichy - 1;
+		Vation_II (head_spin, fume_speed, big_spin, neck_speed, shaka);
+		vasters = turn_steps - 1;
 	}
 
 	void LegVation ()
@@ -644,9 +644,8 @@ public class Viro : MonoBehaviour {
 	{
 		diri *= -1;
 		dashy.GetComponent<DashBoard> ().Chokeed ();
-		bool loop = false;
-		loop = droid.GetComponent<Droid> ().Viro_Rekt (hurt);
-		if (!loop) {
+		bool droid_dead = droid.GetComponent<Droid> ().Viro_Rekt (hurt);
+		if (!droid_dead) {
 			float ceny = -(cer * 1.5f * diri);
 			float bigy = bigspin * 1.5f * diri;
 
@@ -676,7 +675,7 @@ public class Viro : MonoBehaviour {
 		o.GetComponent<Locked> ().Viro_Reto ();
 	}
 
-	void Fumuo(float laspeedspeed)
+	void Fumuo(float fume_speed)
 	{
 		fumes.SetActive (false);
 		ParticleSystem fumaster = fumes.GetComponent<ParticleSystem> ();
@@ -684,33 +683,28 @@ public class Viro : MonoBehaviour {
 
 
 		fumaster.Stop ();
-		ParticleSystem.MainModule mainered = fumaster.main;
-		ParticleSystem.MainModule mainy = fumaster.main;
-		ParticleSystem.MainModule maned = fumaster.main;
-		ParticleSystem.MainModule mained = fumaster.main;
+		ParticleSystem.MainModule main = fumaster.main;
 
 
 
 
-		mainy.loop = true; 
+		main.loop = true; 
 
 		ParticleSystem.RotationOverLifetimeModule rot = fumaster.rotationOverLifetime;
 		rot.enabled = true;
 
-		var s0 = fumaster.main;
-		s0.startRotation3D = true;
-		ParticleSystem.MainModule pm2 = fumaster.main;
-		pm2.startSize = new ParticleSystem.MinMaxCurve (133, 222);
-		pm2.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
-		pm2.startRotationY = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
-		pm2.startRotationZ = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
+		main.startRotation3D = true;
+		main.startSize = new ParticleSystem.MinMaxCurve (133, 222);
+		main.startRotationX = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
+		main.startRotationY = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
+		main.startRotationZ = new ParticleSystem.MinMaxCurve(0.0f, 360.0f);
 
 		ParticleSystem.EmissionModule em = fumaster.emission;
 		em.rateOverTime = 111;
-		mained.maxParticles = 111;
+		main.maxParticles = 111;
 
 
-		maned.startSpeed = new ParticleSystem.MinMaxCurve(laspeedspeed, 44+laspeedspeed*3);
+		main.startSpeed = new ParticleSystem.MinMaxCurve(fume_speed, 44+fume_speed*3);
 
 		ParticleSystem.ShapeModule sm = fumaster.shape;
 		sm.angle = 90;
@@ -729,33 +723,28 @@ public class Viro : MonoBehaviour {
 
 	void Eye_Particle(GameObject bleeder)
 	{
-		ParticleSystem.MainModule bigmain = lablee.main;
-		ParticleSystem.MainModule mainy = lablee.main;
-		ParticleSystem.MainModule mained = lablee.main;
+		ParticleSystem.MainModule main = lablee.main;
 		ParticleSystemRenderer fum = bleeder.GetComponent<ParticleSystemRenderer> ();
 
 
 		ParticleSystem.RotationOverLifetimeModule rot = lablee.rotationOverLifetime;
 		rot.enabled = false;
 
-		var s0 = lablee.main;
-		ParticleSystem.MainModule shamainy = lablee.main;
-		shamainy.simulationSpace = ParticleSystemSimulationSpace.Local;
-		s0.startRotation3D = true;
+		main.simulationSpace = ParticleSystemSimulationSpace.Local;
+		main.startRotation3D = true;
 		fum.mesh = Voltron.cyber.striker_bullets;
 		fum.material = blue;
-		ParticleSystem.MainModule pm2 = lablee.main;
-		pm2.startSize = new ParticleSystem.MinMaxCurve (1, 3);
-		pm2.startRotationX = 0.0f;
-		pm2.startRotationY = 0.0f;
-		pm2.startRotationZ = 0.0f;
+		main.startSize = new ParticleSystem.MinMaxCurve (1, 3);
+		main.startRotationX = 0.0f;
+		main.startRotationY = 0.0f;
+		main.startRotationZ = 0.0f;
 
 		ParticleSystem.EmissionModule em = lablee.emission;
 		em.rateOverTime = 111;
-		mained.maxParticles = 111;
+		main.maxParticles = 111;
 
 
-		mainy.startSpeed = 1333;
+		main.startSpeed = 1333;
 
 		ParticleSystem.ShapeModule sm = lablee.shape;
 		sm.angle = 1;
