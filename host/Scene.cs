@@ -230,7 +230,7 @@ public static class Scene
         GameObject t0 = N(Circo, "t");                                        // 0 mas: shields / locks / swords
         foreach (string s in new[] { "o", "oo", "ooo" })
             Cap(N(t0, s, typeof(Locked), MR, MF), Vector3.zero, 7f, 1f, 2);
-        GameObject head = N(Circo, "Head", MF, MR);                           // 1 circo_ears / body / lee / hh
+        GameObject head = N(Circo, "Head", MF, MR);                           // 1 head_obj / body
         N(head, "HeadTrauma", PS, PSR);                                       // 1/0 headtrauma / bleeder
         N(N(head, "Front", MF, MR), "Ball", MF, MR);                          // 1/1 (+ 1/1/0)
         N(N(head, "Back", MF, MR), "Lip", MF, MR);                            // 1/2 (+ 1/2/0)

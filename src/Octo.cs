@@ -75,7 +75,7 @@ public class Octo : MonoBehaviour
     private Transform front;
 
     private AudioSource lazerSound;
-    private AudioClip c_charge;
+    private AudioClip o_laser;
     private AudioClip c_laser;
 
     private ParticleSystem lablee;
@@ -143,24 +143,21 @@ public class Octo : MonoBehaviour
         ootra = oo.GetComponent<Transform>();
         oootra = ooo.GetComponent<Transform>();
 
-        GameObject hh = transform.GetChild(1).gameObject;
-        heead = hh.GetComponent<Transform>();
+        GameObject head_obj = transform.GetChild(1).gameObject;
+        heead = head_obj.GetComponent<Transform>();
 
-        headtrauma = hh.transform.GetChild(0).gameObject;
+        headtrauma = head_obj.transform.GetChild(0).gameObject;
 
-        GameObject lk = hh.transform.GetChild(1).gameObject;
-        front = lk.GetComponent<Transform>();
+        GameObject front_obj = head_obj.transform.GetChild(1).gameObject;
+        front = front_obj.GetComponent<Transform>();
 
-        GameObject ks = lk.transform.GetChild(0).gameObject;
-        ks.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
+        GameObject ball_obj = front_obj.transform.GetChild(0).gameObject;
+        ball_obj.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
 
-        GameObject hmm = hh.transform.GetChild(2).gameObject;
-        GameObject ja = hmm.transform.GetChild(0).gameObject;
-        GameObject rr = transform.GetChild(2).gameObject;
 
-        ringo = rr;
+        ringo = transform.GetChild(2).gameObject;
 
-        lazer = hh.transform.GetChild(3).gameObject;
+        lazer = head_obj.transform.GetChild(3).gameObject;
         lazerSound = lazer.GetComponent<AudioSource>();
 
         myt = GetComponent<Transform>();
@@ -175,13 +172,13 @@ public class Octo : MonoBehaviour
         grey = voltron.GetComponent<Voltron>().grey;
         blue = voltron.GetComponent<Voltron>().blue;
 
-        mimes = hh.GetComponent<MeshRenderer>();
+        mimes = head_obj.GetComponent<MeshRenderer>();
 
         lablee = headtrauma.GetComponent<ParticleSystem>();
         lablee_M = headtrauma.GetComponent<ParticleSystemRenderer>();
 
         c_laser = Voltron.cyber.c_laser;
-        c_charge = Voltron.cyber.o_laser;
+        o_laser = Voltron.cyber.o_laser;
 
         fumes = myt.GetChild(3).gameObject;
 
@@ -197,7 +194,7 @@ public class Octo : MonoBehaviour
         right_blow = voltron.GetComponent<Voltron>().right_blow;
         left_blow = voltron.GetComponent<Voltron>().left_blow;
 
-        ciblow = lk.GetComponent<MeshFilter>();
+        ciblow = front_obj.GetComponent<MeshFilter>();
         GameObject fd = GameObject.FindGameObjectWithTag("MotherBoard");
         dashy = fd.transform.GetChild(0).gameObject;
 
@@ -253,45 +250,45 @@ public class Octo : MonoBehaviour
 
         this.Octo_Mesh();
 
-        GameObject llll = transform.GetChild(1).gameObject;
+        GameObject head_obj = transform.GetChild(1).gameObject;
         heead.localPosition = Vector3.zero;
         heead.localScale = Vector3.one;
         heead.localRotation = Quaternion.identity;
-        llll.GetComponent<MeshFilter>().mesh = Voltron.cyber.octo_ring;
+        head_obj.GetComponent<MeshFilter>().mesh = Voltron.cyber.octo_ring;
         mimes.material = red;
-        llll.SetActive(true);
+        head_obj.SetActive(true);
 
         headtrauma.transform.localPosition = Vector3.zero;
         headtrauma.transform.localScale = Vector3.one;
         headtrauma.transform.localRotation = Quaternion.identity;
 
-        GameObject laa = llll.transform.GetChild(1).gameObject;
-        laa.SetActive(true);
-        laa.transform.localPosition = Vector3.zero;
-        laa.transform.localScale = Vector3.one;
-        laa.transform.localRotation = Quaternion.identity;
-        laa.GetComponent<MeshRenderer>().material = red;
-        fromat = laa.GetComponent<MeshRenderer>();
+        GameObject front_obj = head_obj.transform.GetChild(1).gameObject;
+        front_obj.SetActive(true);
+        front_obj.transform.localPosition = Vector3.zero;
+        front_obj.transform.localScale = Vector3.one;
+        front_obj.transform.localRotation = Quaternion.identity;
+        front_obj.GetComponent<MeshRenderer>().material = red;
+        fromat = front_obj.GetComponent<MeshRenderer>();
 
-        GameObject aaa = laa.transform.GetChild(0).gameObject;
-        aaa.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
-        aaa.GetComponent<MeshRenderer>().material = blue;
-        aaa.transform.localPosition = new Vector3(0f, 0f, 12f);
-        aaa.transform.localScale = Vector3.one;
-        aaa.transform.localRotation = Quaternion.identity;
-        aaa.SetActive(false);
+        GameObject ball_obj = front_obj.transform.GetChild(0).gameObject;
+        ball_obj.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().circo_ball;
+        ball_obj.GetComponent<MeshRenderer>().material = blue;
+        ball_obj.transform.localPosition = new Vector3(0f, 0f, 12f);
+        ball_obj.transform.localScale = Vector3.one;
+        ball_obj.transform.localRotation = Quaternion.identity;
+        ball_obj.SetActive(false);
 
-        GameObject lkj = llll.transform.GetChild(2).gameObject;
-        lkj.SetActive(false);
-        lkj.transform.localPosition = Vector3.zero;
-        lkj.transform.localScale = Vector3.one;
-        lkj.transform.localRotation = Quaternion.identity;
+        GameObject back_obj = head_obj.transform.GetChild(2).gameObject;
+        back_obj.SetActive(false);
+        back_obj.transform.localPosition = Vector3.zero;
+        back_obj.transform.localScale = Vector3.one;
+        back_obj.transform.localRotation = Quaternion.identity;
 
-        GameObject kjh = lkj.transform.GetChild(0).gameObject;
-        kjh.SetActive(false);
-        kjh.transform.localPosition = Vector3.zero;
-        kjh.transform.localScale = Vector3.one;
-        kjh.transform.localRotation = Quaternion.identity;
+        GameObject lip_obj = back_obj.transform.GetChild(0).gameObject;
+        lip_obj.SetActive(false);
+        lip_obj.transform.localPosition = Vector3.zero;
+        lip_obj.transform.localScale = Vector3.one;
+        lip_obj.transform.localRotation = Quaternion.identity;
 
         laztra.localPosition = Vector3.zero;
         laztra.localScale = Vector3.one;
@@ -582,12 +579,12 @@ public class Octo : MonoBehaviour
     {
         CancelInvoke("Octo_Po");
 
-        bool johan = false;
+        bool droid_dead = false;
 
-        float doom = 1f;
+        float push_dir = 1f;
         this.ocspe = speedstack * 3;
 
-        doom = this.revo;
+        push_dir = this.revo;
 
         if (this.revo > 0)
         {
@@ -602,21 +599,21 @@ public class Octo : MonoBehaviour
         if (this.cerstop)
         {
             this.octstrasides = 0;
-            doom = 0f;
+            push_dir = 0f;
         }
 
         this.stick = 200;
         InvokeRepeating("Octo_Po", 1, retano);
 
-        johan = this.droid.GetComponent<Droid>().Octo_Rekt(hurt, -doom);
+        droid_dead = this.droid.GetComponent<Droid>().Octo_Rekt(hurt, -push_dir);
 
         came.GetComponent<RoboCam>().Shook(5f, 6f, 0.3f);
 
-        if (!johan)
+        if (!droid_dead)
         {
             Invoke("Droid_Return_Speed", this.retano + 1f);
         }
-        if (johan)
+        if (droid_dead)
         {
             CancelInvoke();
 
@@ -762,7 +759,7 @@ public class Octo : MonoBehaviour
     {
         if (!this.wooosh)
         {
-            this.lazerSound.clip = this.c_charge;
+            this.lazerSound.clip = this.o_laser;
             lazerSound.volume = 0.5f;
             lazerSound.pitch = 1f;
 
@@ -792,37 +789,31 @@ public class Octo : MonoBehaviour
     {
         this.headtrauma.SetActive(false);
 
-        var octain = lablee.main;
-        var octainn = lablee.main;
-        var octainnn = lablee.main;
-        var octainnnn = lablee.main;
+        var main = lablee.main;
 
-        var octainnnnn = lablee.main;
-        octainnnnn.simulationSpace = ParticleSystemSimulationSpace.Local;
+        main.simulationSpace = ParticleSystemSimulationSpace.Local;
 
-        var octainnnnnn = lablee.rotationOverLifetime;
-        octainnnnnn.enabled = true;
+        var rotation = lablee.rotationOverLifetime;
+        rotation.enabled = true;
 
-        var octainnnnnnn = lablee.main;
-        octainnnnnnn.startRotation3D = true;
+        main.startRotation3D = true;
 
-        var octainnnnnnnn = lablee.main;
-        octainnnnnnnn.startSize = new ParticleSystem.MinMaxCurve(33f, 66f);
-        octainnnnnnnn.startRotationX = new ParticleSystem.MinMaxCurve(0f, 360f);
-        octainnnnnnnn.startRotationY = new ParticleSystem.MinMaxCurve(0f, 360f);
-        octainnnnnnnn.startRotationZ = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startSize = new ParticleSystem.MinMaxCurve(33f, 66f);
+        main.startRotationX = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startRotationY = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startRotationZ = new ParticleSystem.MinMaxCurve(0f, 360f);
 
-        var octainnnnnnnnn = lablee.emission;
-        octainnnnnnnnn.rateOverTime = 111f;
+        var emission = lablee.emission;
+        emission.rateOverTime = 111f;
 
-        octainnnnnnnn.maxParticles = 222;
+        main.maxParticles = 222;
 
-        octainnn.startSpeed = 444f;
+        main.startSpeed = 444f;
 
-        var octainnnnnnnnnn = lablee.shape;
-        octainnnnnnnnnn.angle = 90f;
-        octainnnnnnnnnn.arc = 360f;
-        octainnnnnnnnnn.radius = 3f;
+        var shape = lablee.shape;
+        shape.angle = 90f;
+        shape.arc = 360f;
+        shape.radius = 3f;
 
         this.lablee_M.mesh = particles;
         this.lablee_M.material = blue;
@@ -838,40 +829,34 @@ public class Octo : MonoBehaviour
     {
         this.headtrauma.SetActive(false);
 
-        var octain = lablee.main;
-        var octainn = lablee.main;
-        var octainnn = lablee.main;
-        var octainnnn = lablee.main;
+        var main = lablee.main;
 
-        var octainnnnn = lablee.main;
-        octainnnnn.simulationSpace = ParticleSystemSimulationSpace.World;
+        main.simulationSpace = ParticleSystemSimulationSpace.World;
 
-        var octainnnnnn = lablee.rotationOverLifetime;
-        octainnnnnn.enabled = true;
+        var rotation = lablee.rotationOverLifetime;
+        rotation.enabled = true;
 
-        var octainnnnnnn = lablee.main;
-        octainnnnnnn.startRotation3D = true;
+        main.startRotation3D = true;
 
-        var octainnnnnnnn = lablee.main;
-        octainnnnnnnn.startSize = new ParticleSystem.MinMaxCurve(0.53f, 1.2f);
-        octainnnnnnnn.startRotationX = new ParticleSystem.MinMaxCurve(0f, 360f);
-        octainnnnnnnn.startRotationY = new ParticleSystem.MinMaxCurve(0f, 360f);
-        octainnnnnnnn.startRotationZ = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startSize = new ParticleSystem.MinMaxCurve(0.53f, 1.2f);
+        main.startRotationX = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startRotationY = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startRotationZ = new ParticleSystem.MinMaxCurve(0f, 360f);
 
-        var octainnnnnnnnn = lablee.emission;
-        octainnnnnnnnn.rateOverTime = 111f;
+        var emission = lablee.emission;
+        emission.rateOverTime = 111f;
 
-        var octainnnnnnnnnn = lablee.sizeOverLifetime;
-        octainnnnnnnnnn.enabled = false;
+        var size_over_life = lablee.sizeOverLifetime;
+        size_over_life.enabled = false;
 
-        octainnnnnnnn.maxParticles = 9;
+        main.maxParticles = 9;
 
-        octainnn.startSpeed = 0f;
+        main.startSpeed = 0f;
 
-        var octainnnnnnnnnnn = lablee.shape;
-        octainnnnnnnnnnn.angle = 90f;
-        octainnnnnnnnnnn.arc = 360f;
-        octainnnnnnnnnnn.radius = 0.0001f;
+        var shape = lablee.shape;
+        shape.angle = 90f;
+        shape.arc = 360f;
+        shape.radius = 0.0001f;
 
         this.lablee_M.mesh = this.Octo_Rings();
         this.lablee_M.material = red;
@@ -886,51 +871,46 @@ public class Octo : MonoBehaviour
     {
         fumes.SetActive(false);
 
-        ParticleSystem itstimedaddy = fumes.GetComponent<ParticleSystem>();
-        ParticleSystemRenderer itstimedaddyy = fumes.GetComponent<ParticleSystemRenderer>();
+        ParticleSystem fumes_system = fumes.GetComponent<ParticleSystem>();
+        ParticleSystemRenderer fumes_renderer = fumes.GetComponent<ParticleSystemRenderer>();
 
-        itstimedaddy.Stop();
+        fumes_system.Stop();
 
 
-        var pup = itstimedaddy.main;
-        var pupp = itstimedaddy.main;
-        var puppp = itstimedaddy.main;
-        var pupppp = itstimedaddy.main;
+        var main = fumes_system.main;
 
-        pupp.loop = true;
+        main.loop = true;
 
-        var pupppppp = itstimedaddy.rotationOverLifetime;
-        pupppppp.enabled = true;
+        var rotation = fumes_system.rotationOverLifetime;
+        rotation.enabled = true;
 
-        var puppppppp = itstimedaddy.main;
-        puppppppp.startRotation3D = true;
+        main.startRotation3D = true;
 
-        var pupppppppp = itstimedaddy.main;
-        pupppppppp.startSize = new ParticleSystem.MinMaxCurve(133f, 222f);
-        pupppppppp.startRotationX = new ParticleSystem.MinMaxCurve(0f, 360f);
-        pupppppppp.startRotationY = new ParticleSystem.MinMaxCurve(0f, 360f);
-        pupppppppp.startRotationZ = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startSize = new ParticleSystem.MinMaxCurve(133f, 222f);
+        main.startRotationX = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startRotationY = new ParticleSystem.MinMaxCurve(0f, 360f);
+        main.startRotationZ = new ParticleSystem.MinMaxCurve(0f, 360f);
 
-        var pupppppppppp = itstimedaddy.emission;
-        pupppppppppp.rateOverTime = 111f;
+        var emission = fumes_system.emission;
+        emission.rateOverTime = 111f;
 
-        pupppp.maxParticles = 111;
+        main.maxParticles = 111;
 
-        puppp.startSpeed = new ParticleSystem.MinMaxCurve (0f, 44f);
+        main.startSpeed = new ParticleSystem.MinMaxCurve (0f, 44f);
 
-        var pupppppppppppp = itstimedaddy.shape;
-        pupppppppppppp.angle = 90f;
-        pupppppppppppp.arc = 360f;
-        pupppppppppppp.radius = 20f;
+        var shape = fumes_system.shape;
+        shape.angle = 90f;
+        shape.arc = 360f;
+        shape.radius = 20f;
 
-        itstimedaddyy.mesh = this.particles;
-        itstimedaddyy.material = this.white;
+        fumes_renderer.mesh = this.particles;
+        fumes_renderer.material = this.white;
 
 
         fumes.transform.localPosition = new Vector3(0f, -40f, 0f);
         fumes.transform.localRotation = Quaternion.Euler(90f, 0f, 0f);
 
-        itstimedaddy.Play();
+        fumes_system.Play();
         fumes.SetActive(true);
     }
 }
