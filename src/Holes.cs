@@ -19,14 +19,14 @@ public class Holes : MonoBehaviour
 
     /// <summary>
     /// The five reusable effect slots are children 0 to 4 of this object, in that order. Doom hands
-    /// them out as h, hh, hhh, hhhh, hhhhh and then back to h. Each slot needs an AudioSource and
+    /// them out as slot1 to slot5 and then back to slot1. Each slot needs an AudioSource and
     /// three children with ParticleSystems, and the handlers reach those children by index.
     /// </summary>
-    private GameObject h;
-    private GameObject hh;
-    private GameObject hhh;
-    private GameObject hhhh;
-    private GameObject hhhhh;
+    private GameObject slot1;
+    private GameObject slot2;
+    private GameObject slot3;
+    private GameObject slot4;
+    private GameObject slot5;
 
     /// <summary>
     /// Anchor stored by Fyuma. The two fire handlers move their slot to its position instead of the
@@ -61,10 +61,9 @@ public class Holes : MonoBehaviour
     private AudioClip hit;
 
     /// <summary>
-    /// Heavy impact clip. Handlers that declare a local AudioSource also named boom reach this
-    /// field as this.boom.
+    /// Heavy impact clip, played by every type that uses neither Raaaa nor fume_sound.
     /// </summary>
-    private AudioClip boom;
+    private AudioClip boom_sound;
     /// <summary>
     /// Clip assigned by the two fire handlers, types -1 and -6.
     /// </summary>
@@ -118,16 +117,16 @@ public class Holes : MonoBehaviour
         rhit3 = voltron.GetComponent<Voltron>().rhit3;
         rhit4 = voltron.GetComponent<Voltron>().rhit4;
         rhit5 = voltron.GetComponent<Voltron>().rhit5;
-        boom = voltron.GetComponent<Voltron>().boom;
+        boom_sound = voltron.GetComponent<Voltron>().boom;
         fume_sound = voltron.GetComponent<Voltron>().fume_sound;
 
         // Slot order follows child order: child 0 is slot one and child 4 is slot five. Reordering
         // the children changes which rhit clip each slot gets in Doom.
-        h = transform.GetChild(0).gameObject;
-        hh = transform.GetChild(1).gameObject;
-        hhh = transform.GetChild(2).gameObject;
-        hhhh = transform.GetChild(3).gameObject;
-        hhhhh = transform.GetChild(4).gameObject;
+        slot1 = transform.GetChild(0).gameObject;
+        slot2 = transform.GetChild(1).gameObject;
+        slot3 = transform.GetChild(2).gameObject;
+        slot4 = transform.GetChild(3).gameObject;
+        slot5 = transform.GetChild(4).gameObject;
 
 
         // Same Transform as the built-in transform property. It is kept so that Start can reset
@@ -148,11 +147,11 @@ public class Holes : MonoBehaviour
     private void Start()
     {
         // Every slot starts hidden, so nothing is visible until Doom activates one.
-        h.SetActive(false);
-        hh.SetActive(false);
-        hhh.SetActive(false);
-        hhhh.SetActive(false);
-        hhhhh.SetActive(false);
+        slot1.SetActive(false);
+        slot2.SetActive(false);
+        slot3.SetActive(false);
+        slot4.SetActive(false);
+        slot5.SetActive(false);
         // Moves the pool object to the origin. Doom and the fire handlers set world positions on
         // the slots, so this does not limit where effects appear.
         mi.position = Vector3.zero;
@@ -164,20 +163,20 @@ public class Holes : MonoBehaviour
     /// </summary>
     public void Holes_Out()
     {
-        h.SetActive(false);
-        hh.SetActive(false);
-        hhh.SetActive(false);
-        hhhh.SetActive(false);
-        hhhhh.SetActive(false);
+        slot1.SetActive(false);
+        slot2.SetActive(false);
+        slot3.SetActive(false);
+        slot4.SetActive(false);
+        slot5.SetActive(false);
     }
 
     /// <summary>
     /// Stores the anchor for fire types -1 and -6. Only the reference is kept, so a fire effect
     /// appears wherever that Transform is when Doom runs, not where it was when Fyuma was called.
     /// </summary>
-    public void Fyuma(Transform fff)
+    public void Fyuma(Transform anchor)
     {
-        fumaal = fff;
+        fumaal = anchor;
     }
 
     /// <summary>
@@ -187,19 +186,19 @@ public class Holes : MonoBehaviour
     /// </summary>
     public void Hole_It_Up()
     {
-        h.GetComponent<AudioSource>().volume = 0;
-        hh.GetComponent<AudioSource>().volume = 0;
-        hhh.GetComponent<AudioSource>().volume = 0;
-        hhhh.GetComponent<AudioSource>().volume = 0;
-        hhhhh.GetComponent<AudioSource>().volume = 0;
+        slot1.GetComponent<AudioSource>().volume = 0;
+        slot2.GetComponent<AudioSource>().volume = 0;
+        slot3.GetComponent<AudioSource>().volume = 0;
+        slot4.GetComponent<AudioSource>().volume = 0;
+        slot5.GetComponent<AudioSource>().volume = 0;
     }
 
     /// <summary>
-    /// Entry point for one hit. It advances roll, picks the slot for that value, places the slot at
-    /// wher and hands it to Pd. For example, starting from roll 0, five calls use h, hh, hhh, hhhh
-    /// and hhhhh; the fifth call resets roll to 0, and the sixth uses h again.
+    /// Entry point for one hit. It advances roll, picks the slot for that value, moves the slot to
+    /// place and hands it to Pd. For example, starting from roll 0, five calls use slot1, slot2,
+    /// slot3, slot4 and slot5; the fifth call resets roll to 0, and the sixth uses slot1 again.
     /// </summary>
-    public void Doom(int typ, Transform wher)
+    public void Doom(int typ, Transform place)
     {
         // Stored before Pd runs, because Pd reads the field rather than a parameter.
         stype = typ;
@@ -214,40 +213,40 @@ public class Holes : MonoBehaviour
             hit = rhit1;
             // The slot is placed on the hit before the handler runs. Most types keep this pose;
             // the fire types replace the position, and several types replace the rotation.
-            h.transform.rotation = wher.rotation;
-            h.transform.position = wher.position;
+            slot1.transform.rotation = place.rotation;
+            slot1.transform.position = place.position;
             // The slot after this one in the ring is hidden now. The effect that has been visible
             // longest is cleared before its slot is needed again, and each call leaves at most
             // four slots shown.
-            hh.SetActive(false);
-            Pd(h);
+            slot2.SetActive(false);
+            Pd(slot1);
         }
 
         if (roll == 2)
         {
             hit = rhit2;
-            hh.transform.rotation = wher.rotation;
-            hh.transform.position = wher.position;
-            hhh.SetActive(false);
-            Pd(hh);
+            slot2.transform.rotation = place.rotation;
+            slot2.transform.position = place.position;
+            slot3.SetActive(false);
+            Pd(slot2);
         }
 
         if (roll == 3)
         {
             hit = rhit3;
-            hhh.transform.rotation = wher.rotation;
-            hhh.transform.position = wher.position;
-            hhhh.SetActive(false);
-            Pd(hhh);
+            slot3.transform.rotation = place.rotation;
+            slot3.transform.position = place.position;
+            slot4.SetActive(false);
+            Pd(slot3);
         }
 
         if (roll == 4)
         {
             hit = rhit4;
-            hhhh.transform.rotation = wher.rotation;
-            hhhh.transform.position = wher.position;
-            hhhhh.SetActive(false);
-            Pd(hhhh);
+            slot4.transform.rotation = place.rotation;
+            slot4.transform.position = place.position;
+            slot5.SetActive(false);
+            Pd(slot4);
         }
 
         // The fifth slot wraps the ring.
@@ -256,10 +255,10 @@ public class Holes : MonoBehaviour
             hit = rhit5;
             // Slot five clears slot one, because slot one is the next to be used once roll returns
             // to 0.
-            h.SetActive(false);
-            hhhhh.transform.rotation = wher.rotation;
-            hhhhh.transform.position = wher.position;
-            Pd(hhhhh);
+            slot1.SetActive(false);
+            slot5.transform.rotation = place.rotation;
+            slot5.transform.position = place.position;
+            Pd(slot5);
 
             // Resetting here makes the next call's increment land on 1. If this line is removed,
             // roll climbs past 5 and no later call matches any slot.
@@ -272,11 +271,11 @@ public class Holes : MonoBehaviour
     /// handler. Any other value matches nothing, and the slot keeps its old setup and active state
     /// after Doom has moved it.
     /// </summary>
-    private void Pd(GameObject fir)
+    private void Pd(GameObject slot)
     {
         // Handlers take no arguments and read the slot from sir, so it must be set before any of
         // them runs.
-        sir = fir;
+        sir = slot;
 
 
         // Types -8, 18 and 19 scale their particles with the threat level. Types -1 and -6 place
@@ -591,8 +590,7 @@ public class Holes : MonoBehaviour
     //snake hits
     private void Bleuma()
     {
-        // Type -2. The local AudioSource named boom hides the clip field of the same name, which
-        // is why the clip is assigned from this.boom near the end.
+        // Type -2.
         AudioSource boom = sir.GetComponent<AudioSource>();
         sir.SetActive(false);
         Transform buo = sir.GetComponent<Transform>();
@@ -679,7 +677,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -779,7 +777,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -871,7 +869,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -965,7 +963,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1060,7 +1058,7 @@ public class Holes : MonoBehaviour
         Rekka.transform.localRotation = Quaternion.Euler(0, Random.Range(-55f, 55f), 0);
         Oh.transform.localRotation = Quaternion.Euler(0, Random.Range(-55f, 55f), 0);
 
-        // Audio comes from the shared light-hit helper, not from the boom clip.
+        // Audio comes from the shared light-hit helper, not from boom_sound.
         Raaaa();
 
 
@@ -1241,7 +1239,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1334,7 +1332,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1431,7 +1429,7 @@ public class Holes : MonoBehaviour
         boom.volume = Random.Range(0.2f, 0.31f);
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1604,7 +1602,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1694,7 +1692,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1875,7 +1873,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -1968,7 +1966,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2057,7 +2055,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2149,7 +2147,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2312,7 +2310,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2404,7 +2402,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2495,7 +2493,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2576,7 +2574,7 @@ public class Holes : MonoBehaviour
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2663,7 +2661,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2768,7 +2766,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2868,7 +2866,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
@@ -2974,7 +2972,7 @@ public class Holes : MonoBehaviour
 
 
 
-        boom.clip = this.boom;
+        boom.clip = boom_sound;
 
 
 
