@@ -109,7 +109,6 @@ public class Holes : MonoBehaviour
     {
         came = GameObject.FindGameObjectWithTag("MainCamera");
         voltron = GameObject.FindGameObjectWithTag("Voltron");
-        GameObject waves = GameObject.FindGameObjectWithTag("Volt");
         // Each clip is read from the same component in turn. A missing clip on that component only
         // shows up later, as a slot with no sound.
         rhit1 = voltron.GetComponent<Voltron>().rhit1;
@@ -395,8 +394,8 @@ public class Holes : MonoBehaviour
 
 
         // MainModule is a struct that writes straight through to its ParticleSystem, so setting
-        // fields on this local copy changes child 2's system. Later copies of the same module,
-        // such as wo below, change the same settings again.
+        // fields on this local copy changes child 2's system. Later writes through it, such as
+        // the start speed below, change the same settings again.
         var main1 = Hhhhh.main;
         main1.startSize = 122f;
         // This zero is temporary. The same system's maxParticles becomes 99 further down, before
@@ -448,15 +447,12 @@ public class Holes : MonoBehaviour
         sgppe.radius = 111f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
         // This replaces the constant 111 set on the same system above with a random range from 111
         // to 333.
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Euler 90 about X turns each cone's local forward axis to the slot's -Y. The slot's
         // rotation is reset to identity below, so both sprays point straight down in world space.
@@ -555,13 +551,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 111f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Oh.transform.localRotation = Quaternion.Euler(90, 0, 0);
         Rekka.transform.localRotation = Quaternion.Euler(90, 0, 0);
@@ -662,13 +655,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Child 1 faces the slot's forward axis and child 0 is turned 180 degrees, so the two
         // offset sprays point opposite ways along the slot's Z.
@@ -717,10 +707,7 @@ public class Holes : MonoBehaviour
         boom.pitch = Random.Range(0.7f, 1.0f);
 
 
-        // main1 and wo below both wrap child 2's system. Every write through either one lands on
-        // the same emitter, and the later write wins.
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         // Child 2 is placed 60 units below the slot centre, as in most heavy types. It is measured
@@ -762,13 +749,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 5f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Child 0 is turned to face backward along the slot's Z, while child 1 keeps facing
         // forward.
@@ -817,7 +801,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -854,13 +837,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 2f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.identity;
         // Euler -90 about X turns child 1's cone to the slot's local up axis, while child 0 keeps
@@ -909,7 +889,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -948,13 +927,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Both children are turned to the slot's local up axis, so the burst rises from the hit
         // along the surface normal carried by the slot's rotation.
@@ -1006,7 +982,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1045,13 +1020,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 0.0001f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Each child gets its own random yaw of up to 55 degrees either side, so the two sprays
         // scatter differently on every hit.
@@ -1096,7 +1068,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1134,13 +1105,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 0.0001f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Child 0 is turned between 175 and 190 degrees about Y, so its chunks fly back toward the
         // side the hit came from. Child 1 scatters within 45 degrees of forward.
@@ -1188,7 +1156,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1225,13 +1192,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Both cones are turned to the slot's local up axis.
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -1281,7 +1245,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1318,13 +1281,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Opposite yaw ranges split the debris into two fans that stay in the slot's XZ plane.
         Rekka.transform.localRotation = Quaternion.Euler(0, Random.Range(30f, 50f), 0);
@@ -1374,7 +1334,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         // Child 2's start size here is 111, while the other types use 122.
         main1.startSize = 111f;
         main1.maxParticles = 0;
@@ -1404,7 +1363,7 @@ public class Holes : MonoBehaviour
         mai.maxParticles = 111;
         mai.startSize = 66;
         // Child 2 may hold up to 222 particles. Its constant start speed of 333 is replaced by the
-        // 111 to 333 range set through wo.
+        // 111 to 333 range set below.
         main1.maxParticles = 222;
         main1.startSpeed = 333f;
 
@@ -1414,13 +1373,10 @@ public class Holes : MonoBehaviour
         sgppe.angle = 90f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -1550,7 +1506,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1588,13 +1543,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Both children face the slot's local up axis, so the debris rises from the hit.
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -1640,7 +1592,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1679,13 +1630,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 0.000001f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.Euler(0, Random.Range(190f, 170f), 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -1733,7 +1681,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1771,13 +1718,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 0.0001f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Independent yaws for each child, up to 45 degrees either side of the slot's forward.
         Rekka.transform.localRotation = Quaternion.Euler(0, Random.Range(-45f, 45f), 0);
@@ -1822,7 +1766,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1860,13 +1803,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -1915,7 +1855,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -1953,13 +1892,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -2005,7 +1941,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2042,13 +1977,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -2094,7 +2026,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2132,13 +2063,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 1f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         // Child 0 points up along the slot's Y while child 1 keeps the forward direction, so the
         // two streams leave at right angles.
@@ -2259,7 +2187,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2300,13 +2227,10 @@ public class Holes : MonoBehaviour
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
 
 
@@ -2351,7 +2275,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2389,13 +2312,10 @@ public class Holes : MonoBehaviour
         sgppe.radius = 11f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(22, 333);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(111, 333);
 
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -2442,7 +2362,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2478,15 +2397,12 @@ public class Holes : MonoBehaviour
         sgppe.radius = 11f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
 
         // Minimum speeds of 222, 122 and 211, compared with 22 and 111 in most other types, make a
         // more violent burst. The maximums rise to 433 and 533.
-        ai.startSpeed = new ParticleSystem.MinMaxCurve(222, 433);
-        aj.startSpeed = new ParticleSystem.MinMaxCurve(122, 433);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve(211, 533);
+        main.startSpeed = new ParticleSystem.MinMaxCurve(222, 433);
+        mai.startSpeed = new ParticleSystem.MinMaxCurve(122, 433);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve(211, 533);
 
         Rekka.transform.localRotation = Quaternion.Euler(-90, 0, 0);
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -2531,7 +2447,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2616,7 +2531,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2710,7 +2624,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2748,17 +2661,14 @@ public class Holes : MonoBehaviour
         sgppe.radius = 50f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
         // The scale grows linearly from 1 at level 0 to 3 at level 10. For example, level 5 gives
         // cy = 1 + 2 * 0.5 = 2. Child 0's speeds then span 44 to 666, child 1's span 44 to 333
         // because its maximum is not scaled, and child 2's span 222 to 666.
-        float cy = (1f + (2f * ((float)cybj / 10f)));
+        float cy = (1f + (2f * (cybj / 10f)));
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), (333f * cy));
-        aj.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), 333f);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve((111f * cy), (333f * cy));
+        main.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), (333f * cy));
+        mai.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), 333f);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve((111f * cy), (333f * cy));
 
         // Both cones are turned to the slot's local up axis.
         Oh.transform.localRotation = Quaternion.Euler(-90, 0, 0);
@@ -2808,7 +2718,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         // The 99 here is replaced by 111 further down, before the slot is shown.
         main1.maxParticles = 99;
@@ -2847,17 +2756,14 @@ public class Holes : MonoBehaviour
         sgppe.radius = 10f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
         // Much gentler scaling than type 18: the factor runs from 1 at level 0 to 1.31 at level
         // 10. For example, level 10 gives child 0 speeds from 322 * 1.31 = 421.82 to 333 * 1.31 =
         // 436.23.
-        float cy = (1f + (0.3100f * ((float)cybj / 10f)));
+        float cy = (1f + (0.3100f * (cybj / 10f)));
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve((322f * cy), (333f * cy));
-        aj.startSpeed = new ParticleSystem.MinMaxCurve((322f * cy), 333f);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve((322f * cy), (333f * cy));
+        main.startSpeed = new ParticleSystem.MinMaxCurve((322f * cy), (333f * cy));
+        mai.startSpeed = new ParticleSystem.MinMaxCurve((322f * cy), 333f);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve((322f * cy), (333f * cy));
 
         // Euler 90 about X turns both cones to the slot's -Y, so the rocks are thrown downward
         // relative to the hit.
@@ -2913,7 +2819,6 @@ public class Holes : MonoBehaviour
 
 
         var main1 = Hhhhh.main;
-        var mai1n = Hhhhh.main;
         main1.startSize = 122f;
         main1.maxParticles = 0;
         Ah.transform.localPosition = new Vector3(0, -60, 0);
@@ -2949,20 +2854,17 @@ public class Holes : MonoBehaviour
         sgppe.radius = 2f;
 
 
-        var wo = Hhhhh.main;
-        var ai = Hhh.main;
-        var aj = Hhhh.main;
         // The first factor scales speed from 1 at level 0 to 1.31 at level 10. For example, level
         // 10 makes child 0's speeds 28.82 to 436.23.
-        float cy = (1f + (0.3100f * ((float)cybj / 10f)));
+        float cy = (1f + (0.3100f * (cybj / 10f)));
 
-        ai.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), (333f * cy));
-        aj.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), 333f);
-        wo.startSpeed = new ParticleSystem.MinMaxCurve((44f * cy), (333f * cy));
+        main.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), (333f * cy));
+        mai.startSpeed = new ParticleSystem.MinMaxCurve((22f * cy), 333f);
+        main1.startSpeed = new ParticleSystem.MinMaxCurve((44f * cy), (333f * cy));
         // cy is reassigned with the steeper factor before the sizes use it. For example, level 10
         // gives child 1 a size of 52 * 3 = 156 and child 0 a size of 22 * 3 = 66; at level 0 the
         // sizes are 52 and 22.
-        cy = (1f + (2f * ((float)cybj / 10f)));
+        cy = (1f + (2f * (cybj / 10f)));
         mai.startSize = 52f * cy;
         main.startSize = 22f * cy;
 
