@@ -294,8 +294,8 @@ public class Holes : MonoBehaviour
 
         if (stype == -1) { Pluma(); }
 
-        // Types 0, 2, 5, 8 and 13 are the light hits that get their sound from Raaaa. The other
-        // types load the boom clip with their own volume and pitch.
+        // Types 0, 2, 5, 8 and 13 are the light hits that get their sound from Raaaa. Types -1
+        // and -6 load fume_sound at a fixed pitch, the rest load boom_sound at their own pitch.
         if (stype == 0) { CS(); }
 
         if (stype == 1) { CSB(); }
@@ -440,7 +440,7 @@ public class Holes : MonoBehaviour
         io.volume = Random.Range(0.1f, 0.201f);
 
         // Both cones are wide at 90 degrees. Child 1 emits from a radius of 1 and child 0 from a
-        // radius of 111, so child 0's chunks start spread far around the slot.
+        // radius of 111, but child 0 is never switched on for this type.
         sgape.angle = 90f;
         sgape.radius = 1f;
         sgppe.angle = 90f;
