@@ -13,9 +13,9 @@ public class Droid : MonoBehaviour{
     private GameObject                  holes;
 
     private Transform                    myt;
-    private GameObject                     b;
-    private GameObject                    bb;
-    private GameObject                   bbb;
+    private GameObject               bullet1;
+    private GameObject               bullet2;
+    private GameObject               bullet3;
 
     private int                       shoter;
                                      //
@@ -144,9 +144,9 @@ public class Droid : MonoBehaviour{
 
 
         //
-        b             = myt.GetChild(1).gameObject;      // bullet #1
-        bb            = myt.GetChild(2).gameObject;      // bullet #2
-        bbb           = myt.GetChild(3).gameObject;      // bullet #3
+        bullet1       = myt.GetChild(1).gameObject;      // bullet #1
+        bullet2       = myt.GetChild(2).gameObject;      // bullet #2
+        bullet3       = myt.GetChild(3).gameObject;      // bullet #3
 
         trin          = transform.parent.gameObject;     //    this trainer
 
@@ -198,21 +198,21 @@ public class Droid : MonoBehaviour{
             recoil    = 0.1f;
             rxx       = 0;
 
-            b.GetComponent  <Bull>().DirectHit(tiper); // tell these 3 bullets that this is their target
-            bb.GetComponent <Bull>().DirectHit(tiper);
-            bbb.GetComponent<Bull>().DirectHit(tiper);
+            bullet1.GetComponent<Bull>().DirectHit(tiper); // tell these 3 bullets that this is their target
+            bullet2.GetComponent<Bull>().DirectHit(tiper);
+            bullet3.GetComponent<Bull>().DirectHit(tiper);
 
-            b.GetComponent <MeshRenderer>().material = red;
-            bb.GetComponent<MeshRenderer>().material = red;
-            bbb.GetComponent<MeshRenderer>().material = red;
+            bullet1.GetComponent<MeshRenderer>().material = red;
+            bullet2.GetComponent<MeshRenderer>().material = red;
+            bullet3.GetComponent<MeshRenderer>().material = red;
 
-            b.GetComponent< MeshFilter>().mesh = voltron.GetComponent<Voltron>().Get_Bullet();
-            bb.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().Get_Bullet();
-            bbb.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().Get_Bullet();
+            bullet1.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().Get_Bullet();
+            bullet2.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().Get_Bullet();
+            bullet3.GetComponent<MeshFilter>().mesh = voltron.GetComponent<Voltron>().Get_Bullet();
 
-            b.SetActive    (false); // bullet #1
-            bb.SetActive   (false); // bullet #2
-            bbb.SetActive  (false); // bullet #3
+            bullet1.SetActive(false); // bullet #1
+            bullet2.SetActive(false); // bullet #2
+            bullet3.SetActive(false); // bullet #3
 
             smilegs.SetActive(true);
             milegs. localRotation = Quaternion.identity;
@@ -403,29 +403,29 @@ public class Droid : MonoBehaviour{
 
         if (shoter == 1){       // shot really is one bullet, three takes turns popping out
 
-            b      .SetActive(true );
-            bb     .SetActive(false);
+            bullet1.SetActive(true );
+            bullet2.SetActive(false);
         }
 
 
         if (shoter == 2){
 
-            bb     .SetActive(true );
-            bbb    .SetActive(false);
+            bullet2.SetActive(true );
+            bullet3.SetActive(false);
 
         }
 
         if (shoter == 3){
 
-            b      .SetActive(false);
-            bbb    .SetActive(true );
+            bullet1.SetActive(false);
+            bullet3.SetActive(true );
 
         }
 
         if (shoter > 3){
 
-            b      .SetActive(true );
-            bb     .SetActive(false);
+            bullet1.SetActive(true );
+            bullet2.SetActive(false);
 
             shoter = 1;
         }

@@ -6,7 +6,7 @@ public class MotherBoard : MonoBehaviour {
 GameObject cheater;
 GameObject mainmen;
 GameObject droid;
-GameObject tranier;
+GameObject trainer;
 GameObject dash;
 GameObject resulto;
 GameObject came;
@@ -97,7 +97,7 @@ pau.SetActive(false);
 
 donner.GetComponent<Voltron>().Checki();
 
-tranier = droid.transform.parent.gameObject;
+trainer = droid.transform.parent.gameObject;
 
 
 
@@ -125,7 +125,7 @@ soud = donner.GetComponent<Voltron>().Soun();
   Stat_Start();
   Speaker_Start();
     Voltron.cyber.Licou_Up();
-  tranier.GetComponent<Trainer>().Starter_Droid_Tuto();
+  trainer.GetComponent<Trainer>().Starter_Droid_Tuto();
    dash.SetActive(true);
    speaker_type = 5;
    Invoke("Turo", 3.5f);
@@ -145,7 +145,7 @@ soud = donner.GetComponent<Voltron>().Soun();
  }
  void SDDRRR()
  {
-   tranier.GetComponent<Trainer>().Starter_Droid();
+   trainer.GetComponent<Trainer>().Starter_Droid();
  }
 
  void Ini()
@@ -170,7 +170,7 @@ public void System_On()
   
    Invoke("Off_Childa", 1);
 
-  tranier.GetComponent<Trainer>().Play_Drop();
+  trainer.GetComponent<Trainer>().Play_Drop();
 
    dash.SetActive(true);
 
@@ -293,7 +293,7 @@ void Done_NO_Tuto()
   cheater.SetActive(false);
   cheater.SetActive(true);
   Invoke("On_Childa", 1);
-  tranier.GetComponent<Trainer>().Starter_Droid_Menu();
+  trainer.GetComponent<Trainer>().Starter_Droid_Menu();
   dash.GetComponent<DashBoard>().Menu_Click();
   dash.GetComponent<DashBoard>().Main_Reset();
 
@@ -302,13 +302,13 @@ void Done_NO_Tuto()
 
 public GameObject Trai()
 {
-  return tranier;
+  return trainer;
 } 
 
 public void Back_Menu()
 {
 
- tranier.GetComponent<Trainer>().Starter_Droid_Menu();
+ trainer.GetComponent<Trainer>().Starter_Droid_Menu();
 
    dash.GetComponent<DashBoard>().Main_Reset();
    dash.GetComponent<DashBoard>().On_and_Off(panel, mainmen);
@@ -542,7 +542,7 @@ void Guny_1()
      p_3_image.GetComponent<Image>().sprite = Voltron.cyber.G3_UI_Image();
      p_3_price.GetComponent<Text>().text = g3;
 
-     tranier.GetComponent<Trainer>().ArmSet();
+     trainer.GetComponent<Trainer>().ArmSet();
 }
 
 void Guny_2()
@@ -592,7 +592,7 @@ void Guny_2()
      p_3_image.GetComponent<Image>().sprite = Voltron.cyber.G7_UI_Image();
      p_3_price.GetComponent<Text>().text = g3;
 
-     tranier.GetComponent<Trainer>().ArmSet();
+     trainer.GetComponent<Trainer>().ArmSet();
 }
 
 
@@ -1235,7 +1235,7 @@ public void Speaker_Yes()
 
      if(speaker_type == 5)
     {
-      tranier.GetComponent<Trainer>().Tutor_Trainer();
+      trainer.GetComponent<Trainer>().Tutor_Trainer();
       dash.GetComponent<DashBoard>().Play_Dash_Tuto();
       Speaker_No();
     }
