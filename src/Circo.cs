@@ -44,7 +44,7 @@ public class Circo : MonoBehaviour {
 	private Transform ringstand;
 
 	private float headspin;
-	private Transform heead;
+	private Transform head;
 	private float hx,hz;
 
 	private GameObject headtrauma;
@@ -85,7 +85,7 @@ public class Circo : MonoBehaviour {
 
 	GameObject head_obj = this.transform.GetChild(1).gameObject;
 
-	heead = head_obj.GetComponent<Transform>();
+	head = head_obj.GetComponent<Transform>();
 
 	headtrauma = head_obj.transform.GetChild(0).gameObject;
 
@@ -149,8 +149,7 @@ public class Circo : MonoBehaviour {
 	left_blow = voltron.GetComponent<Voltron>().left_blow;
 
 	ciblow = head_obj.GetComponent<MeshFilter>();
-	GameObject mothercore = GameObject.FindGameObjectWithTag ("MotherBoard");
-	dashy = mothercore.transform.GetChild (0).gameObject; 
+	dashy = GameObject.FindGameObjectWithTag ("MotherBoard").transform.GetChild (0).gameObject; 
 
 	white = voltron.GetComponent<Voltron>().white;
 
@@ -216,9 +215,9 @@ public class Circo : MonoBehaviour {
 
 		GameObject head_obj = this.transform.GetChild (1).gameObject;
 
-		heead.localPosition = Vector3.zero;
-		heead.localScale = Vector3.one;
-		heead.localRotation = Quaternion.identity;
+		head.localPosition = Vector3.zero;
+		head.localScale = Vector3.one;
+		head.localRotation = Quaternion.identity;
 		mimes.material = grey;
 
 
@@ -310,8 +309,7 @@ public class Circo : MonoBehaviour {
 		if (wl < 0) {
 			wl = 0f;
 		}
-		float spl = hurt * (1f+wl/20f);
-		hurt = hurt + spl;
+		hurt = hurt + hurt * (1f+wl/20f);
 
 		sides = 0f;
 		staling = 1f;
@@ -357,10 +355,10 @@ public class Circo : MonoBehaviour {
 		ringstand.Rotate(new Vector3(0, headspin, 0)* Time.deltaTime);
 
 
-		heead.LookAt (droidform);
+		head.LookAt (droidform);
 
 		myt.localPosition = Vector3.Lerp(myt.localPosition, new Vector3 (sides, 0, stick), spedo * Time.deltaTime);
-		heead.localPosition = Vector3.Lerp(heead.localPosition, new Vector3 (hx, 0, hz), 15f * Time.deltaTime);
+		head.localPosition = Vector3.Lerp(head.localPosition, new Vector3 (hx, 0, hz), 15f * Time.deltaTime);
 		laztra.localScale = Vector3.Lerp (laztra.localScale, new Vector3 (1, 1, fry), 5f * Time.deltaTime);
 
 		front.Rotate (new Vector3 (0, 0, cer) * Time.deltaTime);
@@ -738,12 +736,12 @@ public class Circo : MonoBehaviour {
 
 	void DieCirco(){
 		CancelInvoke ();
-		float pog = 2f;
-		pog = pog + (5f*((float)get_level/10));
-		pog = pog + (1f * (crackk / 17f));
-		int propra = Mathf.RoundToInt (pog);
+		float reward = 2f;
+		reward = reward + (5f*((float)get_level/10));
+		reward = reward + (1f * (crackk / 17f));
+		int bits = Mathf.RoundToInt (reward);
 		dashy.GetComponent<DashBoard> ().Gloc_Pair (1f*(crackk - whip) / crackk);
-		dashy.GetComponent<DashBoard> ().BitUp (propra);
+		dashy.GetComponent<DashBoard> ().BitUp (bits);
 		sight.GetComponent<OnSight> ().GloCancelled ();
 		fucktriggerCirco = false;
 		Voltron.cyber.Circo_IsDead ();
@@ -834,15 +832,15 @@ public class Circo : MonoBehaviour {
 	public void ShieldLoss(GameObject bull){
 		CancelInvoke ("SideReturn");
 		protec--;
-		bool leblo = false;
+		bool blow_right = false;
 
 		if (cer < 0) {
 			sides = sides+(UnityEngine.Random.Range(25f,40));
-			leblo = false;
+			blow_right = false;
 		}
 		if (cer > 0) {
 			sides = sides-(UnityEngine.Random.Range(25f,40));
-			leblo = true;
+			blow_right = true;
 		}
 		stick = UnityEngine.Random.Range(160f,180);
 		came.GetComponent<RoboCam>().Shook(4,9, 0.35f);
@@ -855,7 +853,7 @@ public class Circo : MonoBehaviour {
 
 		if (protec < 1) {
 			dashy.GetComponent<DashBoard> ().Imp_Reset ();
-			Tip_Off (leblo);
+			Tip_Off (blow_right);
 			bull.GetComponent<MeshRenderer> ().enabled = false;
 			holer.GetComponent<Holes> ().Doom (0, myt);
 			InvokeRepeating ("Shimmer", 0, 0.03f);
@@ -881,8 +879,8 @@ public class Circo : MonoBehaviour {
 
 	}
 
-	void Tip_Off(bool leblo){
-		if (leblo == true) {
+	void Tip_Off(bool blow_right){
+		if (blow_right == true) {
 			Circo_Bleed (-45f);
 			ciblow.mesh = right_blow;
 		} else {
@@ -1178,18 +1176,18 @@ public class Circo : MonoBehaviour {
 		main.startRotationY = new ParticleSystem.MinMaxCurve(0, 360);
 		main.startRotationZ = new ParticleSystem.MinMaxCurve(0, 360);
 
-		var super_space = lablee.emission;
-		super_space.rateOverTime = 111f;
+		var emission = lablee.emission;
+		emission.rateOverTime = 111f;
 
-		var space_ship =  lablee.sizeOverLifetime;
-		space_ship.enabled = true;
+		var size_over_life =  lablee.sizeOverLifetime;
+		size_over_life.enabled = true;
 
 		main.maxParticles = 222;
 		main.startSpeed = 444f;
-		var shapr = lablee.shape;
-		shapr.angle = 25f;
-		shapr.arc = 360f;
-		shapr.radius = 2f;
+		var shape = lablee.shape;
+		shape.angle = 25f;
+		shape.arc = 360f;
+		shape.radius = 2f;
 
 
 		lablee_M.mesh = particles;
@@ -1203,7 +1201,7 @@ public class Circo : MonoBehaviour {
 	void Fumuo (){
 		fumes.SetActive (false);
 		ParticleSystem fumu = fumes.GetComponent <ParticleSystem> ();
-		ParticleSystemRenderer t_M = fumes.GetComponent <ParticleSystemRenderer> ();
+		ParticleSystemRenderer fumes_renderer = fumes.GetComponent <ParticleSystemRenderer> ();
 	fumu.Stop();
 
 	var main = fumu.main;
@@ -1212,7 +1210,7 @@ public class Circo : MonoBehaviour {
 		main.startRotation3D = true;
 	main.loop = true;
 
-	var super_space = fumu.emission;
+	var emission = fumu.emission;
 
 		main.startSize = new ParticleSystem.MinMaxCurve(133f,222f);
 
@@ -1220,19 +1218,19 @@ public class Circo : MonoBehaviour {
 		main.startRotationY = new ParticleSystem.MinMaxCurve(0,360);
 		main.startRotationZ = new ParticleSystem.MinMaxCurve(0,360);
 
-	super_space.rateOverTime = 111f;
+	emission.rateOverTime = 111f;
 
 	main.maxParticles = 111;
 	main.startSpeed = new ParticleSystem.MinMaxCurve(0f, 44f);
-	var shapr = fumu.shape;
-		shapr.angle = 90f;
+	var shape = fumu.shape;
+		shape.angle = 90f;
 
-		shapr.arc = 360f;
-		shapr.radius = 20f;
+		shape.arc = 360f;
+		shape.radius = 20f;
 
 
-	t_M.mesh = particles;
-	t_M.material = white;
+	fumes_renderer.mesh = particles;
+	fumes_renderer.material = white;
 
 	fumes.transform.localPosition = new Vector3(0f, -40f, 0f);
 	fumes.transform.localRotation = Quaternion.Euler(90f,0f,0f);

@@ -57,7 +57,7 @@ public class Octo : MonoBehaviour
     private CapsuleCollider mycap;
     private GameObject droid_core;
 
-    private Transform heead;
+    private Transform head;
     private float hx;
     private float hz;
     private GameObject headtrauma;
@@ -144,7 +144,7 @@ public class Octo : MonoBehaviour
         oootra = ooo.GetComponent<Transform>();
 
         GameObject head_obj = transform.GetChild(1).gameObject;
-        heead = head_obj.GetComponent<Transform>();
+        head = head_obj.GetComponent<Transform>();
 
         headtrauma = head_obj.transform.GetChild(0).gameObject;
 
@@ -195,8 +195,7 @@ public class Octo : MonoBehaviour
         left_blow = voltron.GetComponent<Voltron>().left_blow;
 
         ciblow = front_obj.GetComponent<MeshFilter>();
-        GameObject fd = GameObject.FindGameObjectWithTag("MotherBoard");
-        dashy = fd.transform.GetChild(0).gameObject;
+        dashy = GameObject.FindGameObjectWithTag("MotherBoard").transform.GetChild(0).gameObject;
 
         fakemesh = voltron.GetComponent<Voltron>().fake_mesh;
 
@@ -251,9 +250,9 @@ public class Octo : MonoBehaviour
         this.Octo_Mesh();
 
         GameObject head_obj = transform.GetChild(1).gameObject;
-        heead.localPosition = Vector3.zero;
-        heead.localScale = Vector3.one;
-        heead.localRotation = Quaternion.identity;
+        head.localPosition = Vector3.zero;
+        head.localScale = Vector3.one;
+        head.localRotation = Quaternion.identity;
         head_obj.GetComponent<MeshFilter>().mesh = Voltron.cyber.octo_ring;
         mimes.material = red;
         head_obj.SetActive(true);
@@ -325,9 +324,7 @@ public class Octo : MonoBehaviour
             lvl = 0;
         }
 
-        float ina = this.hurt * (1 + lvl / 20);
-
-        this.hurt = this.hurt + ina;
+        this.hurt = this.hurt + this.hurt * (1 + lvl / 20);
 
         if (get_level > 9)
         {
@@ -679,15 +676,15 @@ public class Octo : MonoBehaviour
         CancelInvoke();
         CancelInvoke("Octo_Po");
 
-        float johacome = 5f;
-        johacome = johacome + 5 * (get_level / 10f);
+        float reward = 5f;
+        reward = reward + 5 * (get_level / 10f);
 
-        johacome = johacome + 3 * (crackk / 70f);
+        reward = reward + 3 * (crackk / 70f);
 
-        int namila = Mathf.RoundToInt(johacome);
+        int bits = Mathf.RoundToInt(reward);
 
         this.dashy.GetComponent<DashBoard>().Gloc_Pair((crackk - whip) / crackk);
-        this.dashy.GetComponent<DashBoard>().BitUp(namila);
+        this.dashy.GetComponent<DashBoard>().BitUp(bits);
 
         this.sight.GetComponent<OnSight>().GloCancelled();
 

@@ -131,8 +131,7 @@ public class Viro : MonoBehaviour {
 	 particles = voltron.GetComponent<Voltron> ().particles;
 	 ciblow= head_obj.GetComponent<MeshFilter> ();
 
-	 GameObject enzym = GameObject.FindGameObjectWithTag ("MotherBoard");
-	 dashy = enzym.transform.GetChild (0).gameObject;
+	 dashy = GameObject.FindGameObjectWithTag ("MotherBoard").transform.GetChild (0).gameObject;
 	 white = voltron.GetComponent<Voltron> ().white;
 	}
 
@@ -369,8 +368,7 @@ public class Viro : MonoBehaviour {
 
 			float sup = Voltron.cyber.threatlevel - 10;
 			if(sup<0) {sup = 0;}
-			float mups = hurt * (1 + sup / 20);
-			hurt += mups;
+			hurt += hurt * (1 + sup / 20);
 
 			if (get_level > 9) {
 				get_level = 10;
@@ -558,14 +556,14 @@ public class Viro : MonoBehaviour {
 	{
 		CancelInvoke ();
 
-		float bloop = 2;
-		bloop += 5 * (get_level / 10f);
-		bloop += 1 * (crackk / 7f);
+		float reward = 2;
+		reward += 5 * (get_level / 10f);
+		reward += 1 * (crackk / 7f);
 
-		int bigloop = Mathf.RoundToInt (bloop);
+		int bits = Mathf.RoundToInt (reward);
 
 		dashy.GetComponent<DashBoard> ().Gloc_Pair (1f*(crackk - whip) / crackk);
-		dashy.GetComponent<DashBoard> ().BitUp (bigloop);
+		dashy.GetComponent<DashBoard> ().BitUp (bits);
 			
 		sight.GetComponent<OnSight> ().GloCancelled ();
 		fucktriggerCirco = false;
