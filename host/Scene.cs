@@ -74,7 +74,7 @@ public static class Scene
             f.SetValue(v, blank);
         }
 
-        // Holes: five effect slots, each AudioSource + Rekka (PS), Oh (PS), Ah (PS) (Holes.cs:126-130, 380-387).
+        // Holes: five effect slots, each AudioSource + Rekka (PS), Oh (PS), Ah (PS) (Holes.cs:124-128, 378-385).
         GameObject holes = N(null, "Holes", typeof(Holes)).Tag("Hole");
         for (int i = 1; i <= 5; i++)
         {
@@ -114,7 +114,7 @@ public static class Scene
         for (int i = 1; i <= 9; i++) N(center, "T" + i, MF, MR);
         N(Trainer, "CenterFloor");                                            // 8
 
-        // The snake body chain through Voltron.python_tail (PythoHead.cs:75-88, Viro.cs:157-174), asleep until a fight.
+        // The snake body chain through Voltron.python_tail (PythoHead.cs:75-88, Viro.cs:156-173), asleep until a fight.
         BuildSnake();
         v.python_tail = SnakeTail;
 
@@ -122,7 +122,7 @@ public static class Scene
         WakeLocks();
     }
 
-    // Viro.Starti calls Locked.Viro_Shield/Viro_Snitch, which use the collider Locked.Awake caches (Viro.cs:293,
+    // Viro.Starti calls Locked.Viro_Shield/Viro_Snitch, which use the collider Locked.Awake caches (Viro.cs:292,
     // Locked.cs:34, 249-266); a parent's OnEnable runs before its children wake, so a Viro as the first enemy on
     // circo would find them unwoken. The locks wake once here (they need only Voltron and Holes), then circo gets
     // its four enemy scripts, all disabled: Trainer.Backkkk enables one per fight.
@@ -237,7 +237,7 @@ public static class Scene
         N(head, "Lazer", AS, MF, MR);                                         // 1/3 lazer / laser
         N(Circo, "Ring", MF, MR);                                             // 2 ringstand / body_Color
         N(Circo, "Fumes", PS, PSR);                                           // 3 fumes
-        // ForceField looks at the droid from FixedUpdate and finds it at Start (All.cs:14-24): it can only live
+        // ForceField looks at the droid from FixedUpdate and finds it at Start (All.cs:14-22): it can only live
         // under an object that wakes while the droid is active; no script reads circo's child 4.
         N(Circo, "ForceField", typeof(ForceField));                           // 4
     }
