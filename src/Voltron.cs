@@ -365,7 +365,7 @@ public class Voltron : MonoBehaviour
   public Material solid;
   public Mesh rock;
   public Mesh particles;
-  private Mesh cash_blender;
+  private Mesh short_mesh;
   public Mesh fake_mesh;
   public int threatlevel;
   private int kills;
@@ -378,12 +378,12 @@ public class Voltron : MonoBehaviour
   private GameObject pupil;
   private bool tester = false;
   private bool ads = false;
-  private bool sound = false;
+  private bool muted = false;
   private int bitcoins = 0;
-  private int highchore;
+  private int highscore;
   private int highcoins;
-  private bool tutorial = false;
-  private bool logged_in = false;
+  private bool tutorial_done = false;
+  private bool in_play = false;
   private int deaths;
   private int adcounts;
   private bool rate = false;
@@ -392,10 +392,10 @@ public class Voltron : MonoBehaviour
   public int currentbits = 0;
   public int currentthreat = 0;
   private int chip_direction = 1;
-  private int limi = 0;
+  private int chips_served = 0;
   private int licou = 0;
   private int ene_limi = 6;
-  private int laheli;
+  private int bits_threshold;
   private int updatata;
 
   private void Awake()
@@ -426,19 +426,19 @@ public class Voltron : MonoBehaviour
   {
     kills = 0;
     gunner = 0;
-    tutorial = false;
+    tutorial_done = false;
     threatlevel = 0;
-    sound = false;
+    muted = false;
     bitcoins = 0;
     highcoins = 0;
-    highchore = 0;
-    logged_in = false;
+    highscore = 0;
+    in_play = false;
     deaths = 0;
     adcounts = 0;
     rate = false;
     share = false;
     licou = 0;
-    limi = 0;
+    chips_served = 0;
     chip_type = 0;
     chip_direction = 1;
     currentbits = 0;
@@ -556,23 +556,23 @@ public class Voltron : MonoBehaviour
 
   public bool Log()
   {
-    return logged_in;
+    return in_play;
   }
 
   public void Charged()
   {
-    logged_in = true;
+    in_play = true;
     Arsenal();
   }
 
   public void Drained()
   {
-    logged_in = false;
+    in_play = false;
   }
 
   public void Enemy_Shuffle(int chii)
   {
-    if (!tutorial)
+    if (!tutorial_done)
     {
       Shuffle_Tuto();
     }
@@ -586,10 +586,10 @@ public class Voltron : MonoBehaviour
   {
     chip_type = chi;
     licou++;
-    if (limi >= ene_limi+1)
+    if (chips_served >= ene_limi+1)
     {
       Reset_Chips();
-      limi = 0;
+      chips_served = 0;
     }
     if (chip_type < 0)
     {
@@ -604,10 +604,10 @@ public class Voltron : MonoBehaviour
 
   private void Shuffle_Tuto()
   {
-    if (limi >= 5)
+    if (chips_served >= 5)
     {
       Reset_Chips();
-      limi = 0;
+      chips_served = 0;
     }
     if (licou == 0)
     {
@@ -704,7 +704,7 @@ public class Voltron : MonoBehaviour
       {
         per = 1;
       }
-      limi++;
+      chips_served++;
       chip_type = 0;
       CoinThreats(per);
     }
@@ -731,7 +731,7 @@ public class Voltron : MonoBehaviour
         per = 1;
       }
         chip_type = 1;
-        limi++;
+        chips_served++;
       CoinThreats(per);
     }
     else
@@ -757,7 +757,7 @@ public class Voltron : MonoBehaviour
         per = 1;
       }
       chip_type = 2;
-      limi++;
+      chips_served++;
       CoinThreats(per);
     }
     else
@@ -783,7 +783,7 @@ public class Voltron : MonoBehaviour
         per = 1;
       }
       chip_type = 3;
-      limi++;
+      chips_served++;
       CoinThreats(per);
     }
     else
@@ -809,7 +809,7 @@ public class Voltron : MonoBehaviour
         per = 1;
       }
       chip_type = 4;
-      limi++;
+      chips_served++;
       CoinThreats(per);
     }
     else
@@ -835,7 +835,7 @@ public class Voltron : MonoBehaviour
         per = 1;
       }
       chip_type = 5;
-      limi++;
+      chips_served++;
       CoinThreats(per);
     }
     else
@@ -861,7 +861,7 @@ public class Voltron : MonoBehaviour
         per = 1;
       }
       chip_type = 6;
-      limi++;
+      chips_served++;
       CoinThreats(per);
     }
     else
@@ -886,7 +886,7 @@ public class Voltron : MonoBehaviour
                 per = 1;
             }
             chip_type = 7;
-            limi++;
+            chips_served++;
             CoinThreats(per);
         }
         else
@@ -896,9 +896,9 @@ public class Voltron : MonoBehaviour
         }
     }
 
-    private void CoinThreats(float laperk)
+    private void CoinThreats(float kill_ratio)
   {
-    float per = (0.5f * (laperk));
+    float per = (0.5f * (kill_ratio));
     float coins = ((currentbits) * per);
     
     float cc = coins/100;
@@ -913,16 +913,16 @@ public class Voltron : MonoBehaviour
 
   private void CurThreat()
   {
-      if (currentbits > laheli)
+      if (currentbits > bits_threshold)
       {
           currentthreat++;
       }
       threatlevel+=currentthreat;
   }
 
-  public void Current_Bits(int fur)
+  public void Current_Bits(int bits)
   {
-    currentbits += fur;
+    currentbits += bits;
   }
 
   public void Current_Bits_Reset()
@@ -936,10 +936,10 @@ public class Voltron : MonoBehaviour
         flec = bitcoins / 500f;
         flea = 40 * flec;
         int dsi = Mathf.RoundToInt(flea);
-        laheli = 60 - dsi;
-        if(laheli < 20)
+        bits_threshold = 60 - dsi;
+        if(bits_threshold < 20)
         {
-            laheli = 20;
+            bits_threshold = 20;
         }
         if (kills > 5)
     {
@@ -958,50 +958,50 @@ public class Voltron : MonoBehaviour
   public int Advice_Int()
   {
     int con = chip_type;
-    bool kk = true;
+    bool enemy_ahead = true;
     if (con < 1)
     {
       bad_culprit_1 = bad_circo_1;
       bad_culprit_2 = bad_circo_2;
-      kk = Circo_Advice();
+      enemy_ahead = Circo_Advice();
     }
     if (con == 1)
     {
       bad_culprit_1 = bad_SNK_I_1;
       bad_culprit_2 = bad_SNK_I_2;
-      kk = SNK_I_Advice();
+      enemy_ahead = SNK_I_Advice();
     }
     if (con == 2)
     {
       bad_culprit_1 = bad_SNK_II_1;
       bad_culprit_2 = bad_SNK_II_2;
-      kk = SNK_II_Advice();
+      enemy_ahead = SNK_II_Advice();
     }
     if (con == 3)
     {
       bad_culprit_1 = bad_rocket_1;
       bad_culprit_2 = bad_rocket_2;
-      kk = Rocket_Advice();
+      enemy_ahead = Rocket_Advice();
     }
     if (con == 4)
     {
       bad_culprit_1 = bad_striker_1;
       bad_culprit_2 = bad_striker_2;
-      kk = Striker_Advice();
+      enemy_ahead = Striker_Advice();
     }
     if (con == 5)
     {
       bad_culprit_1 = bad_viro_1;
       bad_culprit_2 = bad_viro_2;
-      kk = Viro_Advice();
+      enemy_ahead = Viro_Advice();
     }
     if (con > 5)
     {
       bad_culprit_1 = bad_octo_1;
       bad_culprit_2 = bad_octo_2;
-      kk = Octo_Advice();
+      enemy_ahead = Octo_Advice();
     }
-    if (kk == false)
+    if (enemy_ahead == false)
     {
       con = -1;
     }
@@ -1012,7 +1012,7 @@ public class Voltron : MonoBehaviour
   {
     int die = circo_deaths;
     int kille = circo_kills;
-    bool kk = false;
+    bool enemy_ahead = false;
     if (die < 1)
     {
       die = 1;
@@ -1020,15 +1020,15 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   private bool SNK_I_Advice()
   {
-    bool kk = false;
+    bool enemy_ahead = false;
     int die = snk_I_deaths;
     int kille = snk_I_kills;
     if (die < 1)
@@ -1038,15 +1038,15 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   private bool SNK_II_Advice()
   {
-    bool kk = false;
+    bool enemy_ahead = false;
     int die = snk_II_deaths;
     int kille = snk_II_kills;
     if (die < 1)
@@ -1056,15 +1056,15 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   private bool Rocket_Advice()
   {
-    bool kk = false;
+    bool enemy_ahead = false;
     int die = rocket_deaths;
     int kille = rocket_kills;
     if (die < 1)
@@ -1074,15 +1074,15 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   private bool Striker_Advice()
   {
-    bool kk = false;
+    bool enemy_ahead = false;
     int die = striker_deaths;
     int kille = striker_kills;
     if (die < 1)
@@ -1092,15 +1092,15 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   private bool Viro_Advice()
   {
-    bool kk = false;
+    bool enemy_ahead = false;
     int die = viro_deaths;
     int kille = viro_kills;
     if (die < 1)
@@ -1110,15 +1110,15 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   private bool Octo_Advice()
   {
-    bool kk = false;
+    bool enemy_ahead = false;
     int die = octo_deaths;
     int kille = octo_kills;
     if (die < 1)
@@ -1128,10 +1128,10 @@ public class Voltron : MonoBehaviour
     float per = kille / die;
     if (per >= 1)
     {
-      kk = true;
+      enemy_ahead = true;
       per = 1;
     }
-    return kk;
+    return enemy_ahead;
   }
 
   public Sprite Advicor_Image_1()
@@ -1144,9 +1144,9 @@ public class Voltron : MonoBehaviour
     return bad_culprit_2;
   }
 
-  public string Short_Strings(string getta)
+  public string Short_Strings(string message)
   {
-    SendMessage(getta);
+    SendMessage(message);
     string lol = short_string;
     return lol;
   }
@@ -1231,9 +1231,9 @@ public class Voltron : MonoBehaviour
     short_string = ee;
   }
 
-  public float Short_float(string getta)
+  public float Short_float(string message)
   {
-    SendMessage(getta);
+    SendMessage(message);
     float lol = short_float;
     return lol;
   }
@@ -1358,9 +1358,9 @@ public class Voltron : MonoBehaviour
     short_float = g_7_kills;
   }
 
-  public Sprite Short_Sprite(string getta)
+  public Sprite Short_Sprite(string message)
   {
-    SendMessage(getta);
+    SendMessage(message);
     Sprite lol = short_sprite;
     return lol;
   }
@@ -2332,11 +2332,11 @@ public class Voltron : MonoBehaviour
     return r_exp;
   }
 
-  public void XP_UP(float pp)
+  public void XP_UP(float xp)
   {
     if (r_suit == 0)
     {
-      r_0_exp += pp;
+      r_0_exp += xp;
       r_exp = r_0_exp;
     }
     if (r_exp > 1999)
@@ -2347,17 +2347,17 @@ public class Voltron : MonoBehaviour
 
   public bool XP_CheckUp()
   {
-    bool s = true;
+    bool no_level_up = true;
     if (r_suit == 0)
     {
-      s = XP_O();
+      no_level_up = XP_O();
     }
-    return s;
+    return no_level_up;
   }
 
   private bool XP_O()
   {
-    bool dad = true;
+    bool no_level_up = true;
     if (r_exp > 1999)
     {
       // By kills get power...
@@ -2368,7 +2368,7 @@ public class Voltron : MonoBehaviour
       r_0_exp = 0;
       r_exp = 0;
       r_0_kills = kills;
-      dad = false;
+      no_level_up = false;
     }
       if(r_0_health_plus > 99)
     {
@@ -2377,9 +2377,9 @@ public class Voltron : MonoBehaviour
       if(r_0_power > 19)
     {
       r_0_power = 20;
-      dad = true;
+      no_level_up = true;
     }
-    return dad;
+    return no_level_up;
   }
 
   private void R_0_Saves()
@@ -2474,9 +2474,9 @@ public class Voltron : MonoBehaviour
     return gunshots;
   }
 
-  public void Gun_Setter(int se)
+  public void Gun_Setter(int gun)
   {
-    gunner = se;
+    gunner = gun;
   }
   
   public float G_Coil()
@@ -2601,7 +2601,7 @@ public class Voltron : MonoBehaviour
     BinaryFormatter formatter = new BinaryFormatter();
     FileStream stream = File.Create(Application.persistentDataPath + "/avian.dat");
     Frame data = new Frame();
-    data.Avia(ads, sound, bitcoins, highchore, tutorial, highcoins);
+    data.Avia(ads, muted, bitcoins, highscore, tutorial_done, highcoins);
     formatter.Serialize(stream, data);
     stream.Close();
   }
@@ -2633,9 +2633,9 @@ public class Voltron : MonoBehaviour
       Frame data = (Frame)formatter.Deserialize(stream);
       stream.Close();
       bitcoins = data.FeatherDuster();
-      sound = data.Soun();
-      tutorial = data.MarshalD();
-      highchore = data.Weed();
+      muted = data.Soun();
+      tutorial_done = data.MarshalD();
+      highscore = data.Weed();
       ads = data.MakeMo();
       highcoins = data.Pot_Gold();
       stream.Close();
@@ -2695,27 +2695,27 @@ public class Voltron : MonoBehaviour
 
   public void SoundOff()
   {
-    sound = true;
+    muted = true;
   }
 
   public void SoundOn()
   {
-    sound = false;
+    muted = false;
   }
 
-  public void HighScore(int feath)
+  public void HighScore(int score)
   {
-    highchore = feath;
+    highscore = score;
   }
 
-  public void HighCoins(int fe)
+  public void HighCoins(int coins)
   {
-    highcoins = fe;
+    highcoins = coins;
   }
 
   public void TutorialDone()
   {
-    tutorial = true;
+    tutorial_done = true;
   }
 
   public void MoneyGram()
@@ -2724,29 +2724,29 @@ public class Voltron : MonoBehaviour
     Cyve();
   }
 
-  public void MoneyTiem(int flaco)
+  public void MoneyTiem(int amount)
   {
-    bitcoins += flaco;
+    bitcoins += amount;
   }
 
   public void In_Training()
   {
-    logged_in = true;
+    in_play = true;
   }
 
   public void Out_Training()
   {
-    logged_in = false;
+    in_play = false;
   }
 
   public bool Return_Log_Status()
   {
-    return logged_in;
+    return in_play;
   }
 
   public bool Soun()
   {
-    return sound;
+    return muted;
   }
 
   public int FeatherDuster()
@@ -2756,12 +2756,12 @@ public class Voltron : MonoBehaviour
 
   public bool MarshalD()
   {
-    return tutorial;
+    return tutorial_done;
   }
 
   public int Weed()
   {
-    return highchore;
+    return highscore;
   }
 
   public int Pot_Gold()
@@ -2774,10 +2774,10 @@ public class Voltron : MonoBehaviour
     return ads;
   }
 
-  public Mesh Cash_Mesh(string casmes)
+  public Mesh Cash_Mesh(string message)
   {
-    SendMessage(casmes);
-        return cash_blender;
+    SendMessage(message);
+        return short_mesh;
   }
 
   public int RE_SNK_I_Kills()
@@ -3085,17 +3085,17 @@ public class Voltron : MonoBehaviour
 
   private void Viro_R2()
   {
-    cash_blender = viro_R2;
+    short_mesh = viro_R2;
   }
 
   private void Viro_R3()
   {
-    cash_blender = viro_R3;
+    short_mesh = viro_R3;
   }
 
   private void Viro_R4()
   {
-    cash_blender = viro_R4;
+    short_mesh = viro_R4;
   }
 
   private void Viro_Save()
