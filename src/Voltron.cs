@@ -898,11 +898,9 @@ public class Voltron : MonoBehaviour
 
     private void CoinThreats(float kill_ratio)
   {
-    float per = (0.5f * (kill_ratio));
-    float coins = ((currentbits) * per);
+    float coins = currentbits * (0.5f * kill_ratio);
     
-    float cc = coins/100;
-    float uno = (cc*10);
+    float uno = coins / 100 * 10;
     if(uno > 10)
     {
         uno = 10;
@@ -930,13 +928,8 @@ public class Voltron : MonoBehaviour
         chip_direction = 1;
         currentbits = 0;
         threatlevel = 0;
-        float flec = bitcoins / 2000f;
-        float flea = flec * 10;
-        currentthreat = Mathf.RoundToInt(flea);
-        flec = bitcoins / 500f;
-        flea = 40 * flec;
-        int dsi = Mathf.RoundToInt(flea);
-        bits_threshold = 60 - dsi;
+        currentthreat = Mathf.RoundToInt(bitcoins / 2000f * 10);
+        bits_threshold = 60 - Mathf.RoundToInt(40 * (bitcoins / 500f));
         if(bits_threshold < 20)
         {
             bits_threshold = 20;
@@ -949,10 +942,7 @@ public class Voltron : MonoBehaviour
 
     public int LevoStarter()
     {
-        float flec = bitcoins / 2000f;
-        float flea = 20 * flec;
-        int dsi = Mathf.RoundToInt(flea);
-        return dsi;
+        return Mathf.RoundToInt(20 * (bitcoins / 2000f));
     }
 
   public int Advice_Int()
@@ -1147,8 +1137,7 @@ public class Voltron : MonoBehaviour
   public string Short_Strings(string message)
   {
     SendMessage(message);
-    string lol = short_string;
-    return lol;
+    return short_string;
   }
 
   public void Price_G0()
@@ -1234,8 +1223,7 @@ public class Voltron : MonoBehaviour
   public float Short_float(string message)
   {
     SendMessage(message);
-    float lol = short_float;
-    return lol;
+    return short_float;
   }
 
   private void Damage_G0()
@@ -1361,8 +1349,7 @@ public class Voltron : MonoBehaviour
   public Sprite Short_Sprite(string message)
   {
     SendMessage(message);
-    Sprite lol = short_sprite;
-    return lol;
+    return short_sprite;
   }
 
   private void Sprite_G0()
