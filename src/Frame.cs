@@ -115,25 +115,25 @@ class Frame
 
     int updatata;
 
-    public void NewSa(int ado, int cra, bool ra, bool sha, int kil, int guun)
+    public void NewSa(int ad_count, int death_count, bool rated, bool shared, int kill_count, int gun)
     {
-        adcounts = ado;
-        deaths = cra;
-        rate = ra;
-        share = sha;
-        kills = kil;
-        gunner = guun;
+        adcounts = ad_count;
+        deaths = death_count;
+        rate = rated;
+        share = shared;
+        kills = kill_count;
+        gunner = gun;
 
     }
 
-    public void Avia(bool adss, bool sounds, int money, int score, bool teach, int coino)
+    public void Avia(bool adss, bool muted, int money, int score, bool tutorial_done, int high_coins)
     {
         ads = adss;
-        sound = sounds;
+        sound = muted;
         bitcoins = money;
         highchore = score;
-        tutorial = teach;
-        highcoins = coino;
+        tutorial = tutorial_done;
+        highcoins = high_coins;
     }
 
     public int RE_Updatata()
@@ -141,9 +141,9 @@ class Frame
         return updatata;
     }
 
-    public void PU_Upatata(int daaaa)
+    public void PU_Upatata(int value)
     {
-        updatata = daaaa;
+        updatata = value;
     }
 
     public int Cras()
