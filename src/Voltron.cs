@@ -1142,82 +1142,82 @@ public class Voltron : MonoBehaviour
 
   public void Price_G0()
   {
-    string ee = "" + g_0_price;
+    string price_text = "" + g_0_price;
     if (g_0_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G1()
   {
-    string ee = "" + g_1_price;
+    string price_text = "" + g_1_price;
     if (g_1_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G2()
   {
-    string ee = "" + g_2_price;
+    string price_text = "" + g_2_price;
     if (g_2_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G3()
   {
-    string ee = "" + g_3_price;
+    string price_text = "" + g_3_price;
     if (g_3_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G4()
   {
-    string ee = "" + g_4_price;
+    string price_text = "" + g_4_price;
     if (g_4_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G5()
   {
-    string ee = "" + g_5_price;
+    string price_text = "" + g_5_price;
     if (g_5_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G6()
   {
-    string ee = "" + g_6_price;
+    string price_text = "" + g_6_price;
     if (g_6_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public void Price_G7()
   {
-    string ee = "" + g_7_price;
+    string price_text = "" + g_7_price;
     if (g_7_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    short_string = ee;
+    short_string = price_text;
   }
 
   public float Short_float(string message)
@@ -1630,12 +1630,12 @@ public class Voltron : MonoBehaviour
 
   public string G0_UI_Price_Check()
   {
-    string ee = "" + g_0_price;
+    string price_text = "" + g_0_price;
     if (g_0_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G0_UI_Image()
@@ -1717,12 +1717,12 @@ public class Voltron : MonoBehaviour
 
   public string G1_UI_Price_Check()
   {
-    string ee = "" + g_1_price;
+    string price_text = "" + g_1_price;
     if (g_1_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G1_UI_Image()
@@ -1799,12 +1799,12 @@ public class Voltron : MonoBehaviour
 
   public string G2_UI_Price_Check()
   {
-    string ee = "" + g_2_price;
+    string price_text = "" + g_2_price;
     if (g_2_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G2_UI_Image()
@@ -1881,12 +1881,12 @@ public class Voltron : MonoBehaviour
 
   public string G3_UI_Price_Check()
   {
-    string ee = "" + g_3_price;
+    string price_text = "" + g_3_price;
     if (g_3_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G3_UI_Image()
@@ -1963,12 +1963,12 @@ public class Voltron : MonoBehaviour
 
   public string G4_UI_Price_Check()
   {
-    string ee = "" + g_4_price;
+    string price_text = "" + g_4_price;
     if (g_4_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G4_UI_Image()
@@ -2045,12 +2045,12 @@ public class Voltron : MonoBehaviour
 
   public string G5_UI_Price_Check()
   {
-    string ee = "" + g_5_price;
+    string price_text = "" + g_5_price;
     if (g_5_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G5_UI_Image()
@@ -2127,12 +2127,12 @@ public class Voltron : MonoBehaviour
 
   public string G6_UI_Price_Check()
   {
-    string ee = "" + g_6_price;
+    string price_text = "" + g_6_price;
     if (g_6_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G6_UI_Image()
@@ -2209,12 +2209,12 @@ public class Voltron : MonoBehaviour
 
   public string G7_UI_Price_Check()
   {
-    string ee = "" + g_7_price;
+    string price_text = "" + g_7_price;
     if (g_7_opened)
     {
-      ee = " +";
+      price_text = " +";
     }
-    return ee;
+    return price_text;
   }
 
   public Sprite G7_UI_Image()
